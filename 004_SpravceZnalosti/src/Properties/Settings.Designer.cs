@@ -1,0 +1,31 @@
+namespace SpravceZnalosti.Properties
+{
+	
+	
+	[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+	internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+	{
+		
+		private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+		
+		public static Settings Default
+		{
+			get
+			{
+				return defaultInstance;
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("3")]
+		public int PocetTV
+		{
+			get
+			{
+				return ((int)(this["PocetTV"]));
+			}
+		}
+	}
+}

@@ -1,0 +1,1015 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using FCA.TruthValues;
+using System.Xml;
+using System.Data;
+using FCA.ResidualLatticeNS.Operations;
+
+namespace FCA.ResidualLatticeNS
+{
+  public class ResidualLattice : FCA.CommonClasses.IUserXMLPresentation
+  {
+    #region Data Members
+
+    private TruthValuesGroup m_AssignedTruthValues = null;
+    private string m_Comment;
+    private ResidualOperationTypeEnum m_OperationType = ResidualOperationTypeEnum.Łukasiewicz;
+    private List<Multipl> m_Multiplications;
+    private List<Res> m_Ress;
+    private List<Stresser> m_Stressers;
+    private string m_Name;
+    private List<Order> m_Orders;
+
+    #endregion
+
+    #region Properties
+
+    public TruthValuesGroup AssignedTruthValues
+    {
+      get { return m_AssignedTruthValues; }
+      set { m_AssignedTruthValues = value; }
+    }
+
+    public String Comment
+    {
+      get { return m_Comment; }
+      set { m_Comment = value; }
+    }
+
+    public ResidualOperationTypeEnum OperationType
+    {
+      get { return m_OperationType; }
+      set { m_OperationType = value; }
+    }
+
+    public List<Multipl> Multiplications
+    {
+      get { return m_Multiplications; }
+      set { m_Multiplications = value; }
+    }
+
+    public List<Res> Ress
+    {
+      get { return m_Ress; }
+      set { m_Ress = value; }
+    }
+
+    public List<Stresser> Stressers
+    {
+      get { return m_Stressers; }
+      set { m_Stressers = value; }
+    }
+
+    public string Name
+    {
+      get { return m_Name; }
+      set { m_Name = value; }
+    }
+
+    public List<Order> Orders
+    {
+      get { return m_Orders; }
+      set { m_Orders = value; }
+    }
+
+    public List<Order> GetOrder()
+    {
+
+      return null;
+    }
+
+    #endregion
+
+    #region Methods
+
+    public ResidualLattice()
+    {
+      m_Multiplications = new List<Multipl>();
+      m_Ress = new List<Res>();
+      m_Stressers = new List<Stresser>();
+      m_Orders = new List<Order>();
+    }
+
+    /// <summary>
+    /// Copies every table entry, order pair and stresser into new objects, so the copy's lists can
+    /// be edited without changing this lattice.
+    /// </summary>
+    public ResidualLattice Clone()
+    {
+      ResidualLattice rl = new ResidualLattice();
+      rl.m_OperationType = m_OperationType;
+      rl.m_Comment = m_Comment;
+
+      rl.m_AssignedTruthValues = m_AssignedTruthValues != null ? m_AssignedTruthValues.Clone() : null;
+
+      Multipl foundMultipl = null;
+      foreach (Multipl item in m_Multiplications)
+      {
+        foundMultipl = new Multipl();
+        foundMultipl.FirstDegreeId = item.FirstDegreeId;
+        foundMultipl.SecondDegreeId = item.SecondDegreeId;
+        foundMultipl.ResultDegreeId = item.ResultDegreeId;
+        rl.m_Multiplications.Add(foundMultipl);
+      }
+
+      Res foundRes = null;
+      foreach (Res item in m_Ress)
+      {
+        foundRes = new Res();
+        foundRes.FirstDegreeId = item.FirstDegreeId;
+        foundRes.SecondDegreeId = item.SecondDegreeId;
+        foundRes.ResultDegreeId = item.ResultDegreeId;
+        rl.m_Ress.Add(foundRes);
+      }
+
+      Order O = null;
+      foreach (Order item in this.Orders)
+      {
+        O = new Order();
+        O.LessDegreeID = item.LessDegreeID;
+        O.GreaterDegreeID = item.GreaterDegreeID;
+        rl.Orders.Add(O);
+      }
+
+      Stresser S = null;
+      if (this.Stressers.Count > 0)
+      {
+        foreach (Stresser item in this.Stressers)
+        {
+          S = item.Clone();
+          rl.Stressers.Add(S);
+        }
+      }
+
+      return rl;
+    }
+
+    public override string ToString()
+    {
+      return m_Name ?? "Residual lattice";
+    }
+
+    /// <summary>
+    /// User tables are never overwritten here. An empty degree set leaves the tables as they are.
+    /// </summary>
+    public void GenerateOperations()
+    {
+      if (OperationType == ResidualOperationTypeEnum.User) return;
+      if (m_AssignedTruthValues.ValuesCount == 0) return;
+      GenerujTVOperations();
+    }
+
+    /// <summary>
+    /// Only user-defined tables are cleared. Generated tables are rebuilt by GenerateOperations
+    /// instead.
+    /// </summary>
+    public void ClearOperationsUserT()
+    {
+      if (OperationType == ResidualOperationTypeEnum.User)
+      {
+        m_Multiplications.Clear();
+        m_Ress.Clear();
+      }
+    }
+
+    /// <summary>
+    /// Rebuilds both tables from scratch for the built-in operation types, producing one Res and
+    /// one Multipl entry for every ordered pair of degrees, so n degrees give n*n entries in each
+    /// table.
+    /// </summary>
+    private void GenerujTVOperations()
+    {
+      int poc = m_AssignedTruthValues.ValuesCount;
+
+      MapRow[] map = new MapRow[poc];
+
+      int i = 0;
+      foreach (TruthValue tv in m_AssignedTruthValues.TruthValues)
+      {
+        map[i++].IDValue = tv.TruthValueOID;
+      }
+
+      // Places the degrees evenly on [0,1] in their current list order, so the list must already
+      // run from the least to the greatest degree. With 5 degrees, diff is 0.25 and the values are
+      // 0, 0.25, 0.5, 0.75 and 1.
+      double diff = 1.0 / (poc - 1);
+      // The ends are set exactly rather than by k * diff, so the top degree is exactly 1.0 and the
+      // bottom degree exactly 0.0.
+      map[0].FValue = 0.0;
+      map[poc - 1].FValue = 1.0;
+
+      for (int k = 1; k < poc - 1; k++)
+      {
+        map[k].FValue = k * diff;
+      }
+
+      Res res = null;
+      Multipl mul = null;
+      int idImpl = -1;
+      int idKonj = -1;
+
+      m_Ress.Clear();
+      m_Multiplications.Clear();
+      // Any type other than Łukasiewicz is computed with the min-based (Gödel) rules below.
+      bool luka = OperationType == ResidualOperationTypeEnum.Łukasiewicz;
+
+      for (int x = 0; x < poc; x++)
+      {
+        for (int y = 0; y < poc; y++)
+        {
+          res = new Res();
+          res.FirstDegreeId = map[x].IDValue;
+          res.SecondDegreeId = map[y].IDValue;
+
+          mul = new Multipl();
+          mul.FirstDegreeId = map[x].IDValue;
+          mul.SecondDegreeId = map[y].IDValue;
+
+          GetResultID(luka, map, x, y, out idImpl, out idKonj);
+
+          res.ResultDegreeId = idImpl;
+          mul.ResultDegreeId = idKonj;
+
+          m_Ress.Add(res);
+          m_Multiplications.Add(mul);
+        }
+      }
+    }
+
+    /// <summary>
+    /// Computes the multiplication (idKonj) and the residuum (idImpl) of the degrees at firstIx and
+    /// secondIx and returns them as degree ids, not as values. An id stays -1 if no degree matches
+    /// the computed value.
+    /// </summary>
+    private void GetResultID(bool lukasiewitz, MapRow[] map, int firstIx, int secondIx,
+      out int idImpl, out int idKonj)
+    {
+      double left = map[firstIx].FValue;
+      double right = map[secondIx].FValue;
+      idImpl = -1;
+      idKonj = -1;
+
+      if (lukasiewitz)
+      {
+        // Łukasiewicz product max(0, a + b - 1). With 5 degrees, 0.75 and 0.5 give 0.25, which is
+        // the degree at index 1.
+        double resKon = Math.Max(0, left + right - 1);
+        foreach (MapRow mr in map)
+        {
+          // Both sides are rounded to 6 places so that sums such as 0.25 + 0.5 still match the k *
+          // diff value of a degree despite floating-point error.
+          if (Math.Round(mr.FValue, 6) == Math.Round(resKon, 6))
+          {
+            idKonj = mr.IDValue;
+            break;
+          }
+        }
+
+        // Łukasiewicz residuum min(1, 1 - a + b). With 5 degrees, 0.75 -> 0.25 gives 0.5, and 0.25
+        // -> 0.75 gives 1, the top degree.
+        double resImp = Math.Min(1, 1 + right - left);
+        foreach (MapRow mr in map)
+        {
+          if (Math.Round(mr.FValue, 6) == Math.Round(resImp, 6))
+          {
+            idImpl = mr.IDValue;
+            break;
+          }
+        }
+        
+      }
+      else
+      {
+        // Gödel product is the minimum of the two degrees. When they are equal, the first degree
+        // is taken, which is the same degree.
+        if (Math.Min(left, right) == left) idKonj = map[firstIx].IDValue; else idKonj = map[secondIx].IDValue;
+        // Gödel residuum is the top degree (last in the map) when a <= b, and b otherwise.
+        if (left > right) idImpl = map[secondIx].IDValue; else idImpl = map[map.Length - 1].IDValue;
+      }
+    }
+
+    /// <summary>
+    /// Removes the degree together with every table entry, order pair and stresser mapping that
+    /// refers to its id in any position. The degree itself is removed last.
+    /// </summary>
+    public void RemoveTruthValue(TruthValue truthValue)
+    {
+      if (truthValue == null) throw new ArgumentNullException("Není předána pravdivostní hodnota pro odstranění");
+
+      int id = truthValue.TruthValueOID;
+      if (m_Ress != null)
+        if (m_Ress.Count > 0)
+        {
+          // Matches are collected first and removed afterwards, because removing from a List while
+          // enumerating it with foreach throws.
+          List<Res> foundRes = new List<Res>();
+          foreach (Res item in m_Ress)
+          {
+            if (item.FirstDegreeId == id
+              | item.SecondDegreeId == id
+              | item.ResultDegreeId == id) foundRes.Add(item);
+          }
+
+          foreach (Res item in foundRes) m_Ress.Remove(item);
+        }
+
+      if (m_Multiplications != null)
+        if (m_Multiplications.Count > 0)
+        {
+          List<Multipl> foundMultipl = new List<Multipl>();
+          foreach (Multipl item in m_Multiplications)
+          {
+            if (item.FirstDegreeId == id
+              | item.SecondDegreeId == id
+              | item.ResultDegreeId == id) foundMultipl.Add(item);
+          }
+
+          foreach (Multipl item in foundMultipl) m_Multiplications.Remove(item);
+        }
+
+      if (m_Stressers != null)
+        if (m_Stressers.Count > 0)
+        {
+          List<Maping> foundMaps = null;
+          foreach (Stresser item in m_Stressers)
+          {
+            foundMaps = new List<Maping>();
+            foreach (Maping maping in item.Mappings)
+            {
+              if (maping.FromDegreeId == id | maping.ToDegreeId == id) foundMaps.Add(maping);
+            }
+
+            foreach (Maping maping in foundMaps) item.Mappings.Remove(maping);
+          }
+        }
+
+      if (m_Orders != null)
+        if (m_Orders.Count > 0)
+        {
+          List<Order> foundOrders = new List<Order>();
+          foreach (Order item in m_Orders)
+          {
+            if (item.GreaterDegreeID == id | item.LessDegreeID == id) foundOrders.Add(item);
+          }
+
+          foreach (Order item in foundOrders) m_Orders.Remove(item);
+        }
+
+      m_AssignedTruthValues.TruthValues.Remove(truthValue);
+    }
+
+    /// <summary>
+    /// Writes the lattice in the same element and attribute layout that CreateFromXML reads back.
+    /// </summary>
+    public StringBuilder GetXmlPresentation()
+    {
+      StringBuilder xmlBuilder = new StringBuilder();
+      XmlWriterSettings writerSettings = new XmlWriterSettings();
+      writerSettings.Indent = true;
+      writerSettings.Encoding = Encoding.UTF8;
+      // The writer's own declaration is suppressed and a UTF-8 declaration is written raw, because
+      // a StringBuilder target would otherwise make the writer declare utf-16.
+      writerSettings.OmitXmlDeclaration = true;
+      using (XmlWriter xmlBuild = XmlWriter.Create(xmlBuilder, writerSettings))
+      {
+        xmlBuild.WriteStartDocument();
+        xmlBuild.WriteRaw(@"<?xml version=""1.0"" encoding=""utf-8""?> ");
+        xmlBuild.WriteStartElement("FCA");
+        xmlBuild.WriteAttributeString("version", "1.0");
+        xmlBuild.WriteStartElement("TruthDegrees");
+        xmlBuild.WriteAttributeString("name", Name);
+
+        xmlBuild.WriteAttributeString("count", XmlConvert.ToString(m_AssignedTruthValues.ValuesCount));
+        string opsType;
+        // The one-letter ops codes must stay in step with the parsing in CreateFromXML, where any
+        // code other than L or G is read as User.
+        if (m_OperationType == ResidualOperationTypeEnum.Łukasiewicz)
+          opsType = "L";
+        else if (m_OperationType == ResidualOperationTypeEnum.Gödel)
+          opsType = "G";
+        else if (m_OperationType == ResidualOperationTypeEnum.User)
+          opsType = "U";
+        else
+          opsType = "";
+
+        xmlBuild.WriteAttributeString("ops", opsType);
+        xmlBuild.WriteElementString("Comment", m_Comment);
+        xmlBuild.WriteElementString("TypeValues", m_AssignedTruthValues.Typ.ToString());
+        xmlBuild.WriteStartElement("Degrees");
+        foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
+        {
+          xmlBuild.WriteStartElement("Degree");
+
+          xmlBuild.WriteAttributeString("id", XmlConvert.ToString(item.TruthValueOID));
+
+          xmlBuild.WriteElementString("Label", item.ValueString);
+
+          xmlBuild.WriteEndElement();
+        }
+        xmlBuild.WriteEndElement();
+
+        xmlBuild.WriteStartElement("Orders");
+        foreach (Order item in m_Orders)
+        {
+          xmlBuild.WriteStartElement("Order");
+          xmlBuild.WriteAttributeString("lessDegreeId", XmlConvert.ToString(item.LessDegreeID));
+          xmlBuild.WriteAttributeString("greaterDegreeId", XmlConvert.ToString(item.GreaterDegreeID));
+          xmlBuild.WriteEndElement();
+        }
+        xmlBuild.WriteEndElement();
+
+        xmlBuild.WriteStartElement("Mults");
+        foreach (Multipl item in m_Multiplications)
+        {
+          xmlBuild.WriteStartElement("Mult");
+          xmlBuild.WriteAttributeString("firstDegreeId", XmlConvert.ToString(item.FirstDegreeId));
+          xmlBuild.WriteAttributeString("secondDegreeId", XmlConvert.ToString(item.SecondDegreeId));
+          xmlBuild.WriteAttributeString("resultDegreeId", XmlConvert.ToString(item.ResultDegreeId));
+          xmlBuild.WriteEndElement();
+        }
+        xmlBuild.WriteEndElement();
+
+        xmlBuild.WriteStartElement("Ress");
+        foreach (Res item in m_Ress)
+        {
+          xmlBuild.WriteStartElement("Res");
+          xmlBuild.WriteAttributeString("firstDegreeId", XmlConvert.ToString(item.FirstDegreeId));
+          xmlBuild.WriteAttributeString("secondDegreeId", XmlConvert.ToString(item.SecondDegreeId));
+          xmlBuild.WriteAttributeString("resultDegreeId", XmlConvert.ToString(item.ResultDegreeId));
+          xmlBuild.WriteEndElement();
+        }
+        xmlBuild.WriteEndElement();
+
+        if (Stressers.Count > 0)
+        {
+          foreach (Stresser item in Stressers)
+          {
+            xmlBuild.WriteStartElement("Stresser");
+            xmlBuild.WriteAttributeString("name", item.Name);
+            if (item.Which == StresserTypeEnum.Stresser_U)
+            {
+              foreach (Maping mapng in item.Mappings)
+              {
+                xmlBuild.WriteStartElement("Map");
+                xmlBuild.WriteAttributeString("fromDegreeId", XmlConvert.ToString(mapng.FromDegreeId));
+                xmlBuild.WriteAttributeString("toDegreeId", XmlConvert.ToString(mapng.ToDegreeId));
+                xmlBuild.WriteEndElement();
+              }
+            }
+            else
+            {
+              string stv = item.Which == StresserTypeEnum.Stresser_G ? "G" : "I";
+              xmlBuild.WriteAttributeString("which", stv);
+            }
+            xmlBuild.WriteEndElement();
+          }
+        }
+        xmlBuild.WriteEndElement();
+        xmlBuild.WriteEndElement();
+        xmlBuild.WriteEndDocument();
+        xmlBuild.Flush();
+      }
+      return xmlBuilder;
+    }
+
+    /// <summary>
+    /// Builds a chain order from the current list order: each degree is less than the next one,
+    /// which gives n - 1 pairs for n degrees. An empty or missing degree set clears the order.
+    /// </summary>
+    public void CreateOrderForTV()
+    {
+      if (m_AssignedTruthValues != null && m_AssignedTruthValues.ValuesCount > 0)
+      {
+        m_Orders.Clear();
+        Order crtO = null;
+        for (int i = 0; i < m_AssignedTruthValues.ValuesCount - 1; i++)
+        {
+          crtO = new Order();
+          crtO.LessDegreeID = m_AssignedTruthValues.TruthValues[i].TruthValueOID;
+          crtO.GreaterDegreeID = m_AssignedTruthValues.TruthValues[i + 1].TruthValueOID;
+          m_Orders.Add(crtO);
+        }
+      }
+      else
+      {
+        m_Orders.Clear();
+      }
+    }
+
+    /// <summary>
+    /// Builds a lattice from the XML produced by GetXmlPresentation. Throws ArgumentException when
+    /// there is no FCA/TruthDegrees element.
+    /// </summary>
+    public static ResidualLattice CreateFromXML(string AXml)
+    {
+      ResidualLattice foundedRL = null;
+
+      XmlDocument xdoc = new XmlDocument();
+      // With no resolver, the document cannot pull in external entities or DTDs while it loads.
+      xdoc.XmlResolver = null;
+      xdoc.LoadXml(AXml);
+      XmlNode xn = xdoc.SelectSingleNode("FCA/TruthDegrees");
+      if (xn == null) throw new ArgumentException("The structure of document is not recognized");
+
+      foundedRL = new ResidualLattice();
+      foundedRL.Name = xn.Attributes["name"].Value;
+
+      string opsTyp = xn.Attributes["ops"].Value;
+      if (opsTyp == "L")
+        foundedRL.OperationType = ResidualOperationTypeEnum.Łukasiewicz;
+      else if (opsTyp == "G")
+        foundedRL.OperationType = ResidualOperationTypeEnum.Gödel;
+      else
+        foundedRL.OperationType = ResidualOperationTypeEnum.User;
+
+      int cnt = int.Parse(xn.Attributes["count"].Value ?? "0");
+      foundedRL.Comment = xn.SelectSingleNode("Comment").InnerText;
+      TypeTruthValueEnum nwTyp = TypeTruthValueEnum.String;
+      // A missing TypeValues element falls back to String. Unknown names also stay String.
+      string strType = xn.SelectSingleNode("TypeValues") == null ? TypeTruthValueEnum.String.ToString() :
+        xn.SelectSingleNode("TypeValues").InnerText;
+      if (strType == TypeTruthValueEnum.Int.ToString())
+        nwTyp = TypeTruthValueEnum.Int;
+      else if (strType == TypeTruthValueEnum.Double.ToString())
+        nwTyp = TypeTruthValueEnum.Double;
+
+      TruthValuesGroup tvg = new TruthValuesGroup();
+      tvg.Typ = nwTyp;
+      foundedRL.AssignedTruthValues = tvg;
+      XmlNode xn1 = null;
+      xn1 = xn.SelectSingleNode("Degrees");
+      TruthValue crtTv = null;
+      // Every child of Degrees is read as a degree. Its id is an attribute and its value is the
+      // text of its first child element, the Label.
+      if (xn1 != null & cnt > 0)
+        foreach (XmlNode tvn in xn1.ChildNodes)
+        {
+          crtTv = tvg.CreateNewTruthValue();
+          crtTv.TruthValueOID = int.Parse(tvn.Attributes["id"].Value);
+          if (nwTyp == TypeTruthValueEnum.Int)
+            crtTv.Value = int.Parse(tvn.FirstChild.InnerText);
+          else if (nwTyp == TypeTruthValueEnum.Double)
+            crtTv.Value = double.Parse(tvn.FirstChild.InnerText);
+          else
+            crtTv.Value = tvn.FirstChild.InnerText;
+          tvg.TruthValues.Add(crtTv);
+        }
+
+      Order crtO = null;
+      xn1 = xn.SelectSingleNode("Orders");
+      if (xn1 != null & cnt > 0)
+        foreach (XmlNode on in xn1.ChildNodes)
+        {
+          crtO = new Order();
+          crtO.LessDegreeID = int.Parse(on.Attributes["lessDegreeId"].Value);
+          crtO.GreaterDegreeID = int.Parse(on.Attributes["greaterDegreeId"].Value);
+          foundedRL.m_Orders.Add(crtO);
+        }
+
+      Multipl crtM = null;
+      xn1 = xn.SelectSingleNode("Mults");
+      if (xn1 != null & cnt > 0)
+        foreach (XmlNode mn in xn1.ChildNodes)
+        {
+          crtM = new Multipl();
+          crtM.FirstDegreeId = int.Parse(mn.Attributes["firstDegreeId"].Value);
+          crtM.SecondDegreeId = int.Parse(mn.Attributes["secondDegreeId"].Value);
+          crtM.ResultDegreeId = int.Parse(mn.Attributes["resultDegreeId"].Value);
+          foundedRL.m_Multiplications.Add(crtM);
+        }
+
+      Res crtR = null;
+      xn1 = xn.SelectSingleNode("Ress");
+      if (xn1 != null & cnt > 0)
+        foreach (XmlNode rn in xn1.ChildNodes)
+        {
+          crtR = new Res();
+          crtR.FirstDegreeId = int.Parse(rn.Attributes["firstDegreeId"].Value);
+          crtR.SecondDegreeId = int.Parse(rn.Attributes["secondDegreeId"].Value);
+          crtR.ResultDegreeId = int.Parse(rn.Attributes["resultDegreeId"].Value);
+          foundedRL.m_Ress.Add(crtR);
+        }
+      foundedRL.SortTruthValues();
+
+      XmlNodeList sList = xn.SelectNodes("Stresser");
+      Stresser crtS = null;
+      DataTable tTable = null;
+      Maping crtMap = null;
+      foreach (XmlNode item in sList)
+      {
+        XmlAttribute xtemp = null;
+        crtS = foundedRL.GetNewStresser();
+        xtemp = item.Attributes["name"];
+        if (xtemp != null) crtS.Name = xtemp.Value;
+        else crtS.Name = string.Format("Stresser ({0})", crtS.SID);
+        xtemp = item.Attributes["which"];
+        if (xtemp != null)
+        {
+          string srtTemp = xtemp.Value;
+          if (srtTemp == "G") crtS.Which = StresserTypeEnum.Stresser_G; else crtS.Which = StresserTypeEnum.Stresser_I;
+          tTable = foundedRL.GetDefaultStresser(srtTemp != "G");
+          foreach (DataRow itemR in tTable.Rows)
+          {
+            crtMap = new Maping();
+            crtMap.FromDegreeId = Convert.ToInt32(itemR[0]);
+            crtMap.ToDegreeId = Convert.ToInt32(itemR[1]);
+            crtS.Mappings.Add(crtMap);
+          }
+        }
+        else
+        {
+          if (item != null & cnt > 0)
+          {
+            crtS.Which = StresserTypeEnum.Stresser_U;
+            foreach (XmlNode iMaps in item.ChildNodes)
+            {
+              crtMap = new Maping();
+              crtMap.FromDegreeId = int.Parse(iMaps.Attributes["fromDegreeId"].Value);
+              crtMap.ToDegreeId = int.Parse(iMaps.Attributes["toDegreeId"].Value);
+              crtS.Mappings.Add(crtMap);
+            }
+          }
+        }
+        foundedRL.Stressers.Add(crtS);
+      }
+      return foundedRL;
+    }
+
+    /// <summary>
+    /// True when no id appears twice as the lesser side and no id appears twice as the greater side
+    /// of the order pairs. It does not check that the pairs form one connected chain. An empty
+    /// order counts as full.
+    /// </summary>
+    public bool FullOrder
+    {
+      get
+      {
+        Dictionary<int, int> lessHash = new Dictionary<int, int>();
+        Dictionary<int, int> greaterHash = new Dictionary<int, int>();
+
+        bool ok = true;
+        foreach (Order item in m_Orders)
+        {
+          if (!lessHash.ContainsKey(item.LessDegreeID)) lessHash.Add(item.LessDegreeID, 0);
+          else
+          {
+            ok = false;
+            break;
+          }
+
+          if (!greaterHash.ContainsKey(item.GreaterDegreeID)) greaterHash.Add(item.GreaterDegreeID, 0);
+          else
+          {
+            ok = false;
+            break;
+          }
+        }
+
+        return ok;
+      }
+    }
+
+    /// <summary>
+    /// Reorders the degree list from the least to the greatest degree by walking the chain of order
+    /// pairs. It does nothing unless there are exactly n - 1 pairs for n degrees and FullOrder
+    /// holds.
+    /// </summary>
+    public void SortTruthValues()
+    {
+      if (m_Orders == null || m_Orders.Count == 0) return;
+      if (m_AssignedTruthValues == null || m_AssignedTruthValues.TruthValues.Count == 0) return;
+      if (m_AssignedTruthValues.TruthValues.Count - 1 != m_Orders.Count) return;
+
+      if (FullOrder)
+      {
+        List<TruthValue> sortedTVs = new List<TruthValue>();
+        Dictionary<long, TruthValue> tvHash = new Dictionary<long, TruthValue>();
+
+        foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
+        {
+          if (!tvHash.ContainsKey(item.TruthValueOID))
+          {
+            tvHash.Add(item.TruthValueOID, item);
+          }
+        }
+
+        long less = -1;
+        long great = -1;
+        bool foundLess = false;
+        bool foundGreater = false;
+
+        // The minimum is the lesser side of a pair that never appears as a greater side. If every
+        // lesser side also appears as a greater side, the order has a cycle and an exception is
+        // thrown.
+        foreach (Order item in m_Orders)
+        {
+          less = item.LessDegreeID;
+          foundLess = false;
+          foreach (Order item1 in m_Orders)
+          {
+            if (less == item1.GreaterDegreeID)
+            {
+              foundLess = true;
+              break;
+            }
+          }
+          if (!foundLess) break;
+        }
+
+        if (!foundLess)
+        {
+          sortedTVs.Add(tvHash[less]);
+        }
+        else
+          throw new Exception("Nenalezen minimalni prvek v uplnem usporadani");
+
+        // The maximum is found the same way, as a greater side that never appears as a lesser
+        // side.
+        foreach (Order item in m_Orders)
+        {
+          great = item.GreaterDegreeID;
+          foundGreater = false;
+          foreach (Order item1 in m_Orders)
+          {
+            if (great == item1.LessDegreeID)
+            {
+              foundGreater = true;
+              break;
+            }
+          }
+
+          if (!foundGreater) break;
+        }
+
+        if (foundGreater)
+        {
+          throw new Exception("Nenalezen maximalni prvek v uplnem usporadani");
+        }
+        else
+        {
+
+          long current = less;
+          // Starting from the minimum, each pass follows the pair whose lesser side is the current
+          // degree, until the sorted list holds every degree.
+          do
+          {
+            foreach (Order item in m_Orders)
+            {
+              if (current == item.LessDegreeID)
+              {
+                current = item.GreaterDegreeID;
+                sortedTVs.Add(tvHash[current]);
+                break;
+              }
+            }
+          } while (sortedTVs.Count < m_AssignedTruthValues.TruthValues.Count);
+
+          m_AssignedTruthValues.TruthValues.Clear();
+          foreach (TruthValue item in sortedTVs)
+          {
+            m_AssignedTruthValues.TruthValues.Add(item);
+          }
+        }
+      }
+    }
+
+    /// <summary>
+    /// Returns a two-column table of (from id, to id) rows, one row per degree. identity maps each
+    /// degree to itself. Otherwise the top degree maps to itself and every other degree maps to the
+    /// bottom. Returns null when no degrees are assigned.
+    /// </summary>
+    public DataTable GetDefaultStresser(bool identity)
+    {
+      if (m_AssignedTruthValues == null) return null;
+
+      DataTable finalTable = new DataTable();
+      finalTable.Columns.Add("Col01", typeof(int));
+      finalTable.Columns.Add("Col02", typeof(int));
+
+      DataRow crtRow = null;
+
+      if (identity)
+      {
+        foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
+        {
+          crtRow = finalTable.NewRow();
+          crtRow[0] = item.TruthValueOID;
+          crtRow[1] = item.TruthValueOID;
+          finalTable.Rows.Add(crtRow);
+        }
+      }
+      else
+      {
+        TruthValue maxTv = GetMaxTruthValue();
+        // With no full order, both ends are -1, so every degree maps to -1.
+        int maxId = 0;
+        if (maxTv != null)
+          maxId = maxTv.TruthValueOID;
+        else
+          maxId = -1;
+
+        TruthValue minTv = GetMinTruthValue();
+        int minId = 0;
+        if (minTv != null)
+          minId = minTv.TruthValueOID;
+        else
+          minId = -1;
+
+        int tempId = 0;
+        foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
+        {
+
+          crtRow = finalTable.NewRow();
+          crtRow[0] = item.TruthValueOID;
+          if (item.TruthValueOID == maxId) tempId = maxId; else tempId = minId;
+          crtRow[1] = tempId;
+          finalTable.Rows.Add(crtRow);
+        }
+      }
+
+      return finalTable;
+    }
+
+    /// <summary>
+    /// Returns null when the order is not full. The result is the degree whose id never appears as
+    /// a greater side. With no pairs at all, the id stays -1 and is looked up as such.
+    /// </summary>
+    public TruthValue GetMinTruthValue()
+    {
+      if (!FullOrder) return null;
+      int less = -1;
+      bool foundLess = false;
+
+      foreach (Order item in m_Orders)
+      {
+        less = item.LessDegreeID;
+        foundLess = false;
+        foreach (Order item1 in m_Orders)
+        {
+          if (less == item1.GreaterDegreeID)
+          {
+            foundLess = true;
+            break;
+          }
+        }
+        if (!foundLess) break;
+      }
+
+      return m_AssignedTruthValues.FindTruthValueByID(less);
+    }
+
+    /// <summary>
+    /// Mirror of GetMinTruthValue: the result is the degree whose id never appears as a lesser
+    /// side.
+    /// </summary>
+    public TruthValue GetMaxTruthValue()
+    {
+      if (!FullOrder) return null;
+
+      int great = -1;
+      bool foundGreater = false;
+
+      foreach (Order item in m_Orders)
+      {
+        great = item.GreaterDegreeID;
+        foundGreater = false;
+        foreach (Order item1 in m_Orders)
+        {
+          if (great == item1.LessDegreeID)
+          {
+            foundGreater = true;
+            break;
+          }
+        }
+
+        if (!foundGreater) break;
+      }
+
+      return m_AssignedTruthValues.FindTruthValueByID(great);
+    }
+
+    /// <summary>
+    /// Returns readable messages checking each stresser against the rules 1* = 1 and a* &lt;= a. A
+    /// stresser that passes both gets a " --- No problem ---" line.
+    /// </summary>
+    public List<string> CheckStresserMappings()
+    {
+      List<string> info = new List<string>();
+
+      if (m_Stressers.Count == 0) info.Add("Not stressers defined inside residual lattice");
+      if (m_AssignedTruthValues == null) info.Add("Not assigned truth values object");
+      if (m_AssignedTruthValues.ValuesCount == 0) info.Add("Truth values not assigned");
+
+      if (!FullOrder) info.Add("The order of truth values is not full order");
+
+      int maxTvId = GetMaxTruthValue().TruthValueOID;
+      int minTvId = GetMinTruthValue().TruthValueOID;
+      // Sorting puts list index equal to rank, so the index comparison below compares degrees in
+      // the order.
+      SortTruthValues();
+      int checkGreat = 0;
+      int checkLess = 0;
+
+      foreach (Stresser item in m_Stressers)
+      {
+        info.Add("Stresser " + item.Name + " :");
+
+        bool lok = false;
+        if (item.Mappings.Count != m_AssignedTruthValues.ValuesCount)
+        {
+          info.Add("Defined mappings inside stressers are not defined for all truth degrees");
+          lok = true;
+        }
+
+        foreach (Maping map in item.Mappings)
+        {
+          if (map.FromDegreeId == maxTvId & map.FromDegreeId != map.ToDegreeId)
+          {
+            info.Add("Truth degrees of maximal element can't be changed (rule 1* = 1)");
+            lok = true;
+          }
+
+          // Positions are compared only for mappings that change the degree. A target with a
+          // higher index than its source is greater than the source, which breaks a* <= a.
+          if (map.FromDegreeId != map.ToDegreeId)
+          {
+            for (int i = 0; i < m_AssignedTruthValues.ValuesCount; i++)
+            {
+              TruthValue curTv = m_AssignedTruthValues.TruthValues[i];
+
+              if (map.FromDegreeId == curTv.TruthValueOID) checkLess = i;
+              if (map.ToDegreeId == curTv.TruthValueOID) checkGreat = i;
+            }
+
+            if (checkLess < checkGreat)
+            {
+              info.Add("Truth degrees can be only the same or smaller than source (rule a* <= a)");
+              lok = true;
+            }
+          }
+        }
+
+        if (!lok) info.Add(" --- No problem ---");
+      }
+
+      return info;
+    }
+
+    /// <summary>
+    /// Returns a stresser with SID one above the largest existing SID, or 1 when there are none.
+    /// The stresser is not added to the list; the caller adds it.
+    /// </summary>
+    public Stresser GetNewStresser()
+    {
+      Stresser foundStr = null;
+      long m = 0;
+      foreach (Stresser item in Stressers)
+      {
+        if (m <= item.SID) m = item.SID;
+      }
+
+      foundStr = new Stresser();
+      foundStr.SID = ++m;
+      return foundStr;
+    }
+
+    public bool RemoveStresser(Stresser streser)
+    {
+      if (m_Stressers == null) return false;
+      return Stressers.Remove(streser);
+    }
+
+    /// <summary>
+    /// Returns the degrees in an array indexed by their ids, sized by the id of the top degree plus
+    /// one. Slots with no degree stay null. The list must be non-empty.
+    /// </summary>
+    public TruthValue[] GetTVPole()
+    {
+      SortTruthValues();
+      int jMin = m_AssignedTruthValues.TruthValues[0].TruthValueOID;
+      int jMax = m_AssignedTruthValues.TruthValues[m_AssignedTruthValues.ValuesCount - 1].TruthValueOID;
+      TruthValue[] tVs = new TruthValue[jMax + 1];
+      foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
+      {
+        tVs[item.TruthValueOID] = item;
+      }
+      return tVs;
+    }
+
+    #endregion
+
+    #region Structures
+
+    /// <summary>
+    /// Pairs a degree id with its evenly spaced value in [0,1] while the tables are generated.
+    /// </summary>
+    private struct MapRow
+    {
+      public int IDValue;
+      public double FValue;
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using DenikUdalosti.BaseObjects;
+
+using System.Security.Cryptography;
+
+namespace DenikUdalosti.SpravciBazeObjektu
+{
+  public class SpravceUzivatelu
+  {
+    #region Properties
+    private List<Uzivatel> m_SeznamUzivatelu;
+    public List<Uzivatel> SeznamUzivatelu
+    {
+      get
+      {
+        return m_SeznamUzivatelu;
+      }
+      set
+      {
+        m_SeznamUzivatelu = value;
+      }
+    }
+    #endregion
+
+    #region Constructors
+    public SpravceUzivatelu()
+    {
+        SeznamUzivatelu = new List<Uzivatel>();
+    }
+    #endregion
+
+    public Uzivatel PridatUzivatele(string prihlJm,string jmeno, string prijmeni, bool spravce, string heslo)
+    {
+      if ((prihlJm.Length == 0) || (prijmeni.Length == 0))
+        throw new UzivatelException("Není vyplněna povinná položka:\n Přihlašovací jméno nebo příjmení");
+      if (heslo.Length == 0)
+        throw new UzivatelException("Není vyplněna povinná položka:\n Heslo");
+      int n = 1;
+      if (SeznamUzivatelu.Count > 0)
+        n = (from s in SeznamUzivatelu select s.ID).Max();
+
+      Uzivatel newbUser;
+      Uzivatel valUser = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJm) && (ur.Prijmeni == prijmeni));
+      if (valUser == null)
+      {        
+        string sHeslo = ComputeHash(heslo, prihlJm);
+        newbUser = new Uzivatel() { Jmeno = jmeno, HashPasswd = sHeslo, PrihlJmeno = prihlJm, Prijmeni = prijmeni, Spravce = spravce, ID = ++n };
+        SeznamUzivatelu.Add(newbUser);        
+      }
+      else 
+        throw new UzivatelException("Uživatel již existuje");
+      return newbUser;
+    }
+
+    public bool SmazatUzivatele(Uzivatel usr)
+    {
+      if (usr == null)
+        throw new UzivatelException("Nezadaný uživatel pro smazání");
+      return SeznamUzivatelu.Remove(usr);
+    }
+
+    public Uzivatel OpravitUzivatele(string prihlJmeno, string prijmeni, string jmeno, bool spravce, Uzivatel original)
+    {
+      if (original == null)
+        throw new System.ArgumentNullException("Uživatel není zadán");
+      if (prihlJmeno.Length == 0)
+        throw new System.ArgumentNullException("Není zadáno přihlašovací jméno");
+      if (prijmeni.Length == 0)
+        throw new System.ArgumentNullException("Není zadáno příjmení");
+      if (jmeno.Length == 0)
+        throw new System.ArgumentNullException("Není zadáno jméno");
+
+      Uzivatel valUser = null;
+      valUser = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJmeno));
+      if (valUser == null)
+      {        
+        original.PrihlJmeno = prihlJmeno;
+        original.Prijmeni = prijmeni;
+        original.Jmeno = jmeno;
+        original.Spravce = spravce;
+      }
+      else
+        throw new UzivatelException("Uživatel už existuje");
+      return original;
+    }
+
+   
+    public void ZmenitHeslo(Uzivatel original, string noveHeslo)
+    {
+      if (original == null)
+        throw new UzivatelException("Uživatel pro změnu hesla neexistuje");
+      string cHash = ComputeHash(noveHeslo, original.PrihlJmeno);
+      original.HashPasswd = cHash;      
+    }
+
+    public Uzivatel VyhledatUzivatele(string prihlJmeno)
+    {
+      if (prihlJmeno.Length == 0)
+        throw new UzivatelException("Není zadáno jméno, k nalezení uživatele");
+      Uzivatel fUsr = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJmeno));
+      return fUsr;
+    }
+
+    public bool TestPristupu(string jmeno, string heslo, out Uzivatel usr)
+    {
+      if (jmeno.Length == 0)
+        throw new UzivatelException("Není zadáno jméno");
+      if (SeznamUzivatelu.Count <= 0)
+        throw new UzivatelException("Není definován žádný uživatel");
+      string hash = ComputeHash(heslo, jmeno);
+
+      usr = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == jmeno) && (ur.HashPasswd == hash));
+      if (usr != null)
+        return true;
+      else
+        throw new UzivatelException("Špatné heslo");      
+    }
+
+    public static string ComputeHash(string heslo, string prihlJmeno)
+    {
+			string sToHash = "§ěščřéíáý" + prihlJmeno + "@#$%!~" + heslo + ".,?;§";
+
+      MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
+      byte[] bToHash = System.Text.Encoding.ASCII.GetBytes(sToHash);
+      byte[] bHashed = md5Provider.ComputeHash(bToHash);
+
+      return Convert.ToBase64String(bHashed);
+    }
+  }
+}
