@@ -230,6 +230,8 @@ namespace FCA.ContextClasses
         TruthValue tv;
         foreach (ContextRelation item in this.m_CRelations)
         {
+          // The relation counter moves past every loaded id, so new relations get fresh ids.
+          if (item.RID >= m_RelationID) m_RelationID = item.RID + 1;
           // An id with no match leaves the reference unset instead of failing.
           if (catr.TryGetValue(item.AtributeID, out cat))
             item.Atribut = cat;
@@ -390,7 +392,7 @@ namespace FCA.ContextClasses
       return new Hashtable
       {
         {"ID","ID"},
-        {"AtributeID", "AtributeID"},
+        {"AttributeID", "AttributeID"},
         {"ObjectID","ObjectID"},
         {"TruthValueID","TruthValueID"}
       };
@@ -410,7 +412,7 @@ namespace FCA.ContextClasses
       return new Hashtable
       {
         {"ID","ID"},
-        {"TruthValue", "TruthValue"}
+        {"Value", "Value"}
       };
     }
 

@@ -529,8 +529,8 @@ namespace FCA.ResidualLatticeNS
       // A missing TypeValues element falls back to String. Unknown names also stay String.
       string strType = xn.SelectSingleNode("TypeValues") == null ? TypeTruthValueEnum.String.ToString() :
         xn.SelectSingleNode("TypeValues").InnerText;
-      if (strType == TypeTruthValueEnum.Int.ToString())
-        nwTyp = TypeTruthValueEnum.Int;
+      if (strType == TypeTruthValueEnum.Integer.ToString())
+        nwTyp = TypeTruthValueEnum.Integer;
       else if (strType == TypeTruthValueEnum.Double.ToString())
         nwTyp = TypeTruthValueEnum.Double;
 
@@ -547,7 +547,7 @@ namespace FCA.ResidualLatticeNS
         {
           crtTv = tvg.CreateNewTruthValue();
           crtTv.TruthValueOID = int.Parse(tvn.Attributes["id"].Value);
-          if (nwTyp == TypeTruthValueEnum.Int)
+          if (nwTyp == TypeTruthValueEnum.Integer)
             crtTv.Value = int.Parse(tvn.FirstChild.InnerText);
           else if (nwTyp == TypeTruthValueEnum.Double)
             crtTv.Value = double.Parse(tvn.FirstChild.InnerText);
