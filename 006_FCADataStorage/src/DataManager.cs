@@ -237,7 +237,7 @@ namespace FCA.DataStorage
             {
                 // The one record is reused for every row; Insert copies its current values into
                 // the table.
-                record.SetInt32(0, cA.AID);
+                record.SetInt32(0, (int)cA.AID);
                 resultSet.Insert(record);
             }
             resultSet.Close();
@@ -256,7 +256,7 @@ namespace FCA.DataStorage
             SqlCeUpdatableRecord record = resultSet.CreateRecord();
             foreach (ContextObject cO in cObj)
             {
-                record.SetInt32(0, cO.OID);
+                record.SetInt32(0, (int)cO.OID);
                 resultSet.Insert(record);
             }
             resultSet.Close();
@@ -279,9 +279,9 @@ namespace FCA.DataStorage
             SqlCeUpdatableRecord record = resultSet.CreateRecord();
             foreach (ContextRelation cR in CRelations)
             {
-                record.SetInt32(0, cR.ObjectID);
-                record.SetInt32(1, cR.AtributeID);
-                record.SetInt32(2, cR.TruthValueID);
+                record.SetInt32(0, (int)cR.ObjectID);
+                record.SetInt32(1, (int)cR.AtributeID);
+                record.SetInt32(2, (int)cR.TruthValueID);
                 resultSet.Insert(record);
             }
             resultSet.Close();
