@@ -85,8 +85,8 @@ namespace FCA.DataStorage
 
         /// <summary>
         /// Expects exactly eight names in this order: attribute table and column, object table and
-        /// column, relation table and its object column, then the truth-value column and the
-        /// attribute column. Existing tables are emptied, not recreated, so their column layout is
+        /// column, relation table and its object column, then the attribute column and the
+        /// truth-value column. Existing tables are emptied, not recreated, so their column layout is
         /// not checked against these names.
         /// </summary>
         public bool CreateTables(params string[] nazvy)
@@ -156,7 +156,7 @@ namespace FCA.DataStorage
                     // The relation columns are created in the order object, attribute, truth
                     // value, because the positional inserts below rely on it: index 0 is the
                     // object, 1 the attribute and 2 the truth value.
-                    sql = String.Format("CREATE TABLE {0} ({1} int, {2} int, {3} int )", u_AF,a_AF,r_value,a_value);
+                    sql = String.Format("CREATE TABLE {0} ({1} int, {2} int, {3} int )", u_AF,a_AF,a_value,r_value);
                 }
                 else
                 {
