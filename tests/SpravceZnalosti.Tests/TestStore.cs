@@ -19,9 +19,23 @@ static class TestStore
     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SpravceZnalosti.sdf"), Path.Combine(dir, "SpravceZnalosti.sdf"));
     AppDomain.CurrentDomain.SetData("DataDirectory", dir);
     EntityOnSQLite.EntitySchemaResources.Install();
-    BindingFlags st = BindingFlags.Static | BindingFlags.NonPublic;
+    // The program's managers find their folder through the entry assembly, which the test host's
+    // domain lacks; running this assembly's (empty) entry point makes it the entry assembly.
+    if (Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(TestStore).Assembly.Location);
     ((Dictionary<Type, int>)typeof(SpravceZnalostiDAO).GetField("_primaryKeysCache", st).GetValue(null)).Clear();
-    typeof(SpravceUloziste).GetField("m_Spravce", st).SetValue(null, null);
+    Reopen();
     return dir;
+  }
+
+  static void Main() { }
+
+  static readonly BindingFlags st = BindingFlags.Static | BindingFlags.NonPublic;
+
+  /// <summary>
+  /// Drops the shared store context, so the next use reads the file anew, as a new start does.
+  /// </summary>
+  public static void Reopen()
+  {
+    typeof(SpravceUloziste).GetField("m_Spravce", st).SetValue(null, null);
   }
 }

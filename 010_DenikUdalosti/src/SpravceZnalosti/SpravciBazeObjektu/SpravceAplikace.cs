@@ -1,4 +1,4 @@
-using Uloziste;
+using SpravceZnalosti.Uloziste;
 using SpravceZnalosti.BaseObjects;
 
 namespace SpravceZnalosti.SpravciBazeObjektu

@@ -11,7 +11,7 @@ using System.Data;
 using System.Xml;
 using FCACOM;
 using System.Runtime.InteropServices;
-using Uloziste;
+using SpravceZnalosti.Uloziste;
 
 namespace SpravceZnalosti.SpravciBazeObjektu
 {

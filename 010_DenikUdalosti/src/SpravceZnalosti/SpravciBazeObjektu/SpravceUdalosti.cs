@@ -5,7 +5,6 @@ using SpravceZnalosti.BaseObjects;
 using SpravceZnalosti.Uloziste;
 using System.Data.Objects.DataClasses;
 using System.Data.Objects;
-using SpravceAplikace;
 
 namespace SpravceZnalosti.SpravciBazeObjektu
 {
@@ -127,7 +126,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                     Komentar = komentar,
                     ZkracenyPopis = zkrPopis
                 };
-                if (stav == UdalostStav.Vyresena)
+                if (stav == UdalostStav.Vyřešeno)
                 {
                     udt.KdoResil = usr;
                     udt.DatumReseni = DateTime.Now;
@@ -168,7 +167,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             uddb.Reseni = ud.Reseni;
             uddb.Datum = ud.Datum;
             uddb.ZkracenyPopis = ud.ZkracenyPopis;
-            if (ud.Stav == UdalostStav.Vyresena)
+            if (ud.Stav == UdalostStav.Vyřešeno)
             {
                 // First() throws when no row matches, so the null check on the next line never
                 // fires. A user who is missing from storage ends with an exception, not a skipped
