@@ -46,8 +46,8 @@ namespace SpravceZnalosti
                 // The order of the entries matters: NovaUdalost selects index 0, so Zadano is the
                 // default state for a new event.
                 fm.m_Stavy = new List<CmbState>();
-                fm.m_Stavy.Add(new CmbState {Stav = "Zadáno", StavEnum = UdalostStav.Zadano});
-                fm.m_Stavy.Add(new CmbState {Stav = "Vyřešeno", StavEnum = UdalostStav.Vyreseno});
+                fm.m_Stavy.Add(new CmbState {Stav = "Zadáno", StavEnum = UdalostStav.Zadáno});
+                fm.m_Stavy.Add(new CmbState {Stav = "Vyřešeno", StavEnum = UdalostStav.Vyřešeno});
 
                 // Columns come from the designer with fixed DataPropertyName values. Automatically
                 // generated columns would duplicate them.
@@ -120,13 +120,7 @@ namespace SpravceZnalosti
             btnUlozit.Enabled = true;
             btnEdit.Enabled = false;
             //bindings
-            txtPopis.DataBindings.Clear();
-            txtReseni.DataBindings.Clear();
-            txtKomentar.DataBindings.Clear();
-            dtDatum.DataBindings.Clear();
-            txtKdoZadal.DataBindings.Clear();
-            txtZkracenyNazev.DataBindings.Clear();
-            cmbStav.DataBindings.Clear();
+            Helpers.Helper.ZrusitVazby(txtPopis, txtReseni, txtKomentar, dtDatum, txtKdoZadal, txtZkracenyNazev, cmbStav);
             // The grid is disabled so the row cannot change while the controls are unbound, which
             // would leave them showing one event while another is selected.
             grdUdalosti.Enabled = false;

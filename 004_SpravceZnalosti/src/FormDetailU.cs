@@ -118,8 +118,8 @@ namespace SpravceZnalosti
                 // nastaveni comboboxu na stav udalost
 
                 d.m_Stavy = new List<CmbState>();
-                d.m_Stavy.Add(new CmbState { Stav = "Zadáno", StavEnum = UdalostStav.Zadano });                
-                d.m_Stavy.Add(new CmbState { Stav = "Vyřešeno", StavEnum = UdalostStav.Vyrizeno });
+                d.m_Stavy.Add(new CmbState { Stav = "Zadáno", StavEnum = UdalostStav.Zadáno });                
+                d.m_Stavy.Add(new CmbState { Stav = "Vyřešeno", StavEnum = UdalostStav.Vyřešeno });
 
                 d.txtKdoZadal.Text = original.Zaznamenal.ToString();
                 d.dtDatum.Value = original.Datum;

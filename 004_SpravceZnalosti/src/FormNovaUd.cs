@@ -36,8 +36,8 @@ namespace SpravceZnalosti
 				// the caller's list even when the dialog is cancelled.
 				form.m_NovaUdalostKSlova = kSlova;
 				form.m_Stavy = new List<CmbState>();
-				form.m_Stavy.Add(new CmbState() {Stav = "Zadáno", StavEnum = UdalostStav.OtevrenaUdalost});
-				form.m_Stavy.Add(new CmbState() {Stav = "Vyřešeno", StavEnum = UdalostStav.UzavrenaUdalost});
+				form.m_Stavy.Add(new CmbState() {Stav = "Zadáno", StavEnum = UdalostStav.Zadáno});
+				form.m_Stavy.Add(new CmbState() {Stav = "Vyřešeno", StavEnum = UdalostStav.Vyřešeno});
 				form.txtKdoZadal.Text = SpravceAplikace.AktualniUzivatel.ToString();
 				form.dtDatum.Value = DateTime.Now;
 				form.cmbStav.DataSource = form.m_Stavy;
@@ -45,7 +45,7 @@ namespace SpravceZnalosti
 				form.cmbStav.ValueMember = "StavEnum";
 				// Must follow DataSource and ValueMember, because SelectedValue is looked up among
 				// the bound CmbState items.
-				form.cmbStav.SelectedValue = UdalostStav.OtevrenaUdalost;
+				form.cmbStav.SelectedValue = UdalostStav.Zadáno;
 				form.bindingSourceK.DataSource = form.m_NovaUdalostKSlova;
 				DialogResult dialogResult = form.ShowDialog();
 				return dialogResult;

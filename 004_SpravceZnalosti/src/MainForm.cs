@@ -1307,11 +1307,11 @@ namespace SpravceZnalosti
                     lstPravdivost.Add((Pravdivost)lvItem.SubItems[1].Tag);
                 }
 
-                // m_KlicovaSlova is passed by ref and replaced with the keywords still reachable
+                // m_KlicovaSlova is passed as out and replaced with the keywords still reachable
                 // from the current selection, which FillReturnedKlicovaSlova then shows; when
                 // navigation returns false the grid keeps its previous data.
                 if (SpravceAplikace.FCASpravce.NavigujPodleKS(lstKlic, lstPravdivost, 
-                        out lstUdalosti, out sChybovaHlaska, ref m_KlicovaSlova)
+                        out lstUdalosti, out sChybovaHlaska, out m_KlicovaSlova)
                     )
                 {
                     bindingSourceMain.DataSource = lstUdalosti;

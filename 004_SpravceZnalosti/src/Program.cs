@@ -24,6 +24,8 @@ namespace SpravceZnalosti
                 // The truth-value count is set before InitAplikace so initialisation sees the
                 // configured setting.
                 SpravceAplikace.PocetPravdivostnichHodnot = Properties.Settings.Default.PocetTV;
+                // Entity Framework on Mono reads its schema files through this stand-in (stubs/EntityOnSQLite).
+                EntityOnSQLite.EntitySchemaResources.Install();
                 SpravceAplikace.InitAplikace();
                     
                 // Returning here skips Application.Run, so closing the login form ends the program

@@ -143,9 +143,7 @@ namespace SpravceZnalosti
       // The editors are unbound while editing, so typing does not write into the selected list
       // item. The saves at 210-212 rebind them. A failed save leaves them unbound and the form
       // stays in the edit state.
-      txtNazev.DataBindings.Clear();
-      txtPopis.DataBindings.Clear();
-      chckStandardni.DataBindings.Clear();
+      Helper.ZrusitVazby(txtNazev, txtPopis, chckStandardni);
       // The grid is disabled so the selection cannot move while editing. The Edit save sends
       // bindingSource.Current as the keyword to change.
       grdKlicoveSlovo.Enabled = false;

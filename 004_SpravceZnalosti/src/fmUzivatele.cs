@@ -80,11 +80,7 @@ namespace SpravceZnalosti
         {
             m_Stav = StavFromulareEnum.New;
             //Odpojim se od všech Datasetů, abych mohl pracovat s jednotlivými elementy
-            txtJmeno.DataBindings.Clear();
-            txtPrijmeni.DataBindings.Clear();
-            txtPrihlJm.DataBindings.Clear();
-            chckSpravce.DataBindings.Clear();
-            txtTitul.DataBindings.Clear();
+            Helpers.Helper.ZrusitVazby(txtJmeno, txtPrijmeni, txtPrihlJm, chckSpravce, txtTitul);
 
             btnOdstranit.Enabled = false;
             btnNovy.Enabled = false;
@@ -231,11 +227,7 @@ namespace SpravceZnalosti
             btnZmenaHesla.Enabled = false;
             grdUzivatel.Enabled = false;
 
-            txtJmeno.DataBindings.Clear();
-            txtPrijmeni.DataBindings.Clear();
-            txtPrihlJm.DataBindings.Clear();
-            txtTitul.DataBindings.Clear();
-            chckSpravce.DataBindings.Clear();
+            Helpers.Helper.ZrusitVazby(txtJmeno, txtPrijmeni, txtPrihlJm, txtTitul, chckSpravce);
             SetEditsRO(false);
             this.Text = "Správa uživatelů - Úprava uživatele";
         }

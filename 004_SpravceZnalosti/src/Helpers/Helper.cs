@@ -10,6 +10,20 @@ namespace SpravceZnalosti.Helpers
         public Helper()   // constructor
         {
         }
+
+        /// <summary>
+        /// Odpojí prvky od dat. Pod Mono DataBindings.Clear vazbu neodpojí a ta dál zapisuje do
+        /// vybraného záznamu, proto se jí nejdřív zastaví zápis do zdroje dat.
+        /// </summary>
+        public static void ZrusitVazby(params Control[] prvky)
+        {
+            foreach (Control prvek in prvky)
+            {
+                foreach (Binding vazba in prvek.DataBindings)
+                    vazba.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                prvek.DataBindings.Clear();
+            }
+        }
     }
 
     public class SortableBindingList<T> : BindingList<T>

@@ -1,8 +1,9 @@
 using System;
 using System.Windows.Forms;
-using DenikUdalosti.SpravciBazeObjektu;
+using SpravceZnalosti.SpravciBazeObjektu;
+using SpravceZnalosti.BaseObjects;
 
-namespace DenikUdalosti
+namespace SpravceZnalosti
 {
     public partial class fmPrihlaseni : Form
     {

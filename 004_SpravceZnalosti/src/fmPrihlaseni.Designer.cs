@@ -1,4 +1,4 @@
-namespace DenikUdalosti
+namespace SpravceZnalosti
 {
     partial class fmPrihlaseni
     {

@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SpravceZnalosti;
+using SpravceZnalosti.BaseObjects;
+using SpravceZnalosti.SpravciBazeObjektu;
+using Xunit;
+
+public class ProgramTests
+{
+  static void Start()
+  {
+    TestStore.Fresh();
+    SpravceAplikace.PocetPravdivostnichHodnot = 3;
+    SpravceAplikace.InitAplikace();
+    SpravceAplikace.AktualniUzivatel = null;
+  }
+
+  [Fact]
+  public void LoginDialogLetsAdminInWithEmptyPassword()
+  {
+    Start();
+    Ui.OnDialog<fmPrihlaseni>(f => Ui.Get<Button>(f, "btnOK").PerformClick());
+    Assert.True(fmPrihlaseni.TryToLogin());
+    Assert.Equal("Admin", SpravceAplikace.AktualniUzivatel.PrihlJmeno);
+  }
+
+  static string[] Names(ListView lv) => lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+  [Fact]
+  public void MainWindowFiltersSortsAndNavigatesTheKeywords()
+  {
+    Start();
+    SpravceAplikace.AktualniUzivatel = SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");
+    foreach (string n in new[] { "tisk", "disk", "sit" })
+      SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo(n, "", false, SpravceAplikace.AktualniUzivatel);
+    List<Pravdivost> ph = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
+    KlicoveSlovoUdalosti Link(string n, int p) => new KlicoveSlovoUdalosti { KSlovo = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Single(k => k.Nazev == n), HodnotaPravdivosti = ph[p] };
+    SpravceAplikace.SprUdalosti.PridatUdalost(System.DateTime.Today, SpravceAplikace.AktualniUzivatel, "", "", "A", "", UdalostStav.Zadáno, new List<KlicoveSlovoUdalosti> { Link("tisk", 2), Link("sit", 1) }, null);
+    SpravceAplikace.SprUdalosti.PridatUdalost(System.DateTime.Today, SpravceAplikace.AktualniUzivatel, "", "", "B", "", UdalostStav.Zadáno, new List<KlicoveSlovoUdalosti> { Link("tisk", 1), Link("disk", 2) }, null);
+    Assert.True(SpravceAplikace.FCASpravce.InitFCACOM());
+
+    using (MainForm main = new MainForm())
+    {
+      main.Show();
+      Application.DoEvents();
+      ListView lv = Ui.Get<ListView>(main, "lvKlicovaSlova");
+      Assert.Equal(new[] { "tisk", "disk", "sit" }, Names(lv));
+
+      ToolStripTextBox filtr = Ui.Get<ToolStripTextBox>(main, "edFiltrKlicSlovo");
+      filtr.Text = "IS";
+      Assert.Equal(new[] { "tisk", "disk" }, Names(lv));
+      Ui.Get<ToolStripComboBox>(main, "cmbFiltrKlicSlovo").SelectedIndex = 1;
+      filtr.Text = "s";
+      Assert.Equal(new[] { "sit" }, Names(lv));
+      filtr.Text = "";
+
+      Ui.Call(main, "lvKlicovaSlova_ColumnClick", lv, new ColumnClickEventArgs(0));
+      Assert.Equal(new[] { "disk", "sit", "tisk" }, Names(lv));
+      Ui.Call(main, "lvKlicovaSlova_ColumnClick", lv, new ColumnClickEventArgs(0));
+      Assert.Equal(new[] { "tisk", "sit", "disk" }, Names(lv));
+
+      // tisk with "Obsahuje" (1): only A, and sit is the keyword left to narrow by.
+      lv.Items.Cast<ListViewItem>().Single(i => i.Text == "tisk").Selected = true;
+      Ui.OnDialog<FormPravdivost>(f =>
+      {
+        ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
+        cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == 1);
+        Ui.Get<Button>(f, "btnOK").PerformClick();
+      });
+      Ui.Call(main, "PridatKlicoveSlovo");
+      BindingSource vysledek = Ui.Get<BindingSource>(main, "bindingSourceMain");
+      Assert.Equal(new[] { "A" }, vysledek.Cast<Udalost>().Select(u => u.ZkracenyPopis));
+      Assert.Equal(new[] { "sit" }, Names(lv));
+      Assert.Equal(new[] { "tisk" }, Names(Ui.Get<ListView>(main, "lvVybrane")));
+    }
+  }
+}
