@@ -27,8 +27,10 @@ public class ProgramTests
 
   static string[] Names(ListView lv) => lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 
-  [Fact]
-  public void MainWindowFiltersSortsAndNavigatesTheKeywords()
+  /// <summary>
+  /// Admin logged in; keywords tisk, disk, sit; records A (tisk 1, sit 0.5) and B (tisk 0.5, disk 1).
+  /// </summary>
+  static void Sample(string popisA = "")
   {
     Start();
     SpravceAplikace.AktualniUzivatel = SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");
@@ -36,10 +38,15 @@ public class ProgramTests
       SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo(n, "", false, SpravceAplikace.AktualniUzivatel);
     List<Pravdivost> ph = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
     KlicoveSlovoUdalosti Link(string n, int p) => new KlicoveSlovoUdalosti { KSlovo = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Single(k => k.Nazev == n), HodnotaPravdivosti = ph[p] };
-    SpravceAplikace.SprUdalosti.PridatUdalost(System.DateTime.Today, SpravceAplikace.AktualniUzivatel, "", "", "A", "", UdalostStav.Zadáno, new List<KlicoveSlovoUdalosti> { Link("tisk", 2), Link("sit", 1) }, null);
+    SpravceAplikace.SprUdalosti.PridatUdalost(System.DateTime.Today, SpravceAplikace.AktualniUzivatel, "", popisA, "A", "", UdalostStav.Zadáno, new List<KlicoveSlovoUdalosti> { Link("tisk", 2), Link("sit", 1) }, null);
     SpravceAplikace.SprUdalosti.PridatUdalost(System.DateTime.Today, SpravceAplikace.AktualniUzivatel, "", "", "B", "", UdalostStav.Zadáno, new List<KlicoveSlovoUdalosti> { Link("tisk", 1), Link("disk", 2) }, null);
     Assert.True(SpravceAplikace.FCASpravce.InitFCACOM());
+  }
 
+  [Fact]
+  public void MainWindowFiltersSortsAndNavigatesTheKeywords()
+  {
+    Sample();
     using (MainForm main = new MainForm())
     {
       main.Show();
@@ -73,6 +80,35 @@ public class ProgramTests
       Assert.Equal(new[] { "A" }, vysledek.Cast<Udalost>().Select(u => u.ZkracenyPopis));
       Assert.Equal(new[] { "sit" }, Names(lv));
       Assert.Equal(new[] { "tisk" }, Names(Ui.Get<ListView>(main, "lvVybrane")));
+    }
+  }
+
+  [Fact]
+  public void PrintPagesTheSelectedRecordAndAboutBoxShows()
+  {
+    Sample(string.Join("\n", Enumerable.Range(1, 80).Select(i => "řádek " + i)));
+    using (MainForm main = new MainForm())
+    {
+      main.Show();
+      Application.DoEvents();
+      Ui.Call(main, "printDocument_BeginPrint", null, new System.Drawing.Printing.PrintEventArgs());
+      string[] lines = Ui.Get<string[]>(main, "lines");
+      Assert.Equal(new[] { "Událost:", "A", "Zapsal:", "Administrátor", "Datum:" }, lines.Take(5).Select(l => l.TrimEnd('\r')));
+      System.Drawing.Rectangle page = new System.Drawing.Rectangle(0, 0, 850, 1100);
+      System.Drawing.Printing.PrintPageEventArgs Page() => new System.Drawing.Printing.PrintPageEventArgs(
+        System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)), new System.Drawing.Rectangle(100, 100, 650, 900), page, new System.Drawing.Printing.PageSettings());
+      var first = Page();
+      Ui.Call(main, "printDocument_PrintPage", null, first);
+      var second = Page();
+      Ui.Call(main, "printDocument_PrintPage", null, second);
+      Assert.True(first.HasMorePages);
+      Assert.False(second.HasMorePages);
+
+      string about = null;
+      Ui.OnDialog<FormOAplikaci>(f => { about = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });
+      Ui.Call(main, "oProgramuToolStripMenuItem_Click", null, System.EventArgs.Empty);
+      Assert.Contains("Správce znalostí", about);
+      Assert.Contains("Verze", about);
     }
   }
 }
