@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SpravceZnalosti;
+using SpravceZnalosti.BaseObjects;
+using SpravceZnalosti.SpravciBazeObjektu;
+using Xunit;
+
+/// <summary>
+/// The record dialogs, opened modally as the program opens them and answered through Ui.OnDialog.
+/// </summary>
+public class DialogTests
+{
+  static Uzivatel Admin => SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");
+
+  static void Click(Form f, string button) => Ui.Get<Button>(f, button).PerformClick();
+
+  static KlicoveSlovo[] Start(params string[] keywords)
+  {
+    TestStore.Fresh();
+    SpravceAplikace.PocetPravdivostnichHodnot = 3;
+    SpravceAplikace.InitAplikace();
+    SpravceAplikace.AktualniUzivatel = Admin;
+    return keywords.Select(n => SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo(n, "", false, Admin)).ToArray();
+  }
+
+  /// <summary>
+  /// Answers the next FormPravdivost with the degree v.
+  /// </summary>
+  static void Degree(double v) => Ui.OnDialog<FormPravdivost>(f =>
+  {
+    ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
+    cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == v);
+    Click(f, "btnOK");
+  });
+
+  static void SelectKeyword(Form f, string nazev)
+  {
+    ComboBox cmb = Ui.Get<ComboBox>(f, "cmbKlicoveSlovo");
+    cmb.SelectedItem = cmb.Items.Cast<KlicoveSlovo>().Single(k => k.Nazev == nazev);
+  }
+
+  /// <summary>
+  /// Closes the next message box; the result tells whether one was shown.
+  /// </summary>
+  static Func<bool> CloseMessageBox()
+  {
+    bool shown = false;
+    Timer timer = new Timer { Interval = 50 };
+    timer.Tick += (s, e) =>
+    {
+      Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().DeclaringType == typeof(MessageBox) && f.Visible);
+      if (box == null) return;
+      timer.Stop();
+      timer.Dispose();
+      shown = true;
+      box.Close();
+    };
+    timer.Start();
+    return () => shown;
+  }
+
+  static IEnumerable<string> Rows(Form f, string grid) =>
+    Ui.Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + " " + r.Cells[1].FormattedValue);
+
+  [Fact]
+  public void KeywordsOfARecordAreAddedChangedAndRemovedOnOK()
+  {
+    Start("tisk", "síť", "disk");
+    List<KlicoveSlovoUdalosti> slova = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Take(2)
+      .Select(k => new KlicoveSlovoUdalosti { KSlovo = k, HodnotaPravdivosti = SpravceAplikace.SprPHodnot.SeznamPravdivosti.Last() }).ToList();
+    KlicoveSlovoUdalosti tisk = slova[0];
+
+    Ui.OnDialog<FormPriradKSlova>(f => { SelectKeyword(f, "disk"); Degree(1); Click(f, "btnPridat"); Click(f, "btnCancel"); });
+    Assert.Equal(DialogResult.Cancel, FormPriradKSlova.PriradKlicovaSlova(null, null, slova));
+    Assert.Equal(2, slova.Count);
+
+    Ui.OnDialog<FormPriradKSlova>(f =>
+    {
+      SelectKeyword(f, "disk");
+      Degree(1);
+      Click(f, "btnPridat");
+      // A keyword already in the record is refused without asking for a degree.
+      SelectKeyword(f, "tisk");
+      Func<bool> refused = CloseMessageBox();
+      Click(f, "btnPridat");
+      Assert.True(refused());
+      BindingSource vyber = Ui.Get<BindingSource>(f, "bindingSourceK");
+      vyber.Position = 0;
+      Degree(0.5);
+      Click(f, "btnZmenit");
+      vyber.Position = 1;
+      Click(f, "btnOdebrat");
+      Assert.Equal(new[] { "tisk Obsahuje více", "disk Obsahuje" }, Rows(f, "grKSlova"));
+      Click(f, "btnOK");
+    });
+    Assert.Equal(DialogResult.OK, FormPriradKSlova.PriradKlicovaSlova(null, null, slova));
+    Assert.Equal(new[] { "tisk Obsahuje více", "disk Obsahuje" }, slova.Select(s => s.KSlovo.Nazev + " " + s.HodnotaPravdivosti.Hodnota));
+    // The caller's entry was replaced, not changed, while the dialog was open.
+    Assert.Equal("Obsahuje", tisk.HodnotaPravdivosti.Hodnota);
+  }
+
+  [Fact]
+  public void AttachmentsAreAddedFromAFileAndRemovedOnOK()
+  {
+    string a = Path.GetTempFileName(), b = Path.ChangeExtension(a, ".pdf");
+    var prilohy = new List<PrilohaUdalosti> { new PrilohaUdalosti { ID = 7, Priloha = "/data/stary.doc", Pripona = ".doc" } };
+    // The file picked in the OpenFileDialog goes to PridatPrilohu.
+    Ui.OnDialog<FormUdalostPrilohy>(f =>
+    {
+      Ui.Call(f, "PridatPrilohu", a);
+      Ui.Call(f, "PridatPrilohu", b);
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
+      Click(f, "btnOdebrat");
+      Assert.Equal(new[] { a + " .tmp", b + " .pdf" }, Rows(f, "grPrilohy"));
+      Click(f, "btnOK");
+    });
+    Assert.Equal(DialogResult.OK, FormUdalostPrilohy.ShowPrilohyUdalosti(null, true, prilohy));
+    Assert.Equal(new[] { a + " .tmp", b + " .pdf" }, prilohy.Select(p => p.Priloha + " " + p.Pripona));
+    var ud = new Udalost();
+    Assert.All(prilohy, p => Assert.True(ud.AddPriloha(p)));
+
+    Ui.OnDialog<FormUdalostPrilohy>(f =>
+    {
+      Assert.False(Ui.Get<Button>(f, "btnPridat").Enabled || Ui.Get<Button>(f, "btnOdebrat").Enabled);
+      Click(f, "btnOK");
+    });
+    FormUdalostPrilohy.ShowPrilohyUdalosti(null, false, prilohy);
+    Assert.Equal(2, prilohy.Count);
+  }
+
+  [Fact]
+  public void PasswordChangeNeedsTwoEqualEntries()
+  {
+    var u = new Uzivatel { PrihlJmeno = "novak" };
+    Action<Form, string> zadat = (f, h2) =>
+    {
+      Ui.Get<TextBox>(f, "txtHeslo").Text = "nove";
+      Ui.Get<TextBox>(f, "txtHeslo2").Text = h2;
+      Click(f, "btnOK");
+    };
+    string heslo;
+    Ui.OnDialog<fmZmenaHesla>(f => zadat(f, "nove"));
+    Assert.Equal(DialogResult.OK, fmZmenaHesla.ZmenitHeslo(null, u, out heslo));
+    Assert.Equal("nove", heslo);
+
+    Ui.OnDialog<fmZmenaHesla>(f =>
+    {
+      Assert.Equal("novak", Ui.Get<TextBox>(f, "txtUzivatel").Text);
+      Func<bool> refused = CloseMessageBox();
+      zadat(f, "jine");
+      Assert.True(refused() && f.Visible);
+      Click(f, "btnCancel");
+    });
+    Assert.Equal(DialogResult.Cancel, fmZmenaHesla.ZmenitHeslo(null, u, out heslo));
+    Assert.Null(heslo);
+  }
+
+  [Fact]
+  public void NewRecordGetsAKeywordAndAnAttachmentAndIsStored()
+  {
+    Start("tisk");
+    string soubor = Path.GetTempFileName();
+    Ui.OnDialog<FormNovaUd>(f =>
+    {
+      Ui.Get<TextBox>(f, "txtZkracenyNazev").Text = "Netiskne";
+      Ui.OnDialog<FormPriradKSlova>(k => { SelectKeyword(k, "tisk"); Degree(0.5); Click(k, "btnPridat"); Click(k, "btnOK"); });
+      Click(f, "btnKlicovaSlova");
+      Ui.OnDialog<FormUdalostPrilohy>(p => { Ui.Call(p, "PridatPrilohu", soubor); Click(p, "btnOK"); });
+      Click(f, "btnShowPrilohy");
+      Click(f, "btnUlozit");
+    });
+    Assert.Equal(DialogResult.OK, FormNovaUd.VytvoritNovouUdalosti(null, new List<KlicoveSlovoUdalosti>()));
+
+    TestStore.Reopen();
+    SpravceAplikace.InitAplikace();
+    Udalost u = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
+    Assert.Equal("Netiskne", u.ZkracenyPopis);
+    Assert.Equal("tisk Obsahuje více", u.KlicoveSlova.Single().KSlovo.Nazev + " " + u.KlicoveSlova.Single().HodnotaPravdivosti.Hodnota);
+    Assert.Equal(soubor + " .tmp", u.Prilohy.Single().Priloha + " " + u.Prilohy.Single().Pripona);
+  }
+}
