@@ -42,26 +42,6 @@ public class DialogTests
     cmb.SelectedItem = cmb.Items.Cast<KlicoveSlovo>().Single(k => k.Nazev == nazev);
   }
 
-  /// <summary>
-  /// Closes the next message box; the result tells whether one was shown.
-  /// </summary>
-  static Func<bool> CloseMessageBox()
-  {
-    bool shown = false;
-    Timer timer = new Timer { Interval = 50 };
-    timer.Tick += (s, e) =>
-    {
-      Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().DeclaringType == typeof(MessageBox) && f.Visible);
-      if (box == null) return;
-      timer.Stop();
-      timer.Dispose();
-      shown = true;
-      box.Close();
-    };
-    timer.Start();
-    return () => shown;
-  }
-
   static IEnumerable<string> Rows(Form f, string grid) =>
     Ui.Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + " " + r.Cells[1].FormattedValue);
 
@@ -84,9 +64,9 @@ public class DialogTests
       Click(f, "btnPridat");
       // A keyword already in the record is refused without asking for a degree.
       SelectKeyword(f, "tisk");
-      Func<bool> refused = CloseMessageBox();
+      List<string> refused = Ui.OnMessageBox(DialogResult.OK);
       Click(f, "btnPridat");
-      Assert.True(refused());
+      Assert.Single(refused);
       BindingSource vyber = Ui.Get<BindingSource>(f, "bindingSourceK");
       vyber.Position = 0;
       Degree(0.5);
@@ -149,9 +129,10 @@ public class DialogTests
     Ui.OnDialog<fmZmenaHesla>(f =>
     {
       Assert.Equal("novak", Ui.Get<TextBox>(f, "txtUzivatel").Text);
-      Func<bool> refused = CloseMessageBox();
+      List<string> refused = Ui.OnMessageBox(DialogResult.OK);
       zadat(f, "jine");
-      Assert.True(refused() && f.Visible);
+      Assert.Single(refused);
+      Assert.True(f.Visible);
       Click(f, "btnCancel");
     });
     Assert.Equal(DialogResult.Cancel, fmZmenaHesla.ZmenitHeslo(null, u, out heslo));

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 /// <summary>
@@ -9,6 +11,10 @@ using System.Windows.Forms;
 /// </summary>
 static class Ui
 {
+  // An error the program would show as "Chyba aplikace" (Program.Application_ThreadException)
+  // leaves the modal loop and fails the test; unhandled, Mono would call Application.Exit.
+  static Ui() => Application.ThreadException += (s, e) => ExceptionDispatchInfo.Capture(e.Exception).Throw();
+
   const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
   public static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
@@ -18,12 +24,14 @@ static class Ui
   /// <summary>
   /// Runs act on the next dialog of type T as soon as it is shown (modal dialogs block the caller).
   /// </summary>
-  public static void OnDialog<T>(Action<T> act) where T : Form
+  public static void OnDialog<T>(Action<T> act) where T : Form => OnForm(f => f is T, f => act((T)f));
+
+  static void OnForm(Func<Form, bool> match, Action<Form> act)
   {
     Timer timer = new Timer { Interval = 50 };
     timer.Tick += (s, e) =>
     {
-      T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+      Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
       if (form == null) return;
       timer.Stop();
       timer.Dispose();
@@ -31,4 +39,32 @@ static class Ui
     };
     timer.Start();
   }
+
+  /// <summary>
+  /// Answers the next message boxes in turn; the list receives their texts.
+  /// </summary>
+  public static List<string> OnMessageBox(params DialogResult[] answers)
+  {
+    List<string> texts = new List<string>();
+    Form last = null;
+    Action next = null;
+    next = () => OnForm(f => f != last && f.GetType().DeclaringType == typeof(MessageBox), box =>
+    {
+      last = box;
+      texts.Add(Get<string>(box, "msgbox_text"));
+      box.DialogResult = answers[texts.Count - 1];
+      if (texts.Count < answers.Length) next();
+    });
+    next();
+    return texts;
+  }
+
+  /// <summary>
+  /// Types the file name into the next file dialog d (under Mono a form of its own) and accepts it.
+  /// </summary>
+  public static void OnFileDialog(FileDialog d, string file) => OnForm(f => f.GetType().DeclaringType == typeof(CommonDialog), f =>
+  {
+    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = file;
+    ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
+  });
 }
