@@ -30,7 +30,7 @@ public class ProgramTests
   /// <summary>
   /// Admin logged in; keywords tisk, disk, sit; records A (tisk 1, sit 0.5) and B (tisk 0.5, disk 1).
   /// </summary>
-  static void Sample(string popisA = "")
+  internal static void Sample(string popisA = "")
   {
     Start();
     SpravceAplikace.AktualniUzivatel = SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");

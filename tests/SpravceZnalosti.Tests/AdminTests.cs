@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SpravceZnalosti;
+using SpravceZnalosti.BaseObjects;
+using SpravceZnalosti.SpravciBazeObjektu;
+using Xunit;
+
+/// <summary>
+/// The administration screens, opened as MainForm opens them, on ProgramTests' sample (keywords
+/// tisk, disk, sit; records A and B), then read back from the store after a restart.
+/// </summary>
+public class AdminTests
+{
+  static void Click(Form f, string button)
+  {
+    Button b = Ui.Get<Button>(f, button);
+    b.Focus();
+    b.PerformClick();
+  }
+
+  /// <summary>
+  /// Types into a text box as a user does: focus first, so leaving it validates its bindings.
+  /// </summary>
+  static void Type(Form f, string box, string text)
+  {
+    TextBox t = Ui.Get<TextBox>(f, box);
+    t.Focus();
+    t.Text = text;
+  }
+
+  static string Shown<T>(Form f, Func<T, string> name) => string.Join(" ", Ui.Get<BindingSource>(f, "bindingSource").Cast<T>().Select(name));
+
+  static void Restart()
+  {
+    TestStore.Reopen();
+    SpravceAplikace.InitAplikace();
+  }
+
+  static Udalost Find(string title) => SpravceAplikace.SprUdalosti.SeznamUdalosti.Single(u => u.ZkracenyPopis == title);
+
+  static string Keywords(Udalost u) => string.Join(" ", u.KlicoveSlova.Select(k => k.KSlovo.Nazev).OrderBy(n => n));
+
+  [Fact]
+  public void KeywordAdministrationAddsEditsFiltersAndDeletes()
+  {
+    ProgramTests.Sample();
+    List<string> seen = new List<string>(), asked = null;
+    Ui.OnDialog<fmKlicoveSlovo>(f =>
+    {
+      string Names() => Shown<KlicoveSlovo>(f, k => k.Nazev);
+      // What is typed for a new keyword must not go into the selected one (the last saved).
+      foreach (var (nazev, bylo) in new[] { ("pero", "tisk disk sit"), ("papír", "tisk disk sit pero") })
+      {
+        Click(f, "btnNovy");
+        Type(f, "txtNazev", nazev);
+        Type(f, "txtPopis", "A4");
+        Assert.Equal(bylo, Names());
+        Click(f, "btnUlozit");
+      }
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
+      Click(f, "btnEdit");
+      Type(f, "txtNazev", "disky");
+      Type(f, "txtPopis", "úložiště");
+      Click(f, "btnUlozit");
+      seen.Add(Names());
+      Ui.Get<TextBox>(f, "txtFilter").Text = "S";
+      seen.Add(Names());
+      Ui.Get<CheckBox>(f, "chkStarts").Checked = true;
+      seen.Add(Names());
+      Ui.Get<TextBox>(f, "txtFilter").Text = "p";
+      seen.Add(Names());
+      asked = Ui.OnMessageBox(DialogResult.Yes);
+      Click(f, "btnOdstranit");
+      seen.Add(Names());
+      Click(f, "btnZavrit");
+    });
+    fmKlicoveSlovo.ZobrazKlicoveSlovo();
+    Assert.Equal(new[] { "tisk disky sit pero papír", "tisk disky sit", "sit", "pero papír", "papír" }, seen);
+    Assert.Single(asked);
+
+    Restart();
+    Assert.Equal(new[] { "tisk", "disky", "sit", "papír" }, SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Select(k => k.Nazev));
+    Assert.Equal("úložiště A4", string.Join(" ", SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Select(k => k.Popis).Where(p => p != "")));
+  }
+
+  [Fact]
+  public void UserAdministrationAddsEditsResetsPasswordAndDeletes()
+  {
+    ProgramTests.Sample();
+    List<string> asked = null;
+    Ui.OnDialog<fmUzivatele>(f =>
+    {
+      BindingSource bs = Ui.Get<BindingSource>(f, "bindingSource");
+      Click(f, "btnNovy");
+      Type(f, "txtPrihlJm", "novak");
+      Type(f, "txtPrijmeni", "Novák");
+      Assert.Equal("Admin", Shown<Uzivatel>(f, u => u.PrihlJmeno));
+      Click(f, "btnUlozit");
+      Click(f, "btnNovy");
+      Type(f, "txtPrihlJm", "dvorak");
+      Type(f, "txtPrijmeni", "Dvořák");
+      Assert.Equal("Admin novak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
+      Click(f, "btnUlozit");
+      bs.Position = 2;
+      Click(f, "btnEdit");
+      Type(f, "txtTitul", "Ing.");
+      Type(f, "txtJmeno", "Petra");
+      Type(f, "txtPrijmeni", "Dvořáková");
+      Ui.Get<CheckBox>(f, "chckSpravce").Checked = true;
+      Click(f, "btnUlozit");
+      // Admin's empty password is reset to "Admin"; then novak is deleted (not the last row:
+      // under Mono that throws in ResetBindings, as the record list does).
+      asked = Ui.OnMessageBox(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
+      bs.Position = 0;
+      Ui.Call(f, "miResetovat_Click", null, EventArgs.Empty);
+      bs.Position = 1;
+      Click(f, "btnOdstranit");
+      Assert.Equal("Admin dvorak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
+      Click(f, "btnZavrit");
+    });
+    fmUzivatele.ZobrazUzivatele();
+    Assert.Equal(3, asked.Count);
+
+    Restart();
+    SpravceUzivatelu spr = SpravceAplikace.SprUzivatelu;
+    Assert.Equal(new[] { "Admin", "dvorak" }, spr.SeznamUzivatelu.Select(u => u.PrihlJmeno));
+    Uzivatel u = spr.VyhledatUzivatele("dvorak");
+    Assert.Equal("Ing. Petra Dvořáková True", $"{u.Titul} {u.Jmeno} {u.Prijmeni} {u.Spravce}");
+    Assert.True(spr.TestPristupu("Admin", "Admin", out u));
+    Assert.True(spr.TestPristupu("dvorak", "dvorak", out u));
+  }
+
+  [Fact(Skip = "Program fault under Mono: ZobrazUdalosti sets bindingSource.DataSource on the non-empty record list, "
+    + "Mono raises PositionChanged at position -1 and bindingSource_PositionChanged reads Current: IndexOutOfRangeException 'list position'")]
+  public void RecordListEditsAndDeletesRecords()
+  {
+    ProgramTests.Sample();
+    string listed = null;
+    List<string> asked = null;
+    Ui.OnDialog<fmUdalostDetail>(f =>
+    {
+      listed = Shown<Udalost>(f, u => u.ZkracenyPopis);
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
+      Click(f, "btnEdit");
+      Type(f, "txtZkracenyNazev", "B2");
+      Type(f, "txtReseni", "restart");
+      Ui.Get<ComboBox>(f, "cmbStav").SelectedIndex = 1;
+      Click(f, "btnUlozit");
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
+      asked = Ui.OnMessageBox(DialogResult.Yes);
+      Click(f, "btnOdstranit");
+      Click(f, "btnZavrit");
+    });
+    fmUdalostDetail.ZobrazUdalosti();
+    Assert.Equal("A B", listed);
+    Assert.Single(asked);
+
+    Restart();
+    Udalost b = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
+    Assert.Equal("B2 restart Vyřešeno", $"{b.ZkracenyPopis} {b.Reseni} {b.Stav}");
+    Assert.Equal("disk tisk", Keywords(b));
+  }
+
+  [Fact]
+  public void RecordDetailShowsEditsSavesAndDeletesARecord()
+  {
+    ProgramTests.Sample();
+    using (MainForm main = new MainForm())
+    {
+      main.Show();
+      Application.DoEvents();
+      BindingSource vysledek = Ui.Get<BindingSource>(main, "bindingSourceMain");
+      string Titles() => string.Join(" ", vysledek.Cast<Udalost>().Select(u => u.ZkracenyPopis));
+      vysledek.Position = 0;
+      Ui.OnDialog<FormDetailU>(f =>
+      {
+        Assert.Equal("A", Ui.Get<TextBox>(f, "txtZkracenyNazev").Text);
+        Assert.True(Ui.Get<TextBox>(f, "txtPopis").ReadOnly);
+        Click(f, "btnEdit");
+        Type(f, "txtZkracenyNazev", "A2");
+        Type(f, "txtPopis", "nový popis");
+        Click(f, "btnUlozit");
+        Click(f, "btnZavrit");
+      });
+      Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
+      Assert.Equal("A2 B", Titles());
+
+      vysledek.Position = 1;
+      List<string> asked = Ui.OnMessageBox(DialogResult.Yes);
+      Ui.OnDialog<FormDetailU>(f => Click(f, "btnOdstranit"));
+      Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
+      Assert.Single(asked);
+      Assert.Equal("A2", Titles());
+    }
+
+    Restart();
+    Udalost a = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
+    Assert.Equal("A2 nový popis", a.ZkracenyPopis + " " + a.PopisUdalosti);
+    Assert.Equal("sit tisk", Keywords(a));
+  }
+
+  [Fact(Skip = "Program fault under Mono: fmKlicoveSlovoSloucit_Load sets bindingSourceKSDst.Sort over a plain List, "
+    + "which Mono's BindingSource refuses (ArgumentException 'value'), so the dialog never opens")]
+  public void MergingKeywordsGivesTheRecordsTheTargetKeyword()
+  {
+    ProgramTests.Sample();
+    SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo("tiskárna", "", true, SpravceAplikace.AktualniUzivatel);
+    string[] vyskyty = null;
+    Ui.OnDialog<fmKlicoveSlovoSloucit>(f =>
+    {
+      DataGridView gr = Ui.Get<DataGridView>(f, "grKS");
+      gr.ClearSelection();
+      foreach (DataGridViewRow r in gr.Rows) r.Selected = new[] { "tisk", "sit" }.Contains(((KlicoveSlovo)r.DataBoundItem).Nazev);
+      Click(f, "btnVyskyty");
+      vyskyty = Ui.Get<DataGridView>(f, "grUdalosti").Rows.Cast<DataGridViewRow>().Select(r => ((Udalost)r.DataBoundItem).ZkracenyPopis).ToArray();
+      ComboBox cmb = Ui.Get<ComboBox>(f, "cmbNewKS");
+      cmb.SelectedItem = cmb.Items.Cast<KlicoveSlovo>().Single(k => k.Nazev == "tiskárna");
+      Ui.OnMessageBox(DialogResult.OK);
+      Click(f, "btnSloucit");
+    });
+    Assert.Equal(DialogResult.OK, fmKlicoveSlovoSloucit.SloucitSlova(null));
+    Assert.Equal(new[] { "A", "A", "B" }, vyskyty);
+
+    Restart();
+    Assert.Equal("tiskárna", Keywords(Find("A")));
+    Assert.Equal("disk tiskárna", Keywords(Find("B")));
+  }
+
+  /// <summary>
+  /// The backup copies SpravceZnalosti.sdf from beside Application.ExecutablePath. Under Mono that
+  /// is the folder of the process's first command-line argument, here the test host's, which
+  /// holds no store (the tests keep theirs in a temp folder): the copy fails and says where it
+  /// looked. Restore (CallObnova) would overwrite that file in the test host's folder, so it is
+  /// not run here.
+  /// </summary>
+  [Fact]
+  public void BackupTakesTheStoreFromBesideTheExecutable()
+  {
+    ProgramTests.Sample();
+    string store = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "SpravceZnalosti.sdf");
+    string zaloha = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bck");
+    Assert.False(File.Exists(store));
+    using (MainForm main = new MainForm())
+    {
+      Ui.OnFileDialog(Ui.Get<SaveFileDialog>(main, "saveFileDialog1"), zaloha);
+      List<string> said = Ui.OnMessageBox(DialogResult.OK);
+      Ui.Call(main, "CallBackup");
+      Assert.Contains(store, said.Single());
+      Assert.Equal(zaloha, Ui.Get<SaveFileDialog>(main, "saveFileDialog1").FileName);
+    }
+    Assert.False(File.Exists(zaloha));
+  }
+}
