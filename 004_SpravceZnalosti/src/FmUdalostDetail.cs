@@ -176,7 +176,10 @@ namespace SpravceZnalosti
                 {
                     if (bindingSource.Current is Udalost)
                     {
-                        SpravceAplikace.SprUdalosti.SmazatUdalost(bindingSource.Current as Udalost);
+                        Udalost u = bindingSource.Current as Udalost;
+                        // Under Mono the position must not stay past the end once the row is gone.
+                        if (bindingSource.Position == bindingSource.Count - 1) bindingSource.MovePrevious();
+                        SpravceAplikace.SprUdalosti.SmazatUdalost(u);
                         // ResetBindings(false) refreshes the items without a schema change, so the
                         // grid picks up the removed event.
                         bindingSource.ResetBindings(false);
@@ -194,15 +197,15 @@ namespace SpravceZnalosti
         private void bindingSource_PositionChanged(object sender, EventArgs e)
         {
             // This casts Current directly. It relies on every item in SeznamUdalosti being an
-            // Udalost whenever Count > 0.
-            picSoubory.Visible = bindingSource.Count > 0 && ((Udalost)bindingSource.Current).Prilohy.Count > 0;
+            // Udalost whenever a row is current (Mono also raises this event at position -1).
+            picSoubory.Visible = bindingSource.Position >= 0 && ((Udalost)bindingSource.Current).Prilohy.Count > 0;
             
             // In New mode the keyword grid shows m_NovaUdalostKSlova. Replacing it with the
             // current event's keywords would hide the ones chosen for the new event.
             if (m_Stav == StavFromulareEnum.New)
                 return;
 
-            if (bindingSource.Current != null && bindingSource.Current is Udalost)
+            if (bindingSource.Position >= 0 && bindingSource.Current is Udalost)
             {
                 bindingSourceK.DataSource = (bindingSource.Current as Udalost).GetKSlovaList();                    
             }

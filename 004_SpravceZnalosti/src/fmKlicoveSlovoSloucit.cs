@@ -86,7 +86,6 @@ namespace SpravceZnalosti
             grKS.DataSource = bindingSourceKS;
             grUdalosti.DataSource = bindingSourceUdal;
             cmbNewKS.DataSource = bindingSourceKSDst;
-            bindingSourceKSDst.Sort = "Nazev ASC";
         }
 
 

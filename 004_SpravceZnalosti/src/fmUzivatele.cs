@@ -109,7 +109,10 @@ namespace SpravceZnalosti
                 {
                     if (bindingSource.Current is BaseObjects.Uzivatel)
                     {
-                        SpravceAplikace.SprUzivatelu.SmazatUzivatele(bindingSource.Current as BaseObjects.Uzivatel);
+                        BaseObjects.Uzivatel u = bindingSource.Current as BaseObjects.Uzivatel;
+                        // Under Mono the position must not stay past the end once the row is gone.
+                        if (bindingSource.Position == bindingSource.Count - 1) bindingSource.MovePrevious();
+                        SpravceAplikace.SprUzivatelu.SmazatUzivatele(u);
                         bindingSource.ResetBindings(false);
                         btnOdstranit.Enabled = bindingSource.Count > 0;
                         btnEdit.Enabled = bindingSource.Count > 0;

@@ -104,21 +104,20 @@ public class AdminTests
       Type(f, "txtPrijmeni", "Dvořák");
       Assert.Equal("Admin novak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
       Click(f, "btnUlozit");
-      bs.Position = 2;
+      bs.Position = 1;
       Click(f, "btnEdit");
       Type(f, "txtTitul", "Ing.");
-      Type(f, "txtJmeno", "Petra");
-      Type(f, "txtPrijmeni", "Dvořáková");
+      Type(f, "txtJmeno", "Jana");
+      Type(f, "txtPrijmeni", "Nováková");
       Ui.Get<CheckBox>(f, "chckSpravce").Checked = true;
       Click(f, "btnUlozit");
-      // Admin's empty password is reset to "Admin"; then novak is deleted (not the last row:
-      // under Mono that throws in ResetBindings, as the record list does).
+      // Admin's empty password is reset to "Admin"; then the last row, dvorak, is deleted.
       asked = Ui.OnMessageBox(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
       bs.Position = 0;
       Ui.Call(f, "miResetovat_Click", null, EventArgs.Empty);
-      bs.Position = 1;
+      bs.Position = 2;
       Click(f, "btnOdstranit");
-      Assert.Equal("Admin dvorak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
+      Assert.Equal("Admin novak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
       Click(f, "btnZavrit");
     });
     fmUzivatele.ZobrazUzivatele();
@@ -126,15 +125,14 @@ public class AdminTests
 
     Restart();
     SpravceUzivatelu spr = SpravceAplikace.SprUzivatelu;
-    Assert.Equal(new[] { "Admin", "dvorak" }, spr.SeznamUzivatelu.Select(u => u.PrihlJmeno));
-    Uzivatel u = spr.VyhledatUzivatele("dvorak");
-    Assert.Equal("Ing. Petra Dvořáková True", $"{u.Titul} {u.Jmeno} {u.Prijmeni} {u.Spravce}");
+    Assert.Equal(new[] { "Admin", "novak" }, spr.SeznamUzivatelu.Select(u => u.PrihlJmeno));
+    Uzivatel u = spr.VyhledatUzivatele("novak");
+    Assert.Equal("Ing. Jana Nováková True", $"{u.Titul} {u.Jmeno} {u.Prijmeni} {u.Spravce}");
     Assert.True(spr.TestPristupu("Admin", "Admin", out u));
-    Assert.True(spr.TestPristupu("dvorak", "dvorak", out u));
+    Assert.True(spr.TestPristupu("novak", "novak", out u));
   }
 
-  [Fact(Skip = "Program fault under Mono: ZobrazUdalosti sets bindingSource.DataSource on the non-empty record list, "
-    + "Mono raises PositionChanged at position -1 and bindingSource_PositionChanged reads Current: IndexOutOfRangeException 'list position'")]
+  [Fact]
   public void RecordListEditsAndDeletesRecords()
   {
     ProgramTests.Sample();
@@ -143,13 +141,13 @@ public class AdminTests
     Ui.OnDialog<fmUdalostDetail>(f =>
     {
       listed = Shown<Udalost>(f, u => u.ZkracenyPopis);
-      Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
       Click(f, "btnEdit");
-      Type(f, "txtZkracenyNazev", "B2");
+      Type(f, "txtZkracenyNazev", "A2");
       Type(f, "txtReseni", "restart");
       Ui.Get<ComboBox>(f, "cmbStav").SelectedIndex = 1;
       Click(f, "btnUlozit");
-      Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
       asked = Ui.OnMessageBox(DialogResult.Yes);
       Click(f, "btnOdstranit");
       Click(f, "btnZavrit");
@@ -159,9 +157,9 @@ public class AdminTests
     Assert.Single(asked);
 
     Restart();
-    Udalost b = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
-    Assert.Equal("B2 restart Vyřešeno", $"{b.ZkracenyPopis} {b.Reseni} {b.Stav}");
-    Assert.Equal("disk tisk", Keywords(b));
+    Udalost a = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
+    Assert.Equal("A2 restart Vyřešeno", $"{a.ZkracenyPopis} {a.Reseni} {a.Stav}");
+    Assert.Equal("sit tisk", Keywords(a));
   }
 
   [Fact]
@@ -202,8 +200,7 @@ public class AdminTests
     Assert.Equal("sit tisk", Keywords(a));
   }
 
-  [Fact(Skip = "Program fault under Mono: fmKlicoveSlovoSloucit_Load sets bindingSourceKSDst.Sort over a plain List, "
-    + "which Mono's BindingSource refuses (ArgumentException 'value'), so the dialog never opens")]
+  [Fact]
   public void MergingKeywordsGivesTheRecordsTheTargetKeyword()
   {
     ProgramTests.Sample();
