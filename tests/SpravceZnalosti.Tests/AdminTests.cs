@@ -33,12 +33,6 @@ public class AdminTests
 
   static string Shown<T>(Form f, Func<T, string> name) => string.Join(" ", Ui.Get<BindingSource>(f, "bindingSource").Cast<T>().Select(name));
 
-  static void Restart()
-  {
-    TestStore.Reopen();
-    SpravceAplikace.InitAplikace();
-  }
-
   static Udalost Find(string title) => SpravceAplikace.SprUdalosti.SeznamUdalosti.Single(u => u.ZkracenyPopis == title);
 
   static string Keywords(Udalost u) => string.Join(" ", u.KlicoveSlova.Select(k => k.KSlovo.Nazev).OrderBy(n => n));
@@ -81,7 +75,7 @@ public class AdminTests
     Assert.Equal(new[] { "tisk disky sit pero papír", "tisk disky sit", "sit", "pero papír", "papír" }, seen);
     Assert.Single(asked);
 
-    Restart();
+    TestStore.Restart();
     Assert.Equal(new[] { "tisk", "disky", "sit", "papír" }, SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Select(k => k.Nazev));
     Assert.Equal("úložiště A4", string.Join(" ", SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Select(k => k.Popis).Where(p => p != "")));
   }
@@ -123,7 +117,7 @@ public class AdminTests
     fmUzivatele.ZobrazUzivatele();
     Assert.Equal(3, asked.Count);
 
-    Restart();
+    TestStore.Restart();
     SpravceUzivatelu spr = SpravceAplikace.SprUzivatelu;
     Assert.Equal(new[] { "Admin", "novak" }, spr.SeznamUzivatelu.Select(u => u.PrihlJmeno));
     Uzivatel u = spr.VyhledatUzivatele("novak");
@@ -156,7 +150,7 @@ public class AdminTests
     Assert.Equal("A B", listed);
     Assert.Single(asked);
 
-    Restart();
+    TestStore.Restart();
     Udalost a = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
     Assert.Equal("A2 restart Vyřešeno", $"{a.ZkracenyPopis} {a.Reseni} {a.Stav}");
     Assert.Equal("sit tisk", Keywords(a));
@@ -194,7 +188,7 @@ public class AdminTests
       Assert.Equal("A2", Titles());
     }
 
-    Restart();
+    TestStore.Restart();
     Udalost a = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
     Assert.Equal("A2 nový popis", a.ZkracenyPopis + " " + a.PopisUdalosti);
     Assert.Equal("sit tisk", Keywords(a));
@@ -221,7 +215,7 @@ public class AdminTests
     Assert.Equal(DialogResult.OK, fmKlicoveSlovoSloucit.SloucitSlova(null));
     Assert.Equal(new[] { "A", "A", "B" }, vyskyty);
 
-    Restart();
+    TestStore.Restart();
     Assert.Equal("tiskárna", Keywords(Find("A")));
     Assert.Equal("disk tiskárna", Keywords(Find("B")));
   }

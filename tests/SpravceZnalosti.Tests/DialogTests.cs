@@ -19,9 +19,7 @@ public class DialogTests
 
   static KlicoveSlovo[] Start(params string[] keywords)
   {
-    TestStore.Fresh();
-    SpravceAplikace.PocetPravdivostnichHodnot = 3;
-    SpravceAplikace.InitAplikace();
+    TestStore.Start();
     SpravceAplikace.AktualniUzivatel = Admin;
     return keywords.Select(n => SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo(n, "", false, Admin)).ToArray();
   }
@@ -155,8 +153,7 @@ public class DialogTests
     });
     Assert.Equal(DialogResult.OK, FormNovaUd.VytvoritNovouUdalosti(null, new List<KlicoveSlovoUdalosti>()));
 
-    TestStore.Reopen();
-    SpravceAplikace.InitAplikace();
+    TestStore.Restart();
     Udalost u = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
     Assert.Equal("Netiskne", u.ZkracenyPopis);
     Assert.Equal("tisk Obsahuje více", u.KlicoveSlova.Single().KSlovo.Nazev + " " + u.KlicoveSlova.Single().HodnotaPravdivosti.Hodnota);

@@ -11,19 +11,6 @@ public class ManagerTests
 {
   static Uzivatel Admin => SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");
 
-  static void Start(int degrees = 3)
-  {
-    TestStore.Fresh();
-    SpravceAplikace.PocetPravdivostnichHodnot = degrees;
-    SpravceAplikace.InitAplikace();
-  }
-
-  static void Restart()
-  {
-    TestStore.Reopen();
-    SpravceAplikace.InitAplikace();
-  }
-
   static KlicoveSlovo Ks(string nazev) => SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Single(k => k.Nazev == nazev);
 
   static Pravdivost Degree(double v) => SpravceAplikace.SprPHodnot.SeznamPravdivosti.Single(p => Math.Abs(p.PravdivostniHodnota - v) < 1e-6);
@@ -43,19 +30,19 @@ public class ManagerTests
   [Fact]
   public void EmptyStoreLogsInAsAdminWithEmptyPassword()
   {
-    Start();
+    TestStore.Start();
     Uzivatel u;
     Assert.True(SpravceAplikace.SprUzivatelu.TestPristupu("Admin", "", out u));
     Assert.True(u.Spravce);
     Assert.Throws<UzivatelException>(() => SpravceAplikace.SprUzivatelu.TestPristupu("Admin", "x", out u));
-    Restart();
+    TestStore.Restart();
     Assert.Single(SpravceAplikace.SprUzivatelu.SeznamUzivatelu);
   }
 
   [Fact]
   public void UsersAreAddedEditedAndDeleted()
   {
-    Start();
+    TestStore.Start();
     SpravceUzivatelu spr = SpravceAplikace.SprUzivatelu;
     Uzivatel novak = spr.PridatUzivatele("novak", "Jan", "Novák", false, "heslo");
     spr.PridatUzivatele("dvorak", "Petr", "Dvořák", false, "heslo");
@@ -65,7 +52,7 @@ public class ManagerTests
     Keywords("tisk");
     Record("Netiskne", novak, Link("tisk", 1));
 
-    Restart();
+    TestStore.Restart();
     spr = SpravceAplikace.SprUzivatelu;
     novak = spr.VyhledatUzivatele("novak");
     Assert.Equal("Nováková", novak.Prijmeni);
@@ -75,14 +62,14 @@ public class ManagerTests
     Assert.Throws<UzivatelException>(() => spr.SmazatUzivatele(novak));
     Assert.True(spr.SmazatUzivatele(spr.VyhledatUzivatele("dvorak")));
 
-    Restart();
+    TestStore.Restart();
     Assert.Equal(new[] { "Admin", "novak" }, SpravceAplikace.SprUzivatelu.SeznamUzivatelu.Select(x => x.PrihlJmeno).OrderBy(x => x));
   }
 
   [Fact]
   public void KeywordsAreAddedEditedAndDeleted()
   {
-    Start();
+    TestStore.Start();
     SpravceKlicovychSlov spr = SpravceAplikace.SprKlicovychSlov;
     Keywords("tisk", "sit", "disk");
     Assert.Throws<KlicoveSlovoException>(() => spr.PridatKlicoveSlovo("tisk", "", false, Admin));
@@ -90,24 +77,24 @@ public class ManagerTests
     Assert.Throws<KlicoveSlovoException>(() => spr.OpravitKlicoveSlovo("sit", "", false, Admin, Ks("disk")));
     Record("Netiskne", Admin, Link("tiskárna", 0.5));
 
-    Restart();
+    TestStore.Restart();
     spr = SpravceAplikace.SprKlicovychSlov;
     Assert.True(Ks("tiskárna").Standardni);
     Assert.Equal("popis", Ks("tiskárna").Popis);
     Assert.Throws<KlicoveSlovoException>(() => spr.SmazatKlicoveSlovo(Ks("tiskárna")));
     Assert.True(spr.SmazatKlicoveSlovo(Ks("sit")));
 
-    Restart();
+    TestStore.Restart();
     Assert.Equal(new[] { "disk", "tiskárna" }, SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Select(k => k.Nazev).OrderBy(x => x));
   }
 
   [Fact]
   public void TruthValuesAreMadeOnceAndReadBack()
   {
-    Start(5);
+    TestStore.Start(5);
     List<Pravdivost> first = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
     Assert.Equal(new[] { 0, 0.25, 0.5, 0.75, 1 }, first.Select(p => p.PravdivostniHodnota));
-    Restart();
+    TestStore.Restart();
     List<Pravdivost> again = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
     Assert.Equal(first.Select(p => p.ID), again.Select(p => p.ID));
     Assert.Equal(first.Select(p => p.PravdivostniHodnota), again.Select(p => p.PravdivostniHodnota));
@@ -116,7 +103,7 @@ public class ManagerTests
   [Fact]
   public void RecordsAreAddedEditedAndDeleted()
   {
-    Start();
+    TestStore.Start();
     Keywords("tisk", "sit");
     SpravceUdalosti spr = SpravceAplikace.SprUdalosti;
     Udalost u = spr.PridatUdalost(new DateTime(2021, 5, 6), Admin, "kom", "popis", "Netiskne", "", UdalostStav.Zadáno,
@@ -130,7 +117,7 @@ public class ManagerTests
     u.Prilohy.Add(new PrilohaUdalosti { Priloha = "/tmp/b.txt", Pripona = ".txt" });
     spr.AktualizaceDokumentu(u);
 
-    Restart();
+    TestStore.Restart();
     u = Find("Netiskne vůbec");
     Assert.Equal(UdalostStav.Vyřešeno, u.Stav);
     Assert.Equal("Admin", u.KdoResil.PrihlJmeno);
@@ -141,14 +128,14 @@ public class ManagerTests
     Assert.Equal(new[] { ".log", ".txt" }, u.Prilohy.Select(p => p.Pripona).OrderBy(x => x));
     Assert.True(SpravceAplikace.SprUdalosti.SmazatUdalost(u));
 
-    Restart();
+    TestStore.Restart();
     Assert.Empty(SpravceAplikace.SprUdalosti.SeznamUdalosti);
   }
 
   [Fact]
   public void KeywordsAreMerged()
   {
-    Start();
+    TestStore.Start();
     Keywords("tisk", "tiskarna", "sit");
     Record("A", Admin, Link("tisk", 0.5), Link("tiskarna", 1));
     Record("B", Admin, Link("tiskarna", 0.5), Link("sit", 1));
@@ -157,7 +144,7 @@ public class ManagerTests
     SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo("tiskárna", "", true, Admin);
     SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(stare, Ks("tiskárna"));
 
-    Restart();
+    TestStore.Restart();
     Assert.Equal(new[] { "tiskárna" }, Find("A").KlicoveSlova.Select(k => k.KSlovo.Nazev));
     Assert.Equal(new[] { "sit", "tiskárna" }, Find("B").KlicoveSlova.Select(k => k.KSlovo.Nazev).OrderBy(x => x));
     Assert.Equal(1, Find("A").KlicoveSlova.Single().HodnotaPravdivosti.PravdivostniHodnota);
@@ -175,7 +162,7 @@ public class ManagerTests
   [Fact]
   public void NavigationByKeywordsFindsRecordsAndFurtherKeywords()
   {
-    Start();
+    TestStore.Start();
     Keywords("tisk", "sit", "disk");
     Record("A", Admin, Link("tisk", 1), Link("sit", 0.5));
     Record("B", Admin, Link("tisk", 0.5), Link("disk", 1));

@@ -10,9 +10,7 @@ public class ProgramTests
 {
   static void Start()
   {
-    TestStore.Fresh();
-    SpravceAplikace.PocetPravdivostnichHodnot = 3;
-    SpravceAplikace.InitAplikace();
+    TestStore.Start();
     SpravceAplikace.AktualniUzivatel = null;
   }
 

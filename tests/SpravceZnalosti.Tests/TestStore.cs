@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using SpravceZnalosti.SpravciBazeObjektu;
 using SpravceZnalosti.Uloziste;
 using Xunit;
 
@@ -28,6 +29,25 @@ static class TestStore
   }
 
   static void Main() { }
+
+  /// <summary>
+  /// A fresh store with n truth values, joined by the managers as the program's start does.
+  /// </summary>
+  public static void Start(int degrees = 3)
+  {
+    Fresh();
+    SpravceAplikace.PocetPravdivostnichHodnot = degrees;
+    SpravceAplikace.InitAplikace();
+  }
+
+  /// <summary>
+  /// A new start on the same store.
+  /// </summary>
+  public static void Restart()
+  {
+    Reopen();
+    SpravceAplikace.InitAplikace();
+  }
 
   static readonly BindingFlags st = BindingFlags.Static | BindingFlags.NonPublic;
 
