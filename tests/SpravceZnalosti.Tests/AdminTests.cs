@@ -14,13 +14,6 @@ using Xunit;
 /// </summary>
 public class AdminTests
 {
-  static void Click(Form f, string button)
-  {
-    Button b = Ui.Get<Button>(f, button);
-    b.Focus();
-    b.PerformClick();
-  }
-
   /// <summary>
   /// Types into a text box as a user does: focus first, so leaving it validates its bindings.
   /// </summary>
@@ -48,17 +41,17 @@ public class AdminTests
       // What is typed for a new keyword must not go into the selected one (the last saved).
       foreach (var (nazev, bylo) in new[] { ("pero", "tisk disk sit"), ("papír", "tisk disk sit pero") })
       {
-        Click(f, "btnNovy");
+        Ui.Click(f, "btnNovy");
         Type(f, "txtNazev", nazev);
         Type(f, "txtPopis", "A4");
         Assert.Equal(bylo, Names());
-        Click(f, "btnUlozit");
+        Ui.Click(f, "btnUlozit");
       }
       Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
-      Click(f, "btnEdit");
+      Ui.Click(f, "btnEdit");
       Type(f, "txtNazev", "disky");
       Type(f, "txtPopis", "úložiště");
-      Click(f, "btnUlozit");
+      Ui.Click(f, "btnUlozit");
       seen.Add(Names());
       Ui.Get<TextBox>(f, "txtFilter").Text = "S";
       seen.Add(Names());
@@ -67,9 +60,9 @@ public class AdminTests
       Ui.Get<TextBox>(f, "txtFilter").Text = "p";
       seen.Add(Names());
       asked = Ui.OnMessageBox(DialogResult.Yes);
-      Click(f, "btnOdstranit");
+      Ui.Click(f, "btnOdstranit");
       seen.Add(Names());
-      Click(f, "btnZavrit");
+      Ui.Click(f, "btnZavrit");
     });
     fmKlicoveSlovo.ZobrazKlicoveSlovo();
     Assert.Equal(new[] { "tisk disky sit pero papír", "tisk disky sit", "sit", "pero papír", "papír" }, seen);
@@ -88,31 +81,31 @@ public class AdminTests
     Ui.OnDialog<fmUzivatele>(f =>
     {
       BindingSource bs = Ui.Get<BindingSource>(f, "bindingSource");
-      Click(f, "btnNovy");
+      Ui.Click(f, "btnNovy");
       Type(f, "txtPrihlJm", "novak");
       Type(f, "txtPrijmeni", "Novák");
       Assert.Equal("Admin", Shown<Uzivatel>(f, u => u.PrihlJmeno));
-      Click(f, "btnUlozit");
-      Click(f, "btnNovy");
+      Ui.Click(f, "btnUlozit");
+      Ui.Click(f, "btnNovy");
       Type(f, "txtPrihlJm", "dvorak");
       Type(f, "txtPrijmeni", "Dvořák");
       Assert.Equal("Admin novak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
-      Click(f, "btnUlozit");
+      Ui.Click(f, "btnUlozit");
       bs.Position = 1;
-      Click(f, "btnEdit");
+      Ui.Click(f, "btnEdit");
       Type(f, "txtTitul", "Ing.");
       Type(f, "txtJmeno", "Jana");
       Type(f, "txtPrijmeni", "Nováková");
       Ui.Get<CheckBox>(f, "chckSpravce").Checked = true;
-      Click(f, "btnUlozit");
+      Ui.Click(f, "btnUlozit");
       // Admin's empty password is reset to "Admin"; then the last row, dvorak, is deleted.
       asked = Ui.OnMessageBox(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
       bs.Position = 0;
       Ui.Call(f, "miResetovat_Click", null, EventArgs.Empty);
       bs.Position = 2;
-      Click(f, "btnOdstranit");
+      Ui.Click(f, "btnOdstranit");
       Assert.Equal("Admin novak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
-      Click(f, "btnZavrit");
+      Ui.Click(f, "btnZavrit");
     });
     fmUzivatele.ZobrazUzivatele();
     Assert.Equal(3, asked.Count);
@@ -136,15 +129,15 @@ public class AdminTests
     {
       listed = Shown<Udalost>(f, u => u.ZkracenyPopis);
       Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
-      Click(f, "btnEdit");
+      Ui.Click(f, "btnEdit");
       Type(f, "txtZkracenyNazev", "A2");
       Type(f, "txtReseni", "restart");
       Ui.Get<ComboBox>(f, "cmbStav").SelectedIndex = 1;
-      Click(f, "btnUlozit");
+      Ui.Click(f, "btnUlozit");
       Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
       asked = Ui.OnMessageBox(DialogResult.Yes);
-      Click(f, "btnOdstranit");
-      Click(f, "btnZavrit");
+      Ui.Click(f, "btnOdstranit");
+      Ui.Click(f, "btnZavrit");
     });
     fmUdalostDetail.ZobrazUdalosti();
     Assert.Equal("A B", listed);
@@ -171,18 +164,18 @@ public class AdminTests
       {
         Assert.Equal("A", Ui.Get<TextBox>(f, "txtZkracenyNazev").Text);
         Assert.True(Ui.Get<TextBox>(f, "txtPopis").ReadOnly);
-        Click(f, "btnEdit");
+        Ui.Click(f, "btnEdit");
         Type(f, "txtZkracenyNazev", "A2");
         Type(f, "txtPopis", "nový popis");
-        Click(f, "btnUlozit");
-        Click(f, "btnZavrit");
+        Ui.Click(f, "btnUlozit");
+        Ui.Click(f, "btnZavrit");
       });
       Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
       Assert.Equal("A2 B", Titles());
 
       vysledek.Position = 1;
       List<string> asked = Ui.OnMessageBox(DialogResult.Yes);
-      Ui.OnDialog<FormDetailU>(f => Click(f, "btnOdstranit"));
+      Ui.OnDialog<FormDetailU>(f => Ui.Click(f, "btnOdstranit"));
       Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
       Assert.Single(asked);
       Assert.Equal("A2", Titles());
@@ -205,12 +198,12 @@ public class AdminTests
       DataGridView gr = Ui.Get<DataGridView>(f, "grKS");
       gr.ClearSelection();
       foreach (DataGridViewRow r in gr.Rows) r.Selected = new[] { "tisk", "sit" }.Contains(((KlicoveSlovo)r.DataBoundItem).Nazev);
-      Click(f, "btnVyskyty");
+      Ui.Click(f, "btnVyskyty");
       vyskyty = Ui.Get<DataGridView>(f, "grUdalosti").Rows.Cast<DataGridViewRow>().Select(r => ((Udalost)r.DataBoundItem).ZkracenyPopis).ToArray();
       ComboBox cmb = Ui.Get<ComboBox>(f, "cmbNewKS");
       cmb.SelectedItem = cmb.Items.Cast<KlicoveSlovo>().Single(k => k.Nazev == "tiskárna");
       Ui.OnMessageBox(DialogResult.OK);
-      Click(f, "btnSloucit");
+      Ui.Click(f, "btnSloucit");
     });
     Assert.Equal(DialogResult.OK, fmKlicoveSlovoSloucit.SloucitSlova(null));
     Assert.Equal(new[] { "A", "A", "B" }, vyskyty);

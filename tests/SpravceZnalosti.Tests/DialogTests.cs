@@ -15,8 +15,6 @@ public class DialogTests
 {
   static Uzivatel Admin => SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");
 
-  static void Click(Form f, string button) => Ui.Get<Button>(f, button).PerformClick();
-
   static KlicoveSlovo[] Start(params string[] keywords)
   {
     TestStore.Start();
@@ -31,7 +29,7 @@ public class DialogTests
   {
     ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
     cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == v);
-    Click(f, "btnOK");
+    Ui.Click(f, "btnOK");
   });
 
   static void SelectKeyword(Form f, string nazev)
@@ -51,7 +49,7 @@ public class DialogTests
       .Select(k => new KlicoveSlovoUdalosti { KSlovo = k, HodnotaPravdivosti = SpravceAplikace.SprPHodnot.SeznamPravdivosti.Last() }).ToList();
     KlicoveSlovoUdalosti tisk = slova[0];
 
-    Ui.OnDialog<FormPriradKSlova>(f => { SelectKeyword(f, "disk"); Degree(1); Click(f, "btnPridat"); Click(f, "btnCancel"); });
+    Ui.OnDialog<FormPriradKSlova>(f => { SelectKeyword(f, "disk"); Degree(1); Ui.Click(f, "btnPridat"); Ui.Click(f, "btnCancel"); });
     Assert.Equal(DialogResult.Cancel, FormPriradKSlova.PriradKlicovaSlova(null, null, slova));
     Assert.Equal(2, slova.Count);
 
@@ -59,20 +57,20 @@ public class DialogTests
     {
       SelectKeyword(f, "disk");
       Degree(1);
-      Click(f, "btnPridat");
+      Ui.Click(f, "btnPridat");
       // A keyword already in the record is refused without asking for a degree.
       SelectKeyword(f, "tisk");
       List<string> refused = Ui.OnMessageBox(DialogResult.OK);
-      Click(f, "btnPridat");
+      Ui.Click(f, "btnPridat");
       Assert.Single(refused);
       BindingSource vyber = Ui.Get<BindingSource>(f, "bindingSourceK");
       vyber.Position = 0;
       Degree(0.5);
-      Click(f, "btnZmenit");
+      Ui.Click(f, "btnZmenit");
       vyber.Position = 1;
-      Click(f, "btnOdebrat");
+      Ui.Click(f, "btnOdebrat");
       Assert.Equal(new[] { "tisk Obsahuje více", "disk Obsahuje" }, Rows(f, "grKSlova"));
-      Click(f, "btnOK");
+      Ui.Click(f, "btnOK");
     });
     Assert.Equal(DialogResult.OK, FormPriradKSlova.PriradKlicovaSlova(null, null, slova));
     Assert.Equal(new[] { "tisk Obsahuje více", "disk Obsahuje" }, slova.Select(s => s.KSlovo.Nazev + " " + s.HodnotaPravdivosti.Hodnota));
@@ -91,9 +89,9 @@ public class DialogTests
       Ui.Call(f, "PridatPrilohu", a);
       Ui.Call(f, "PridatPrilohu", b);
       Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
-      Click(f, "btnOdebrat");
+      Ui.Click(f, "btnOdebrat");
       Assert.Equal(new[] { a + " .tmp", b + " .pdf" }, Rows(f, "grPrilohy"));
-      Click(f, "btnOK");
+      Ui.Click(f, "btnOK");
     });
     Assert.Equal(DialogResult.OK, FormUdalostPrilohy.ShowPrilohyUdalosti(null, true, prilohy));
     Assert.Equal(new[] { a + " .tmp", b + " .pdf" }, prilohy.Select(p => p.Priloha + " " + p.Pripona));
@@ -103,7 +101,7 @@ public class DialogTests
     Ui.OnDialog<FormUdalostPrilohy>(f =>
     {
       Assert.False(Ui.Get<Button>(f, "btnPridat").Enabled || Ui.Get<Button>(f, "btnOdebrat").Enabled);
-      Click(f, "btnOK");
+      Ui.Click(f, "btnOK");
     });
     FormUdalostPrilohy.ShowPrilohyUdalosti(null, false, prilohy);
     Assert.Equal(2, prilohy.Count);
@@ -117,7 +115,7 @@ public class DialogTests
     {
       Ui.Get<TextBox>(f, "txtHeslo").Text = "nove";
       Ui.Get<TextBox>(f, "txtHeslo2").Text = h2;
-      Click(f, "btnOK");
+      Ui.Click(f, "btnOK");
     };
     string heslo;
     Ui.OnDialog<fmZmenaHesla>(f => zadat(f, "nove"));
@@ -131,7 +129,7 @@ public class DialogTests
       zadat(f, "jine");
       Assert.Single(refused);
       Assert.True(f.Visible);
-      Click(f, "btnCancel");
+      Ui.Click(f, "btnCancel");
     });
     Assert.Equal(DialogResult.Cancel, fmZmenaHesla.ZmenitHeslo(null, u, out heslo));
     Assert.Null(heslo);
@@ -145,11 +143,11 @@ public class DialogTests
     Ui.OnDialog<FormNovaUd>(f =>
     {
       Ui.Get<TextBox>(f, "txtZkracenyNazev").Text = "Netiskne";
-      Ui.OnDialog<FormPriradKSlova>(k => { SelectKeyword(k, "tisk"); Degree(0.5); Click(k, "btnPridat"); Click(k, "btnOK"); });
-      Click(f, "btnKlicovaSlova");
-      Ui.OnDialog<FormUdalostPrilohy>(p => { Ui.Call(p, "PridatPrilohu", soubor); Click(p, "btnOK"); });
-      Click(f, "btnShowPrilohy");
-      Click(f, "btnUlozit");
+      Ui.OnDialog<FormPriradKSlova>(k => { SelectKeyword(k, "tisk"); Degree(0.5); Ui.Click(k, "btnPridat"); Ui.Click(k, "btnOK"); });
+      Ui.Click(f, "btnKlicovaSlova");
+      Ui.OnDialog<FormUdalostPrilohy>(p => { Ui.Call(p, "PridatPrilohu", soubor); Ui.Click(p, "btnOK"); });
+      Ui.Click(f, "btnShowPrilohy");
+      Ui.Click(f, "btnUlozit");
     });
     Assert.Equal(DialogResult.OK, FormNovaUd.VytvoritNovouUdalosti(null, new List<KlicoveSlovoUdalosti>()));
 

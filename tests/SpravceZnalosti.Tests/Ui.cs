@@ -19,6 +19,16 @@ static class Ui
 
   public static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
+  /// <summary>
+  /// Clicks a button of the form as a user does: focus first, so leaving a field validates it.
+  /// </summary>
+  public static void Click(Form form, string button)
+  {
+    Button b = Get<Button>(form, button);
+    b.Focus();
+    b.PerformClick();
+  }
+
   public static object Call(object form, string name, params object[] args) => form.GetType().GetMethod(name, Any).Invoke(form, args);
 
   /// <summary>
