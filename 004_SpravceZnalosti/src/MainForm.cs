@@ -1283,6 +1283,7 @@ namespace SpravceZnalosti
                 cmbFiltrKlicSlovo.SelectedIndex = 1;
                 edFiltrKlicSlovo.Text = "";
                 lvVybrane.Items.Clear();
+                m_KlicovaSlova = null;
                 FillBaseKlicovaSlova();
                 SpravceAplikace.FCASpravce.ObnovSvaz();
             }
