@@ -755,6 +755,7 @@ namespace SpravceZnalosti
             // 
             // edFiltrKlicSlovo
             // 
+            this.edFiltrKlicSlovo.AutoSize = false;
             this.edFiltrKlicSlovo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.edFiltrKlicSlovo.Name = "edFiltrKlicSlovo";
             this.edFiltrKlicSlovo.Size = new System.Drawing.Size(150, 25);
@@ -1197,12 +1198,12 @@ namespace SpravceZnalosti
             this.grdVysledekHledaniU.AutoGenerateColumns = false;
 
             m_SeznamUdalosti = new Helpers.SortableBindingList<Udalost>();
-            // When there are no events the binding source gets no data source here; FCANavigace
-            // and the refresh paths set one later.
+            // The binding source gets its list even when there are no events: Mono's grid maps
+            // the columns' DataPropertyName only when it is bound to a list.
+            bindingSourceMain.DataSource = m_SeznamUdalosti;
             if (SpravceAplikace.SprUdalosti.SeznamUdalosti.Count > 0)
             {
                 FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
-                bindingSourceMain.DataSource = m_SeznamUdalosti;
                 bindingSourceMain.ResetBindings(true);
             }
             grdVysledekHledaniU.DataSource = bindingSourceMain;
@@ -1315,6 +1316,7 @@ namespace SpravceZnalosti
                         out lstUdalosti, out sChybovaHlaska, out m_KlicovaSlova)
                     )
                 {
+                    bindingSourceMain.MoveFirst();
                     bindingSourceMain.DataSource = lstUdalosti;
                     bindingSourceMain.ResetBindings(false);
                 }

@@ -30,10 +30,20 @@ public class ProgramTests
   /// </summary>
   internal static void Sample(string popisA = "")
   {
+    SampleKeywords();
+    SampleRecords(popisA);
+  }
+
+  static void SampleKeywords()
+  {
     Start();
     SpravceAplikace.AktualniUzivatel = SpravceAplikace.SprUzivatelu.VyhledatUzivatele("Admin");
     foreach (string n in new[] { "tisk", "disk", "sit" })
       SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo(n, "", false, SpravceAplikace.AktualniUzivatel);
+  }
+
+  static void SampleRecords(string popisA = "")
+  {
     List<Pravdivost> ph = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
     KlicoveSlovoUdalosti Link(string n, int p) => new KlicoveSlovoUdalosti { KSlovo = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Single(k => k.Nazev == n), HodnotaPravdivosti = ph[p] };
     SpravceAplikace.SprUdalosti.PridatUdalost(System.DateTime.Today, SpravceAplikace.AktualniUzivatel, "", popisA, "A", "", UdalostStav.Zadáno, new List<KlicoveSlovoUdalosti> { Link("tisk", 2), Link("sit", 1) }, null);
@@ -41,10 +51,26 @@ public class ProgramTests
     Assert.True(SpravceAplikace.FCASpravce.InitFCACOM());
   }
 
-  [Fact]
-  public void MainWindowFiltersSortsAndNavigatesTheKeywords()
+  /// <summary>
+  /// Chooses the keyword nazev with degree v as a user does: the degree dialog, then the list.
+  /// </summary>
+  static void Choose(MainForm main, string nazev, double v)
   {
-    Sample();
+    Ui.Get<ListView>(main, "lvKlicovaSlova").Items.Cast<ListViewItem>().Single(i => i.Text == nazev).Selected = true;
+    Ui.OnDialog<FormPravdivost>(f =>
+    {
+      ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
+      cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == v);
+      Ui.Click(f, "btnOK");
+    });
+    Ui.Call(main, "PridatKlicoveSlovo");
+  }
+
+  [Fact]
+  public void MainWindowFiltersNavigatesAndShowsNewRecords()
+  {
+    // The window opens on a store without records; A and B come in behind it.
+    SampleKeywords();
     using (MainForm main = new MainForm())
     {
       main.Show();
@@ -53,6 +79,7 @@ public class ProgramTests
       Assert.Equal(new[] { "tisk", "disk", "sit" }, Names(lv));
 
       ToolStripTextBox filtr = Ui.Get<ToolStripTextBox>(main, "edFiltrKlicSlovo");
+      Assert.Equal(150, filtr.Width);
       filtr.Text = "IS";
       Assert.Equal(new[] { "tisk", "disk" }, Names(lv));
       Ui.Get<ToolStripComboBox>(main, "cmbFiltrKlicSlovo").SelectedIndex = 1;
@@ -65,17 +92,24 @@ public class ProgramTests
       Ui.Call(main, "lvKlicovaSlova_ColumnClick", lv, new ColumnClickEventArgs(0));
       Assert.Equal(new[] { "tisk", "sit", "disk" }, Names(lv));
 
-      // tisk with "Obsahuje" (1): only A, and sit is the keyword left to narrow by.
-      lv.Items.Cast<ListViewItem>().Single(i => i.Text == "tisk").Selected = true;
-      Ui.OnDialog<FormPravdivost>(f =>
-      {
-        ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
-        cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == 1);
-        Ui.Get<Button>(f, "btnOK").PerformClick();
-      });
-      Ui.Call(main, "PridatKlicoveSlovo");
+      SampleRecords();
+      // tisk with "Obsahuje" (0.5) narrows to disk and sit; a new record C made with it shows
+      // with A and B, and all keywords are offered again.
+      Choose(main, "tisk", 0.5);
+      Assert.Equal(new[] { "sit", "disk" }, Names(lv));
+      Ui.OnDialog<FormNovaUd>(f => { Ui.Get<TextBox>(f, "txtZkracenyNazev").Text = "C"; Ui.Click(f, "btnUlozit"); });
+      Ui.Call(main, "VytvoritNovouUdalost");
+      DataGridView grid = Ui.Get<DataGridView>(main, "grdVysledekHledaniU");
+      Assert.Equal(new[] { "A", "B", "C" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ZkrNazev"].FormattedValue));
+      Assert.Equal(3, Names(lv).Length);
+      Assert.Empty(Names(Ui.Get<ListView>(main, "lvVybrane")));
+
+      // tisk with "Obsahuje více" (1) from the last row: only A, and sit is the keyword left.
+      grid.CurrentCell = grid.Rows[2].Cells[0];
+      Choose(main, "tisk", 1);
       BindingSource vysledek = Ui.Get<BindingSource>(main, "bindingSourceMain");
       Assert.Equal(new[] { "A" }, vysledek.Cast<Udalost>().Select(u => u.ZkracenyPopis));
+      Assert.Same(vysledek[0], vysledek.Current);
       Assert.Equal(new[] { "sit" }, Names(lv));
       Assert.Equal(new[] { "tisk" }, Names(Ui.Get<ListView>(main, "lvVybrane")));
     }
