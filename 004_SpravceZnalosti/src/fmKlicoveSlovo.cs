@@ -167,16 +167,16 @@ namespace SpravceZnalosti
       if( MessageBox.Show( "Chcete odstranit klíčové slovo ?", "Seznam klíčových slov", 
         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes )
       {
-        // The finally block always returns to Browse, even if removal from the manager throws
-        // after the row is gone from m_ListKS.
+        // The finally block always returns to Browse, even if removal from the manager throws;
+        // the row leaves m_ListKS only after the manager has deleted it.
         m_Stav = StavFromulareEnum.Delete;
         try 
         {
           if(bindingSource.Current is KlicoveSlovo)
           {
             KlicoveSlovo ks = bindingSource.Current as KlicoveSlovo;
-            m_ListKS.Remove(ks);
             SpravceAplikace.SprKlicovychSlov.SmazatKlicoveSlovo(ks);
+            m_ListKS.Remove(ks);
             bindingSource.ResetBindings(false);
             btnOdstranit.Enabled = (bindingSource.Count > 0);
 				    btnEdit.Enabled = (bindingSource.Count > 0);
