@@ -1123,6 +1123,7 @@ namespace SpravceZnalosti
         private void miUdalosti_Click(object sender, EventArgs e)
         {
             fmUdalostDetail.ZobrazUdalosti();
+            FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
             bindingSourceMain.ResetBindings(false);
             SpravceAplikace.FCASpravce.ObnovSvaz();
         }

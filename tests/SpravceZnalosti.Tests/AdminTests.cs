@@ -53,6 +53,11 @@ public class AdminTests
       Type(f, "txtPopis", "úložiště");
       Ui.Click(f, "btnUlozit");
       seen.Add(Names());
+      // tisk belongs to records: its delete is refused and it stays in the list.
+      Ui.Get<BindingSource>(f, "bindingSource").Position = 0;
+      Ui.OnMessageBox(DialogResult.Yes);
+      Assert.Throws<KlicoveSlovoException>(() => Ui.Click(f, "btnOdstranit"));
+      Assert.Equal(seen.Last(), Names());
       Ui.Get<TextBox>(f, "txtFilter").Text = "S";
       seen.Add(Names());
       Ui.Get<CheckBox>(f, "chkStarts").Checked = true;
@@ -125,6 +130,9 @@ public class AdminTests
     ProgramTests.Sample();
     string listed = null;
     List<string> asked = null;
+    using (MainForm main = new MainForm())
+    {
+    main.Show();
     Ui.OnDialog<fmUdalostDetail>(f =>
     {
       listed = Shown<Udalost>(f, u => u.ZkracenyPopis);
@@ -139,9 +147,12 @@ public class AdminTests
       Ui.Click(f, "btnOdstranit");
       Ui.Click(f, "btnZavrit");
     });
-    fmUdalostDetail.ZobrazUdalosti();
+    Ui.Call(main, "miUdalosti_Click", null, EventArgs.Empty);
     Assert.Equal("A B", listed);
     Assert.Single(asked);
+    // Back in the main window, its grid no longer holds the deleted B.
+    Assert.Equal(new[] { "A2" }, Ui.Get<BindingSource>(main, "bindingSourceMain").Cast<Udalost>().Select(u => u.ZkracenyPopis));
+    }
 
     TestStore.Restart();
     Udalost a = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
