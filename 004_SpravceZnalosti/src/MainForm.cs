@@ -755,7 +755,6 @@ namespace SpravceZnalosti
             // 
             // edFiltrKlicSlovo
             // 
-            this.edFiltrKlicSlovo.AutoSize = false;
             this.edFiltrKlicSlovo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.edFiltrKlicSlovo.Name = "edFiltrKlicSlovo";
             this.edFiltrKlicSlovo.Size = new System.Drawing.Size(150, 25);
@@ -889,6 +888,8 @@ namespace SpravceZnalosti
         public MainForm()
         {
             InitializeComponent();
+            // Mono sizes a ToolStripTextBox from its text; the filter box keeps the designer's width.
+            edFiltrKlicSlovo.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             // The sorter is attached to the available-keyword list only; column clicks toggle its
             // direction.
             lvwColumnSorter = new ListViewColumnSorter();

@@ -79,7 +79,7 @@ public class ProgramTests
       Assert.Equal(new[] { "tisk", "disk", "sit" }, Names(lv));
 
       ToolStripTextBox filtr = Ui.Get<ToolStripTextBox>(main, "edFiltrKlicSlovo");
-      Assert.Equal(150, filtr.Width);
+      Assert.Equal(150, filtr.TextBox.Width);
       filtr.Text = "IS";
       Assert.Equal(new[] { "tisk", "disk" }, Names(lv));
       Ui.Get<ToolStripComboBox>(main, "cmbFiltrKlicSlovo").SelectedIndex = 1;
