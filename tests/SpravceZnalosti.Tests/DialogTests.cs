@@ -25,7 +25,7 @@ public class DialogTests
   /// <summary>
   /// Answers the next FormPravdivost with the degree v.
   /// </summary>
-  static void Degree(double v) => Ui.OnDialog<FormPravdivost>(f =>
+  internal static void Degree(double v) => Ui.OnDialog<FormPravdivost>(f =>
   {
     ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
     cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == v);

@@ -57,12 +57,7 @@ public class ProgramTests
   static void Choose(MainForm main, string nazev, double v)
   {
     Ui.Get<ListView>(main, "lvKlicovaSlova").Items.Cast<ListViewItem>().Single(i => i.Text == nazev).Selected = true;
-    Ui.OnDialog<FormPravdivost>(f =>
-    {
-      ComboBox cmb = Ui.Get<ComboBox>(f, "cmbPravdivost");
-      cmb.SelectedItem = cmb.Items.Cast<Pravdivost>().Single(p => p.PravdivostniHodnota == v);
-      Ui.Click(f, "btnOK");
-    });
+    DialogTests.Degree(v);
     Ui.Call(main, "PridatKlicoveSlovo");
   }
 
