@@ -19,8 +19,8 @@ namespace SpravceZnalosti.BaseObjects {
                 return m_PrihlJmeno;
             }
             set {
-                // A null or empty value leaves the stored login name as it was.
-                if ((object)value == null || value.Length == 0) new System.Exception("Přihlašovací jméno nesmí být prázdné"); else {
+                // A null or empty value is refused and leaves the stored login name as it was.
+                if ((object)value == null || value.Length == 0) throw new System.Exception("Přihlašovací jméno nesmí být prázdné"); else {
                     m_PrihlJmeno = value;
                 }
             }
