@@ -71,6 +71,9 @@ public class StoreTests
       Udalosti r = ctx.Udalosti.Single();
       r.Uzivatele1Reference.Load();
       Assert.Equal(2, r.Stav);
+      // Setting a key to the value it has is no change.
+      r.OID = r.OID;
+      r.Uzivatele1.OID = r.Uzivatele1.OID;
       Assert.Equal("novak", r.Uzivatele1.PrihlJmeno);
       foreach (KlicovaSlovaUdalosti l in ctx.KlicovaSlovaUdalosti.ToList()) ctx.DeleteObject(l);
       foreach (UdalostiDokumenty d in ctx.UdalostiDokumenty.ToList()) ctx.DeleteObject(d);

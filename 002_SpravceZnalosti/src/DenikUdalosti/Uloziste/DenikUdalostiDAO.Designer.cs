@@ -32,6 +32,7 @@ namespace DenikUdalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OID");
@@ -190,6 +191,7 @@ namespace DenikUdalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OID");
@@ -329,6 +331,7 @@ namespace DenikUdalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OID");
@@ -410,6 +413,7 @@ namespace DenikUdalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OID");

@@ -39,6 +39,7 @@ namespace DenikUdalosti.Uloziste {
                 // Changing and Changed bracket the assignment so change tracking records the old
                 // and new key; OID is the entity key, and altering it on an attached object is
                 // refused by the tracker.
+                if (_OID == value) return;
                 this.ReportPropertyChanging("OID");
                 _OID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OID");

@@ -58,6 +58,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                    if (_OID == value) return;
                     this.OnOIDChanging(value);
                     this.ReportPropertyChanging("OID");
                     // OID is the entity key. Changing it after the entity is attached to a context

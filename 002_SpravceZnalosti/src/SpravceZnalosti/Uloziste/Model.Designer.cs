@@ -40,6 +40,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OID");
@@ -298,6 +299,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OID");

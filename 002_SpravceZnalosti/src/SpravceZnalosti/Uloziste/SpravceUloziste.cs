@@ -23,16 +23,18 @@ namespace SpravceZnalosti.Uloziste
             m_UlozisteDAO = new SpravceZnalostiDAO();
         }
 
+        private static readonly object m_Zamek = new object();
+
         public static SpravceUloziste Instance
         {
             get
             {
+                // The lock covers the check and InitSpravce, so a concurrent first access waits
+                // for the one manager and its UlozisteDAO.
+                lock (m_Zamek)
                 if(m_Spravce == null)
                 {
                    m_Spravce = new SpravceUloziste();
-                   // The instance is published before InitSpravce runs, and the null check is
-                   // unsynchronized, so a concurrent first access may see a null UlozisteDAO or
-                   // create two managers.
                    m_Spravce.InitSpravce();                
                 }
 

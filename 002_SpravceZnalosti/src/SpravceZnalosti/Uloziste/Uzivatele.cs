@@ -61,6 +61,7 @@ namespace SpravceZnalosti.Uloziste
             {
                     // Changing is reported before the field is written and Changed after it. This
                     // lets change tracking record the original value, so the order must stay.
+                    if (_OID == value) return;
                     this.OnOIDChanging(value);
                     this.ReportPropertyChanging("OID");
                     // OID is the entity key. Changing it after the entity is attached to a context
