@@ -217,7 +217,7 @@ public class AdminTests
       Ui.Click(f, "btnSloucit");
     });
     Assert.Equal(DialogResult.OK, fmKlicoveSlovoSloucit.SloucitSlova(null));
-    Assert.Equal(new[] { "A", "A", "B" }, vyskyty);
+    Assert.Equal(new[] { "A", "B" }, vyskyty);
 
     TestStore.Restart();
     Assert.Equal("tiskárna", Keywords(Find("A")));

@@ -45,10 +45,12 @@ public class ManagerTests
     TestStore.Start();
     SpravceUzivatelu spr = SpravceAplikace.SprUzivatelu;
     Uzivatel novak = spr.PridatUzivatele("novak", "Jan", "Novák", false, "heslo");
-    spr.PridatUzivatele("dvorak", "Petr", "Dvořák", false, "heslo");
+    Uzivatel dvorak = spr.PridatUzivatele("dvorak", "Petr", "Dvořák", false, "heslo");
     Assert.Throws<UzivatelException>(() => spr.PridatUzivatele("novak", "Jan", "Novák", false, "heslo"));
+    Assert.ThrowsAny<Exception>(() => novak.PrihlJmeno = "");
     spr.OpravitUzivatele("novak", "Nováková", "Jana", "Ing.", true, novak);
-    spr.ZmenitHeslo(novak, "nove");
+    spr.OpravitUzivatele("dvorak2", "Dvořák", "Petr", "", false, dvorak);
+    spr.ZmenitHeslo(novak, "řeka");
     Keywords("tisk");
     Record("Netiskne", novak, Link("tisk", 1));
 
@@ -58,9 +60,12 @@ public class ManagerTests
     Assert.Equal("Nováková", novak.Prijmeni);
     Assert.True(novak.Spravce);
     Uzivatel u;
-    Assert.True(spr.TestPristupu("novak", "nove", out u));
+    Assert.True(spr.TestPristupu("novak", "řeka", out u));
+    Assert.Throws<UzivatelException>(() => spr.TestPristupu("novak", "žeka", out u));
+    // A new login name gets the initial password, the login name, as a new user does.
+    Assert.True(spr.TestPristupu("dvorak2", "dvorak2", out u));
     Assert.Throws<UzivatelException>(() => spr.SmazatUzivatele(novak));
-    Assert.True(spr.SmazatUzivatele(spr.VyhledatUzivatele("dvorak")));
+    Assert.True(spr.SmazatUzivatele(spr.VyhledatUzivatele("dvorak2")));
 
     TestStore.Restart();
     Assert.Equal(new[] { "Admin", "novak" }, SpravceAplikace.SprUzivatelu.SeznamUzivatelu.Select(x => x.PrihlJmeno).OrderBy(x => x));
@@ -98,6 +103,13 @@ public class ManagerTests
     List<Pravdivost> again = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
     Assert.Equal(first.Select(p => p.ID), again.Select(p => p.ID));
     Assert.Equal(first.Select(p => p.PravdivostniHodnota), again.Select(p => p.PravdivostniHodnota));
+    // Another number of degrees replaces the stored ones, and the next start reads them back.
+    SpravceAplikace.PocetPravdivostnichHodnot = 3;
+    TestStore.Restart();
+    first = SpravceAplikace.SprPHodnot.SeznamPravdivosti;
+    TestStore.Restart();
+    Assert.Equal(new[] { 0, 0.5, 1 }, SpravceAplikace.SprPHodnot.SeznamPravdivosti.Select(p => p.PravdivostniHodnota));
+    Assert.Equal(first.Select(p => p.ID), SpravceAplikace.SprPHodnot.SeznamPravdivosti.Select(p => p.ID));
   }
 
   [Fact]
@@ -111,6 +123,9 @@ public class ManagerTests
     Assert.Throws<UdalostException>(() => Record("Netiskne", Admin, Link("sit", 1)));
 
     spr.OpravitUdalost(u, u.Datum, Admin, "kom2", "popis2", "Netiskne vůbec", "restart", UdalostStav.Vyřešeno);
+    // An edit by another user that leaves the state keeps the resolver.
+    Uzivatel novak = SpravceAplikace.SprUzivatelu.PridatUzivatele("novak", "Jan", "Novák", false, "heslo");
+    spr.OpravitUdalost(u, u.Datum, novak, "kom2", "popis2", "Netiskne vůbec", "restart", UdalostStav.Vyřešeno);
     u.KlicoveSlova.Clear();
     u.AddKlicoveSlovo(Link("sit", 0.5));
     spr.AktualizaceKSlov(u);
@@ -140,13 +155,16 @@ public class ManagerTests
     Record("A", Admin, Link("tisk", 0.5), Link("tiskarna", 1));
     Record("B", Admin, Link("tiskarna", 0.5), Link("sit", 1));
     List<KlicoveSlovo> stare = new List<KlicoveSlovo> { Ks("tisk"), Ks("tiskarna") };
-    Assert.Equal(new[] { "A", "A", "B" }, SpravceAplikace.SprUdalosti.GetUdalostiWithKS(stare).Select(u => u.ZkracenyPopis));
+    Assert.Equal(new[] { "A", "B" }, SpravceAplikace.SprUdalosti.GetUdalostiWithKS(stare).Select(u => u.ZkracenyPopis));
     SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo("tiskárna", "", true, Admin);
     SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(stare, Ks("tiskárna"));
+    Assert.NotSame(Find("A").KlicoveSlova.Single(), Find("B").KlicoveSlova.Single(k => k.KSlovo.Nazev == "tiskárna"));
+    // A record that has the target keyword already keeps one entry of it.
+    SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(new List<KlicoveSlovo> { Ks("sit") }, Ks("tiskárna"));
 
     TestStore.Restart();
     Assert.Equal(new[] { "tiskárna" }, Find("A").KlicoveSlova.Select(k => k.KSlovo.Nazev));
-    Assert.Equal(new[] { "sit", "tiskárna" }, Find("B").KlicoveSlova.Select(k => k.KSlovo.Nazev).OrderBy(x => x));
+    Assert.Equal(new[] { "tiskárna" }, Find("B").KlicoveSlova.Select(k => k.KSlovo.Nazev));
     Assert.Equal(1, Find("A").KlicoveSlova.Single().HodnotaPravdivosti.PravdivostniHodnota);
     Assert.Empty(SpravceAplikace.SprUdalosti.GetUdalostiWithKS(new List<KlicoveSlovo> { Ks("tisk") }));
   }

@@ -67,7 +67,7 @@ namespace DenikUdalosti.SpravciBazeObjektu
         throw new KlicoveSlovoException("Nezadaný název klíčového slova");
       KlicoveSlovo klValidace = null;
       klValidace = SeznamKlicovychSlov.Find(kl => (kl.Nazev == nazev));
-      if (klValidace == null)
+      if (klValidace == null || klValidace == original)
       {
         original.KdyZadal = DateTime.Now;
         original.KdoZadal = usr;

@@ -49,6 +49,7 @@ namespace DenikUdalosti.SpravciBazeObjektu
 
         public void Dispose()
         {
+            if (m_COMLattice != null && System.Runtime.InteropServices.Marshal.IsComObject(m_COMLattice)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_COMLattice);
             m_COMLattice = null;           
         }
 
@@ -145,6 +146,7 @@ namespace DenikUdalosti.SpravciBazeObjektu
                 if (!dataManFCA.CreateTables(new string[] { SpravceAplikace.cTblNameObj, SpravceAplikace.cColNameObjID, SpravceAplikace.cTblNameAtr, SpravceAplikace.cColNameAtrID, SpravceAplikace.cTblNameRel, SpravceAplikace.cColNameRelObjID, SpravceAplikace.cColNameRelAtrID, SpravceAplikace.cColNameRelPHID }))
                     throw new Exception("Chyba vytvoření tabulek pro předání Kontextu");
                 ok = dataManFCA.NaplnitZKontextu(KontextFCA, SpravceAplikace.cTblNameObj, SpravceAplikace.cTblNameAtr, SpravceAplikace.cTblNameRel);
+                if (!ok) return false;
                 string config = CreateXMLInicializationFile(dataManFCA.OleDBConnection);
 
                 using ( StreamWriter sw = new StreamWriter(cesta + Path.DirectorySeparatorChar + STR_Configxml))

@@ -75,8 +75,11 @@ namespace DenikUdalosti.SpravciBazeObjektu
 
       Uzivatel valUser = null;
       valUser = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJmeno));
-      if (valUser == null)
+      if (valUser == null || valUser == original)
       {        
+        // The hash is salted with the login name, so a new login name gets the initial (empty)
+        // password, as a new user does.
+        if (original.PrihlJmeno != prihlJmeno) original.HashPasswd = ComputeHash("", prihlJmeno);
         original.PrihlJmeno = prihlJmeno;
         original.Prijmeni = prijmeni;
         original.Jmeno = jmeno;
@@ -121,10 +124,12 @@ namespace DenikUdalosti.SpravciBazeObjektu
 
     public static string ComputeHash(string heslo, string prihlJmeno)
     {
-			string sToHash = "§ěščřéíáý" + prihlJmeno + "@#$%!~" + heslo + ".,?;§";
+			string sToHash = prihlJmeno + "@#$%!~" + heslo;
 
       MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
-      byte[] bToHash = System.Text.Encoding.ASCII.GetBytes(sToHash);
+      // The fixed ends keep their ASCII bytes and the name and password are taken as UTF-8, so
+      // accented letters stay distinct and hashes of ASCII names and passwords are as before.
+      byte[] bToHash = System.Text.Encoding.ASCII.GetBytes("§ěščřéíáý").Concat(System.Text.Encoding.UTF8.GetBytes(sToHash)).Concat(System.Text.Encoding.ASCII.GetBytes(".,?;§")).ToArray();
       byte[] bHashed = md5Provider.ComputeHash(bToHash);
 
       return Convert.ToBase64String(bHashed);

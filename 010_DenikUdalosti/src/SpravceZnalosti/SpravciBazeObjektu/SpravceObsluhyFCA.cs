@@ -73,7 +73,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
         /// </summary>
         public void Dispose()
         {
-            // Only drops the reference to the COM object; no explicit COM release is made here.
+            // Releases the COM object (the stand-in outside Windows is a plain object) and drops the reference.
+            if (m_COMLattice != null && Marshal.IsComObject(m_COMLattice)) Marshal.ReleaseComObject(m_COMLattice);
             m_COMLattice = null ;            
         }
 
@@ -200,6 +201,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                     SpravceAplikace.cTblNameRel, SpravceAplikace.cColNameRelObjID, SpravceAplikace.cColNameRelAtrID , 
                     SpravceAplikace.cColNameRelPHID })) throw new Exception("Chyba vytvoření tabulek pro předání Kontextu");
                 toRet = uloz.NaplnitZKontextu(KontextFCA, SpravceAplikace.cTblNameObj, SpravceAplikace.cTblNameAtr, SpravceAplikace.cTblNameRel);
+                // An incomplete exchange database is not handed to COM.
+                if (!toRet) return false;
                 // The connection string of the freshly filled exchange database is embedded in the
                 // configuration passed to COM.
                 string xml = CreateXMLInicializationFile(uloz.OleDBConnection);
@@ -227,9 +230,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             {
                 uloz.Dispose();
             }            
-            // Returns true whenever no exception is thrown, regardless of the result of
-            // NaplnitZKontextu.
-            return true;
+            // Returns the result of NaplnitZKontextu when no exception is thrown.
+            return toRet;
 
         }
 
@@ -263,6 +265,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                     SpravceAplikace.cTblNameRel, SpravceAplikace.cColNameRelObjID, SpravceAplikace.cColNameRelAtrID , 
                     SpravceAplikace.cColNameRelPHID })) throw new Exception("Chyba vytvoření tabulek pro předání Kontextu");
                 toRet = uloz.NaplnitZKontextu(KontextFCA, SpravceAplikace.cTblNameObj, SpravceAplikace.cTblNameAtr, SpravceAplikace.cTblNameRel);
+                if (!toRet) return false;
                 string xml = CreateXMLInicializationFile(uloz.OleDBConnection);
                 // Vytvoření konfiguračního souboru pro COM
                 using (StreamWriter sw = new StreamWriter(appDirectory + Path.DirectorySeparatorChar + STR_Configxml))
@@ -285,7 +288,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             {
                 uloz.Dispose();
             }
-            return true;
+            return toRet;
 
         }
 

@@ -77,7 +77,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
     public bool SmazatUzivatele(Uzivatel usr){
       if (usr == null) throw new UzivatelException("Nezadaný uživatel pro smazání");
       if(usr.ID >= 0){
-        Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u => u.OID == usr.ID).First();
+        Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u => u.OID == usr.ID).FirstOrDefault();
         if (uz != null){
           if(uz.KlicovaSlova.Count>0) throw new UzivatelException("Nelze smazat uživatele, protože je přiřazen ke klíčovému slovu");
           if (uz.Udalosti.Count > 0 || uz.Udalosti1.Count > 0) throw new UzivatelException("Nelze smazat uživatele, protože je přiřazen k události");
@@ -98,15 +98,19 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       urs = SeznamUzivatelu.Find(ur => ur.PrihlJmeno == original.PrihlJmeno);
       if (urs != null)
       {
+        // The hash is salted with the login name, so a new login name gets the initial password,
+        // the login name, as a new user does.
+        if (urs.PrihlJmeno != prihlJmeno) urs.HashPasswd = ComputeHash(prihlJmeno, prihlJmeno);
         urs.PrihlJmeno = prihlJmeno;
         urs.Prijmeni = prijmeni;
         urs.Jmeno = jmeno;
         urs.Spravce = spravce;
         urs.Titul = titul;
         if (urs.ID >= 0){
-          Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u=>u.OID==urs.ID).First();
+          Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u=>u.OID==urs.ID).FirstOrDefault();
           if (uz != null){
             uz.PrihlJmeno = prihlJmeno;
+            uz.Hash = urs.HashPasswd;
             uz.Prijmeni = prijmeni;
             uz.Jmeno = jmeno;
             uz.Titul = titul;
@@ -125,7 +129,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       string hashSla = SpravceUzivatelu.ComputeHash(noveHeslo, original.PrihlJmeno);
       original.HashPasswd = hashSla;
       if (original.ID >= 0){
-        Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u=>u.OID==original.ID).First();
+        Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u=>u.OID==original.ID).FirstOrDefault();
         if(uz!=null){
           uz.Hash = hashSla;
           SpravceUloziste.Instance.UlozisteDAO.SaveChanges();
@@ -154,8 +158,10 @@ namespace SpravceZnalosti.SpravciBazeObjektu
 
     public static string ComputeHash(string heslo, string prihlJmeno)
     {
-      string dataZajmena = "§ěščřéíáý" + prihlJmeno + "@#$%!~" + heslo + ".,?;§";
-      byte[] data = Encoding.ASCII.GetBytes(dataZajmena);
+      string dataZajmena = prihlJmeno + "@#$%!~" + heslo;
+      // The fixed ends keep their ASCII bytes and the name and password are taken as UTF-8, so
+      // accented letters stay distinct and hashes of ASCII names and passwords are as before.
+      byte[] data = Encoding.ASCII.GetBytes("§ěščřéíáý").Concat(Encoding.UTF8.GetBytes(dataZajmena)).Concat(Encoding.ASCII.GetBytes(".,?;§")).ToArray();
       System.Security.Cryptography.MD5CryptoServiceProvider md51 = new System.Security.Cryptography.MD5CryptoServiceProvider();
       byte[] data1 = md51.ComputeHash(data);
       string hashString = Convert.ToBase64String(data1);
@@ -198,6 +204,9 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       }
       else
       {
+        // Values of another count are replaced, so the table holds only the values made here.
+        foreach (PravdivostniHodnoty stara in SpravceUloziste.Instance.UlozisteDAO.PravdivostniHodnoty.ToList())
+          SpravceUloziste.Instance.UlozisteDAO.DeleteObject(stara);
         double PoleHodnot = 1.0 / (pocetHodnot - 1);
         Pravdivost pr = new Pravdivost { ID = -1, PravdivostniHodnota = 0.0 };
         PravdivostniHodnoty ph = PravdivostniHodnoty.New();
@@ -276,7 +285,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       kls.Popis = ks.Popis;
       kls.Standardni = ks.Standardni;
       kls.KdyZadal = DateTime.Now;
-      Uloziste.Uzivatele usr = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == ks.KdoZadal.ID).First();
+      Uloziste.Uzivatele usr = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == ks.KdoZadal.ID).FirstOrDefault();
       if (usr != null)kls.UzivateleReference.Value = usr;
       SpravceUloziste.Instance.UlozisteDAO.AddToKlicovaSlova(kls);
       SpravceUloziste.Instance.UlozisteDAO.SaveChanges();
@@ -287,7 +296,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
     {
       if (kls == null) throw new KlicoveSlovoException("Není zadáno klíčové slovo ke smazání");
       if (kls.ID >= 0){
-        var bx = SpravceUloziste.Instance.UlozisteDAO.KlicovaSlova.Where(k=>k.OID==kls.ID).First();
+        var bx = SpravceUloziste.Instance.UlozisteDAO.KlicovaSlova.Where(k=>k.OID==kls.ID).FirstOrDefault();
         if (bx != null){
           if (bx.KlicovaSlovaUdalosti.Count > 0)throw new KlicoveSlovoException("Nelze smazat klíčové slovo, protože je přiřazeno k události");
           SpravceUloziste.Instance.UlozisteDAO.DeleteObject(bx);
@@ -317,13 +326,13 @@ namespace SpravceZnalosti.SpravciBazeObjektu
         original.Popis = popis;
         original.Standardni = standardni;
         if(original.ID >= 0){
-          var kls = SpravceUloziste.Instance.UlozisteDAO.KlicovaSlova.Where(k=>k.OID==original.ID).First();
+          var kls = SpravceUloziste.Instance.UlozisteDAO.KlicovaSlova.Where(k=>k.OID==original.ID).FirstOrDefault();
           if (kls != null){
             kls.Nazev=nazev;
             kls.Popis=popis;
             kls.Standardni = standardni;
             kls.KdyZadal = DateTime.Now;
-            var ud = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).First();
+            var ud = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
             if(ud!=null)kls.UzivateleReference.Value = ud;
             SpravceUloziste.Instance.UlozisteDAO.SaveChanges();
           }

@@ -169,15 +169,13 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             uddb.ZkracenyPopis = ud.ZkracenyPopis;
             if (ud.Stav == UdalostStav.Vyřešeno)
             {
-                // First() throws when no row matches, so the null check on the next line never
-                // fires. A user who is missing from storage ends with an exception, not a skipped
-                // reference.
-                u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == ud.KdoResil.ID).First();
+                // A user who is missing from storage leaves the reference unset.
+                u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == ud.KdoResil.ID).FirstOrDefault();
                 if (u != null)
                     uddb.Uzivatele1Reference.Value = u;
                 uddb.DatumReseni = ud.DatumReseni;
             }
-            u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == ud.Zaznamenal.ID).First();
+            u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == ud.Zaznamenal.ID).FirstOrDefault();
             if (u != null)
                 uddb.UzivateleReference.Value = u;
 
@@ -231,9 +229,9 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             bool ch = false;
             if (udt != null)
             {
-                // The resolver and resolution date are overwritten only when the state actually
-                // changes. Any change counts, including a change away from resolved.
-                if (original.Stav != stav)
+                // The resolver and resolution date are overwritten only when the state changes
+                // to resolved.
+                if (original.Stav != stav && stav == UdalostStav.Vyřešeno)
                 {
                     ch = true;
                 }
@@ -252,7 +250,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 // in-memory object is changed.
                 if (original.ID >= 0)
                 {
-                    SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == original.ID).First();
+                    SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == original.ID).FirstOrDefault();
                     if (uddb != null)
                     {
                         if (ch)
@@ -262,11 +260,11 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                         uddb.PopisUdalosti = original.PopisUdalosti;
                         uddb.Reseni = original.Reseni;
                         uddb.Datum = original.Datum;
-                        // Uzivatele1 is the resolver reference. It is set to usr on every edit,
-                        // even when the state did not change.
+                        // Uzivatele1 is the resolver reference. It is set to usr only when the
+                        // state changes to resolved, as KdoResil is.
                         uddb.ZkracenyPopis = original.ZkracenyPopis = zkrPopis;
-                        Uzivatele u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).First();
-                        if (u != null)
+                        Uzivatele u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
+                        if (ch && u != null)
                             uddb.Uzivatele1Reference.Value = u;
                         // Keywords and attachments are not touched here. Callers update them
                         // through AktualizaceKSlov and AktualizaceDokumentu.
@@ -295,7 +293,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 throw new UdalostException("Nezadaná znalost pro smazání");
             if (uda.ID >= 0)
             {
-                SpravceZnalosti.Uloziste.Udalosti ud = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == uda.ID).First();
+                SpravceZnalosti.Uloziste.Udalosti ud = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == uda.ID).FirstOrDefault();
                 if (ud != null)
                 {
                     // Child keyword and attachment rows are deleted before the event itself, and
@@ -341,7 +339,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 throw new UdalostException("Nejsou vyplněny klíčová slova znalosti");
             if (udalost.ID >= 0)
             {
-                SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == udalost.ID).First();
+                SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == udalost.ID).FirstOrDefault();
                 if (uddb != null)
                 {
                     // The old link rows are deleted and the navigation collection is cleared. Then
@@ -378,9 +376,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
 
             if (udalost.ID >= 0)
             {
-                // First() throws if the event row is missing, so the null check only guards a case
-                // that cannot occur.
-                SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == udalost.ID).First();
+                SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == udalost.ID).FirstOrDefault();
                 if (uddb != null)
                 {
                     var pudcol = SpravceUloziste.Instance.UlozisteDAO.UdalostiDokumenty.Where(x => x.Udalosti.OID == uddb.OID);
@@ -417,12 +413,10 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             List<Udalost> seznam = new List<Udalost>();
             foreach (Udalost u in SeznamUdalosti)
             {
-                // An event is added once for every selected keyword it contains, so the result can
-                // hold the same event more than once. Selecting two keywords that an event both
-                // has adds that event twice.
+                // An event is added once, however many of the selected keywords it contains.
                 foreach (KlicoveSlovo ks in vybrane)
                 {
-                    if (u.KlicoveSlova.Exists(x => x.KSlovo.ID == ks.ID))
+                    if (u.KlicoveSlova.Exists(x => x.KSlovo.ID == ks.ID) && !seznam.Contains(u))
                     {
                         seznam.Add(u);
                     }
@@ -477,11 +471,12 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 {
                     u.KlicoveSlova.Remove(k);
                 }
-                // Every affected event gets this same KlicoveSlovoUdalosti instance, so changing
-                // its truth value on one event changes it on all of them.
-                u.KlicoveSlova.Add(ksu);
+                // Each affected event gets its own copy of ksu, and one that has the keyword
+                // already keeps that entry.
+                if (!u.KlicoveSlova.Exists(x => x.KSlovo.ID == current.ID))
+                    u.KlicoveSlova.Add(new KlicoveSlovoUdalosti() { KSlovo = ksu.KSlovo, HodnotaPravdivosti = ksu.HodnotaPravdivosti });
                 // AktualizaceKSlov throws when the event has no keywords left, but that cannot
-                // happen here because ksu was just added.
+                // happen here because the event has the keyword current.
                 AktualizaceKSlov(u);
             }
         }
