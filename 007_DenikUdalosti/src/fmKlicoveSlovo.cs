@@ -392,9 +392,9 @@ namespace DenikUdalosti
 
         private void bindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            // Delete is enabled only while the list has at least one keyword. An empty list
-            // disables it.
-            btnOdstranit.Enabled = (SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Count > 0);
+            // Delete is enabled only while no new or edited keyword is pending and the list has
+            // at least one keyword. An empty list disables it.
+            btnOdstranit.Enabled = m_Stav != StavFromulareEnum.New && m_Stav != StavFromulareEnum.Edit && (SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Count > 0);
             
         }
 

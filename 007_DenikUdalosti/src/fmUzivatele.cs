@@ -13,7 +13,7 @@ namespace DenikUdalosti
 
         void bindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            btnOdstranit.Enabled = SpravceAplikace.SprUdalosti.SeznamUdalosti.Count > 1;
+            btnOdstranit.Enabled = SpravceAplikace.SprUzivatelu.SeznamUzivatelu.Count > 1;
         }
 
         public fmUzivatele()
@@ -127,17 +127,18 @@ namespace DenikUdalosti
 
         private void UlozitUzivatele()
         {
-            Boolean lChyba = false;
+            Boolean lChyba = true;
 
             try
             {
                 // On UzivatelException the message is shown and the form stays in new-entry mode
                 // with bindings detached, so the fields can be corrected and saved again. Other
-                // exceptions propagate.
+                // exceptions propagate and leave the form as it is too.
                 Uzivatel u = SpravceAplikace.SprUzivatelu.PridatUzivatele(txtPrihlJm.Text, txtJmeno.Text, txtPrijmeni.Text,
                     chckSpravce.Checked, " ");
                 // A newly added user always ends up with an empty password.
                 SpravceAplikace.SprUzivatelu.ZmenitHeslo(u, "");
+                lChyba = false;
             }
             catch (UzivatelException exc)
             {
