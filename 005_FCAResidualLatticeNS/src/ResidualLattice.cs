@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using FCA.TruthValues;
 using System.Xml;
@@ -100,6 +101,7 @@ namespace FCA.ResidualLatticeNS
       ResidualLattice rl = new ResidualLattice();
       rl.m_OperationType = m_OperationType;
       rl.m_Comment = m_Comment;
+      rl.m_Name = m_Name;
 
       rl.m_AssignedTruthValues = m_AssignedTruthValues != null ? m_AssignedTruthValues.Clone() : null;
 
@@ -750,19 +752,25 @@ namespace FCA.ResidualLatticeNS
         {
 
           long current = less;
+          bool foundNext = false;
           // Starting from the minimum, each pass follows the pair whose lesser side is the current
-          // degree, until the sorted list holds every degree.
+          // degree, until the sorted list holds every degree. A degree with no such pair before
+          // then means the pairs do not form one chain (e.g. a chain and a separate cycle), and an
+          // exception is thrown.
           do
           {
+            foundNext = false;
             foreach (Order item in m_Orders)
             {
               if (current == item.LessDegreeID)
               {
                 current = item.GreaterDegreeID;
                 sortedTVs.Add(tvHash[current]);
+                foundNext = true;
                 break;
               }
             }
+            if (!foundNext) throw new Exception("Usporadani netvori jeden retezec od minimalniho k maximalnimu prvku");
           } while (sortedTVs.Count < m_AssignedTruthValues.TruthValues.Count);
 
           m_AssignedTruthValues.TruthValues.Clear();
@@ -899,12 +907,17 @@ namespace FCA.ResidualLatticeNS
 
       if (m_Stressers.Count == 0) info.Add("Not stressers defined inside residual lattice");
       if (m_AssignedTruthValues == null) info.Add("Not assigned truth values object");
-      if (m_AssignedTruthValues.ValuesCount == 0) info.Add("Truth values not assigned");
+      else if (m_AssignedTruthValues.ValuesCount == 0) info.Add("Truth values not assigned");
 
       if (!FullOrder) info.Add("The order of truth values is not full order");
 
-      int maxTvId = GetMaxTruthValue().TruthValueOID;
-      int minTvId = GetMinTruthValue().TruthValueOID;
+      // With no degrees, an order that is not full or an empty order there is no top or bottom
+      // degree to check against, so only the messages above are returned.
+      TruthValue maxTv = m_AssignedTruthValues != null ? GetMaxTruthValue() : null;
+      TruthValue minTv = m_AssignedTruthValues != null ? GetMinTruthValue() : null;
+      if (maxTv == null || minTv == null) return info;
+      int maxTvId = maxTv.TruthValueOID;
+      int minTvId = minTv.TruthValueOID;
       // Sorting puts list index equal to rank, so the index comparison below compares degrees in
       // the order.
       SortTruthValues();
@@ -981,14 +994,15 @@ namespace FCA.ResidualLatticeNS
     }
 
     /// <summary>
-    /// Returns the degrees in an array indexed by their ids, sized by the id of the top degree plus
-    /// one. Slots with no degree stay null. The list must be non-empty.
+    /// Returns the degrees in an array indexed by their ids, sized by the largest id plus one.
+    /// Slots with no degree stay null. The list must be non-empty.
     /// </summary>
     public TruthValue[] GetTVPole()
     {
       SortTruthValues();
       int jMin = m_AssignedTruthValues.TruthValues[0].TruthValueOID;
-      int jMax = m_AssignedTruthValues.TruthValues[m_AssignedTruthValues.ValuesCount - 1].TruthValueOID;
+      // The top degree need not have the largest id, so the array is sized by the largest one.
+      int jMax = m_AssignedTruthValues.TruthValues.Max(tv => tv.TruthValueOID);
       TruthValue[] tVs = new TruthValue[jMax + 1];
       foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
       {

@@ -87,6 +87,40 @@ public class FCATests
     Assert.Equal(new object[] { 0, 5, 10 }, back.AssignedTruthValues.TruthValues.Select(t => t.Value));
   }
 
+  [Fact]
+  public void LatticeOrderFaults()
+  {
+    // Degrees 1..5: the chain 1 < 2 and the separate cycle 3 < 4 < 5 < 3 (four pairs, no side twice).
+    ResidualLattice rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    int[] ids = rl.AssignedTruthValues.TruthValues.Select(t => t.TruthValueOID).ToArray();
+    rl.Orders[1].LessDegreeID = ids[2];
+    rl.Orders[1].GreaterDegreeID = ids[3];
+    rl.Orders[2].LessDegreeID = ids[3];
+    rl.Orders[2].GreaterDegreeID = ids[4];
+    rl.Orders[3].LessDegreeID = ids[4];
+    rl.Orders[3].GreaterDegreeID = ids[2];
+    System.Threading.Tasks.Task sort = System.Threading.Tasks.Task.Run(() => rl.SortTruthValues());
+    Assert.True(System.Threading.Tasks.Task.WaitAny(new[] { sort }, 10000) == 0, "SortTruthValues does not end");
+    Assert.NotNull(sort.Exception);
+
+    // Not a full order, then no order at all: the messages come back.
+    rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    rl.Stressers.Add(rl.GetNewStresser());
+    rl.Orders[1].LessDegreeID = rl.Orders[0].LessDegreeID;
+    Assert.Contains("The order of truth values is not full order", rl.CheckStresserMappings());
+    rl.Orders.Clear();
+    Assert.DoesNotContain(" --- No problem ---", rl.CheckStresserMappings());
+
+    // The bottom degree has the largest id.
+    rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    TruthValue bottom = rl.AssignedTruthValues.TruthValues[0];
+    bottom.TruthValueOID = 9;
+    rl.CreateOrderForTV();
+    TruthValue[] pole = rl.GetTVPole();
+    Assert.Same(bottom, pole[9]);
+    Assert.Same(rl.GetMaxTruthValue(), pole[rl.GetMaxTruthValue().TruthValueOID]);
+  }
+
   static Context FuzzyContext(ResidualLattice rl)
   {
     Context c = new Context();
