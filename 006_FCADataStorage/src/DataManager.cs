@@ -73,13 +73,15 @@ namespace FCA.DataStorage
 
         public void Dispose()
         {
-            // Assumes Connection was read at least once, which the constructor always does. The
-            // connection is released only when it is open; a closed one is kept.
-            if (m_Connection.State == ConnectionState.Open)
+            // The constructor always makes the command and reads Connection. The connection is
+            // released whether it is open or closed (as CreateTables leaves it).
+            if (m_Connection != null)
             {
                 m_Connection.Close();
+                m_Connection.Dispose();
                 m_Connection = null;
             }
+            m_Command.Dispose();
             if (m_Engine != null) m_Engine.Dispose();
         }
 
@@ -103,7 +105,8 @@ namespace FCA.DataStorage
                 a_AF = nazvy[5];
                 a_value = nazvy[6];
                 r_value = nazvy[7];
-                Connection.Open();
+                // The Insert* and Init* methods leave the connection open.
+                if (Connection.State != ConnectionState.Open) Connection.Open();
                 SqlCeCommand command = new SqlCeCommand();
                 command.Connection = Connection;
                 command.CommandText = "SELECT * FROM INFORMATION_SCHEMA.TABLES";
@@ -170,8 +173,9 @@ namespace FCA.DataStorage
             }
             catch (Exception ex)
             {
-                // Only the message of the inner exception is kept. If the failure happens after
-                // Open, the connection is left open.
+                // Only the message of the inner exception is kept. A failure after Open still closes
+                // the connection, so later calls can open it again.
+                Connection.Close();
                 throw new Exception("Error filling exchange storage\n" + ex.Message);
             }
             return true;
@@ -219,9 +223,8 @@ namespace FCA.DataStorage
 
         /// <summary>
         /// Loads the first column of the table through a TableDirect result set inside one
-        /// transaction, which is quicker than one INSERT per row. The CommandType stays TableDirect
-        /// on the shared command afterwards, so a later text command on m_Command needs it set
-        /// back.
+        /// transaction, which is quicker than one INSERT per row. The shared command is set back to
+        /// CommandType.Text afterwards, so the Insert* and Init* methods can use it again.
         /// </summary>
         public void FastInsertValueA(
             List<ContextAtribut> cAtr, 
@@ -241,6 +244,7 @@ namespace FCA.DataStorage
                 resultSet.Insert(record);
             }
             resultSet.Close();
+            m_Command.CommandType = CommandType.Text;
             transaction.Commit();
         }
 
@@ -260,6 +264,7 @@ namespace FCA.DataStorage
                 resultSet.Insert(record);
             }
             resultSet.Close();
+            m_Command.CommandType = CommandType.Text;
             transaction.Commit();
         }
 
@@ -286,6 +291,7 @@ namespace FCA.DataStorage
             }
             resultSet.Close();
             resultSet.Dispose();
+            m_Command.CommandType = CommandType.Text;
             transaction.Commit();
         }
 

@@ -35,7 +35,7 @@ namespace System.Data.SqlServerCe
         public void Dispose() { }
     }
 
-    public class SqlCeConnection
+    public class SqlCeConnection : IDisposable
     {
         internal readonly SQLiteConnection Inner;
 
@@ -55,6 +55,8 @@ namespace System.Data.SqlServerCe
         public void Open() => Inner.Open();
 
         public void Close() => Inner.Close();
+
+        public void Dispose() => Inner.Dispose();
 
         public SqlCeTransaction BeginTransaction() => new SqlCeTransaction(Inner.BeginTransaction());
     }

@@ -65,6 +65,22 @@ public class FCABackEndTests : IDisposable
     Assert.Equal(Rel.Select(r => string.Join(",", r)), Rows("SELECT ObjID, AtrID, PravdID FROM Relace"));
   }
 
+  [Fact]
+  public void CreateTablesAfterInsertsThatLeftTheConnectionOpen()
+  {
+    string[] names = { "A", "AID", "O", "OID", "R", "RO", "RA", "RT" };
+    DataManager dm = new DataManager(m_Folder);
+    Assert.True(dm.CreateTables(names));
+    dm.InsertRow("A", "AID", 5);
+    Assert.True(dm.CreateTables(names));
+    dm.InitInsertRow("O", "OID");
+    dm.InsertSimpleValue(7);
+    Assert.True(dm.CreateTables(names));
+    dm.Dispose();
+    Assert.Empty(Rows("SELECT * FROM A"));
+    Assert.Empty(Rows("SELECT * FROM O"));
+  }
+
   static string Extent(CFCAforInflexFacade com, string atr, string deg)
   {
     com.GetConceptAextFuzzy(atr, deg, out int v, out string a, out string l, out string lq, out string at, out string amt,
