@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Xml;
 using FCA.CommonClasses;
@@ -417,9 +418,9 @@ namespace FCA.ContextClasses
     }
 
     /// <summary>
-    /// Builds one row per object with one column per attribute. Rows are split whenever ObjectID
-    /// changes, so relations must be grouped by object; an object appearing in two separate runs
-    /// yields two rows.
+    /// Builds one row per object with one column per attribute. The relations are taken grouped by
+    /// object, in the order of each object's first relation, so they need not be grouped in the
+    /// list (e.g. a file in attribute order) and each object gets one row.
     /// </summary>
     public DataTable GetTableContext()
     {
@@ -443,7 +444,7 @@ namespace FCA.ContextClasses
       DataRow row = null;
       // long.MinValue forces a new row on the first relation.
       long objID = long.MinValue;
-      foreach (ContextRelation item in m_CRelations)
+      foreach (ContextRelation item in m_CRelations.GroupBy(r => r.ObjectID).SelectMany(g => g))
       {
         if (objID != item.ObjectID) // change obj
         {
@@ -598,6 +599,8 @@ namespace FCA.ContextClasses
       // atributes
       nodes = node.SelectSingleNode("Attribs");
       ContextAtribut catr = null;
+      // file id -> id of the attribute kept under that label
+      Dictionary<long, long> atrIds = new Dictionary<long, long>();
       name = string.Empty;
       if (nodes != null)
       {
@@ -612,9 +615,10 @@ namespace FCA.ContextClasses
           else
             name = string.Format("Attribute_{0}",Int32.Parse(child.Attributes["id"].Value));
           catr.AtributeName = name;
-          // Same-named attributes collapse into the first one, yet relations keep the id read from
-          // the file.
+          // Same-named attributes collapse into the first one; its id is noted for the relations
+          // that name the dropped one.
           retval.AddContextAtribut(ref catr);
+          atrIds[Int32.Parse(child.Attributes["id"].Value)] = catr.AID;
         }
       }
       // relations
@@ -628,6 +632,7 @@ namespace FCA.ContextClasses
           child = (XmlNode)item;
           relation = retval.NewContextRelation();
           relation.AtributeID = Int32.Parse(child.Attributes["attribId"].Value);
+          if (atrIds.ContainsKey(relation.AtributeID)) relation.AtributeID = atrIds[relation.AtributeID];
           relation.ObjectID = Int32.Parse(child.Attributes["objectId"].Value);
           if (retval.TruthValuesGroup != null)
             if (child.Attributes["degreeId"] != null)
@@ -671,7 +676,8 @@ namespace FCA.ContextClasses
         long objID = Int64.MinValue;
 
         bool hasTruthValues = m_TruthValuesGroup != null ;
-        foreach (ContextRelation item in CRelations)
+        // Grouped by object as in GetTableContext, so each object gets one row and the key holds.
+        foreach (ContextRelation item in CRelations.GroupBy(r => r.ObjectID).SelectMany(g => g))
         {
             if (objID != item.ObjectID) // change obj
             {

@@ -174,6 +174,31 @@ public class FCATests
   }
 
   [Fact]
+  public void ContextTablesFromLoadedFiles()
+  {
+    // Relations in attribute order: one row per object.
+    ResidualLattice rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    Context c = FuzzyContext(rl);
+    c.CRelations = c.CRelations.OrderBy(r => r.AtributeID).ToList();
+    Context back = Context.CreateFromXML(c.GetXmlPresentation().ToString(), rl);
+    Assert.Equal(new[] { "1", "2", "3" }, back.GetContextDataTable().Rows.Cast<DataRow>().Select(r => (string)r[0]));
+    DataTable ctx = back.GetTableContext();
+    Assert.Equal(3, ctx.Rows.Count);
+    Assert.Equal(0.25, System.Convert.ToDouble(ctx.Rows[0]["B"]));
+
+    // Two attributes labelled A: the relation to the second one lands in the kept one.
+    string xml = "<FCA><Context><Objects><Object id=\"1\"><Label>O1</Label></Object></Objects><Attribs>"
+      + "<Attrib id=\"1\"><Label>A</Label></Attrib><Attrib id=\"2\"><Label>A</Label></Attrib><Attrib id=\"3\"><Label>B</Label></Attrib>"
+      + "</Attribs><Rels><Rel objectId=\"1\" attribId=\"2\" /><Rel objectId=\"1\" attribId=\"3\" /></Rels></Context></FCA>";
+    back = Context.CreateFromXML(xml, null);
+    Assert.Equal(new[] { "A", "B" }, back.CAtributes.Select(a => a.AtributeName));
+    DataRow row = back.GetTableContext().Rows.Cast<DataRow>().Single();
+    Assert.Equal("1", row["A"]);
+    Assert.Equal("1", row["B"]);
+    Assert.Same(back.CAtributes[0], back.CRelations[0].Atribut);
+  }
+
+  [Fact]
   public void ContextReadBackBySerializerHandsOutNewRelationIds()
   {
     Context c = FuzzyContext(Lattice(ResidualOperationTypeEnum.Łukasiewicz));
