@@ -81,6 +81,17 @@ public class FCABackEndTests : IDisposable
     Assert.Empty(Rows("SELECT * FROM O"));
   }
 
+  [Fact]
+  public void LatticeLabelsKeepADecimalPointUnderACzechCulture()
+  {
+    CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+    System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
+    string xml;
+    try { xml = new ReziduovanySvaz(Degrees()).GetXmlPresentation().ToString(); }
+    finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    Assert.Equal(new[] { "0", "0.3", "0.6", "1" }, XDocument.Parse(xml).Descendants("Label").Select(l => l.Value));
+  }
+
   static string Extent(CFCAforInflexFacade com, string atr, string deg)
   {
     com.GetConceptAextFuzzy(atr, deg, out int v, out string a, out string l, out string lq, out string at, out string amt,

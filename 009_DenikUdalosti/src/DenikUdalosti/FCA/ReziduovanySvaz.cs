@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using DenikUdalosti.FCA.Properties;
@@ -112,9 +113,9 @@ namespace DenikUdalosti.FCA {
                 {
                     writer.WriteStartElement("Degree");
                     writer.WriteAttributeString("id", XmlConvert.ToString(ph.ID));
-                    // Uses the current culture, so the decimal separator in labels depends on the
-                    // machine's settings.
-                    writer.WriteElementString("Label", ph.Hodnota.ToString());
+                    // Written with a decimal point whatever the machine's culture, so the FCA
+                    // library can read it as a double.
+                    writer.WriteElementString("Label", ph.Hodnota.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -182,9 +183,9 @@ namespace SpravceZnalosti.FCA {
                 foreach (PravdivostniHodnota p in this.SeznamPHodnot) {
                     writer.WriteStartElement("Degree");//Start Degree
                     writer.WriteAttributeString("id", XmlConvert.ToString(p.ID));
-                    // The label uses the current culture, so on a system with a comma decimal
-                    // separator 0.5 is written as "0,5".
-                    writer.WriteElementString("Label", p.Hodnota.ToString());
+                    // The label is written with a decimal point whatever the system's culture
+                    // (0.5, not "0,5"), so the FCA library can read it as a double.
+                    writer.WriteElementString("Label", p.Hodnota.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();                //End Degree
                 }
                 writer.WriteEndElement();//End Degrees
