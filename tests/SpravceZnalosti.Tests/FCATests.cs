@@ -87,6 +87,40 @@ public class FCATests
     Assert.Equal(new object[] { 0, 5, 10 }, back.AssignedTruthValues.TruthValues.Select(t => t.Value));
   }
 
+  [Fact]
+  public void LatticeOrderFaults()
+  {
+    // Degrees 1..5: the chain 1 < 2 and the separate cycle 3 < 4 < 5 < 3 (four pairs, no side twice).
+    ResidualLattice rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    int[] ids = rl.AssignedTruthValues.TruthValues.Select(t => t.TruthValueOID).ToArray();
+    rl.Orders[1].LessDegreeID = ids[2];
+    rl.Orders[1].GreaterDegreeID = ids[3];
+    rl.Orders[2].LessDegreeID = ids[3];
+    rl.Orders[2].GreaterDegreeID = ids[4];
+    rl.Orders[3].LessDegreeID = ids[4];
+    rl.Orders[3].GreaterDegreeID = ids[2];
+    System.Threading.Tasks.Task sort = System.Threading.Tasks.Task.Run(() => rl.SortTruthValues());
+    Assert.True(System.Threading.Tasks.Task.WaitAny(new[] { sort }, 10000) == 0, "SortTruthValues does not end");
+    Assert.NotNull(sort.Exception);
+
+    // Not a full order, then no order at all: the messages come back.
+    rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    rl.Stressers.Add(rl.GetNewStresser());
+    rl.Orders[1].LessDegreeID = rl.Orders[0].LessDegreeID;
+    Assert.Contains("The order of truth values is not full order", rl.CheckStresserMappings());
+    rl.Orders.Clear();
+    Assert.DoesNotContain(" --- No problem ---", rl.CheckStresserMappings());
+
+    // The bottom degree has the largest id.
+    rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    TruthValue bottom = rl.AssignedTruthValues.TruthValues[0];
+    bottom.TruthValueOID = 9;
+    rl.CreateOrderForTV();
+    TruthValue[] pole = rl.GetTVPole();
+    Assert.Same(bottom, pole[9]);
+    Assert.Same(rl.GetMaxTruthValue(), pole[rl.GetMaxTruthValue().TruthValueOID]);
+  }
+
   static Context FuzzyContext(ResidualLattice rl)
   {
     Context c = new Context();
@@ -137,6 +171,31 @@ public class FCATests
       (back.GetTableTruthValues(), back.GetMapTruthValues()) })
       foreach (string col in pair.Item2.Keys)
         Assert.True(pair.Item1.Columns.Contains(col), col);
+  }
+
+  [Fact]
+  public void ContextTablesFromLoadedFiles()
+  {
+    // Relations in attribute order: one row per object.
+    ResidualLattice rl = Lattice(ResidualOperationTypeEnum.Łukasiewicz);
+    Context c = FuzzyContext(rl);
+    c.CRelations = c.CRelations.OrderBy(r => r.AtributeID).ToList();
+    Context back = Context.CreateFromXML(c.GetXmlPresentation().ToString(), rl);
+    Assert.Equal(new[] { "1", "2", "3" }, back.GetContextDataTable().Rows.Cast<DataRow>().Select(r => (string)r[0]));
+    DataTable ctx = back.GetTableContext();
+    Assert.Equal(3, ctx.Rows.Count);
+    Assert.Equal(0.25, System.Convert.ToDouble(ctx.Rows[0]["B"]));
+
+    // Two attributes labelled A: the relation to the second one lands in the kept one.
+    string xml = "<FCA><Context><Objects><Object id=\"1\"><Label>O1</Label></Object></Objects><Attribs>"
+      + "<Attrib id=\"1\"><Label>A</Label></Attrib><Attrib id=\"2\"><Label>A</Label></Attrib><Attrib id=\"3\"><Label>B</Label></Attrib>"
+      + "</Attribs><Rels><Rel objectId=\"1\" attribId=\"2\" /><Rel objectId=\"1\" attribId=\"3\" /></Rels></Context></FCA>";
+    back = Context.CreateFromXML(xml, null);
+    Assert.Equal(new[] { "A", "B" }, back.CAtributes.Select(a => a.AtributeName));
+    DataRow row = back.GetTableContext().Rows.Cast<DataRow>().Single();
+    Assert.Equal("1", row["A"]);
+    Assert.Equal("1", row["B"]);
+    Assert.Same(back.CAtributes[0], back.CRelations[0].Atribut);
   }
 
   [Fact]
