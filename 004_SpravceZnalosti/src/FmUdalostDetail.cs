@@ -270,10 +270,9 @@ namespace SpravceZnalosti
                 {
                     try
                     {
-                        // Only New mode restores the bindings here. Edit mode cleared them in
-                        // ControlsEditState and never rebinds them, so after an edit the text
-                        // boxes stop following the selected row.
-                        if (m_Stav == StavFromulareEnum.New)
+                        // New and Edit both cleared the bindings in ControlsEditState; they are
+                        // restored here so the controls follow the selected row again.
+                        if (m_Stav == StavFromulareEnum.New || m_Stav == StavFromulareEnum.Edit)
                         {
                             //bindings
                             txtKdoZadal.DataBindings.Add(new Binding("Text", bindingSource, "Zaznamenal"));
@@ -358,6 +357,9 @@ namespace SpravceZnalosti
 
         private void btnShowPrilohy_Click(object sender, EventArgs e)
         {
+            // With an empty list there is no event whose attachments could be shown.
+            if (m_Stav != StavFromulareEnum.New && !(bindingSource.Current is Udalost))
+                return;
             FormUdalostPrilohy.ShowPrilohyUdalosti(
                 this,
                 m_Stav == StavFromulareEnum.Edit || m_Stav == StavFromulareEnum.New,

@@ -127,6 +127,11 @@ public class AdminTests
   [Fact]
   public void RecordListEditsAndDeletesRecords()
   {
+    // With no records the attachments button has nothing to show.
+    TestStore.Start();
+    Ui.OnDialog<fmUdalostDetail>(f => { Ui.Click(f, "btnShowPrilohy"); Ui.Click(f, "btnZavrit"); });
+    fmUdalostDetail.ZobrazUdalosti();
+
     ProgramTests.Sample();
     string listed = null;
     List<string> asked = null;
