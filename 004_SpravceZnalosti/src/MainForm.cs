@@ -1585,6 +1585,7 @@ namespace SpravceZnalosti
             // DrawString renders it without visible effect, and the final element is an empty
             // string after the last newline.
             lines = sb.ToString().Split(param);
+            linesPrinted = 0;
         }
 
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -1597,8 +1598,8 @@ namespace SpravceZnalosti
             Font fontText = new Font("Times New Roman", 10, FontStyle.Regular);
 
             // Pagination state lives in linesPrinted, a field, so each PrintPage call resumes
-            // where the previous page stopped; TiskZnalosti resets it to zero before the preview,
-            // otherwise a second preview would start past the end and print nothing.
+            // where the previous page stopped; BeginPrint resets it to zero for each preview and
+            // each print, otherwise the print after a preview would start past the end.
             while (linesPrinted < lines.Length)
             {
                 index = linesPrinted++;

@@ -130,6 +130,11 @@ public class ProgramTests
       Ui.Call(main, "printDocument_PrintPage", null, second);
       Assert.True(first.HasMorePages);
       Assert.False(second.HasMorePages);
+      // Printing after the preview starts again at the first line.
+      Ui.Call(main, "printDocument_BeginPrint", null, new System.Drawing.Printing.PrintEventArgs());
+      var again = Page();
+      Ui.Call(main, "printDocument_PrintPage", null, again);
+      Assert.True(again.HasMorePages);
 
       string about = null;
       Ui.OnDialog<FormOAplikaci>(f => { about = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });
