@@ -1592,10 +1592,10 @@ namespace SpravceZnalosti
         {
             int x = e.MarginBounds.Left;
             int y = e.MarginBounds.Top;
-            SolidBrush brush = new SolidBrush(Color.Black);
+            using SolidBrush brush = new SolidBrush(Color.Black);
             int index;
-            Font fontTitle = new Font("Times New Roman", 12, FontStyle.Bold);
-            Font fontText = new Font("Times New Roman", 10, FontStyle.Regular);
+            using Font fontTitle = new Font("Times New Roman", 12, FontStyle.Bold);
+            using Font fontText = new Font("Times New Roman", 10, FontStyle.Regular);
 
             // Pagination state lives in linesPrinted, a field, so each PrintPage call resumes
             // where the previous page stopped; BeginPrint resets it to zero for each preview and
