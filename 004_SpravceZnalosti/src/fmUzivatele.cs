@@ -58,7 +58,7 @@ namespace SpravceZnalosti
 
         private void bindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            btnOdstranit.Enabled = SpravciBazeObjektu.SpravceAplikace.SprUdalosti.SeznamUdalosti.Count > 1;
+            btnOdstranit.Enabled = SpravciBazeObjektu.SpravceAplikace.SprUzivatelu.SeznamUzivatelu.Count > 1;
         }
 
         private void btnNovy_Click(object sender, EventArgs e)
