@@ -98,13 +98,18 @@ public class DialogTests
     var ud = new Udalost();
     Assert.All(prilohy, p => Assert.True(ud.AddPriloha(p)));
 
+    // Attachments stored without a type sort before the others.
+    prilohy.AddRange(Enumerable.Range(1, 17).Select(i => new PrilohaUdalosti { ID = i, Priloha = "/data/soubor" + i }));
     Ui.OnDialog<FormUdalostPrilohy>(f =>
     {
       Assert.False(Ui.Get<Button>(f, "btnPridat").Enabled || Ui.Get<Button>(f, "btnOdebrat").Enabled);
+      DataGridView gr = Ui.Get<DataGridView>(f, "grPrilohy");
+      gr.Sort(gr.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+      Assert.Equal(new[] { b + " .pdf", a + " .tmp" }, Rows(f, "grPrilohy").Skip(17));
       Ui.Click(f, "btnOK");
     });
     FormUdalostPrilohy.ShowPrilohyUdalosti(null, false, prilohy);
-    Assert.Equal(2, prilohy.Count);
+    Assert.Equal(19, prilohy.Count);
   }
 
   [Fact]

@@ -78,7 +78,7 @@ namespace SpravceZnalosti.Helpers
 
                 if (lhsValue == null)
                 {
-                    result = -1;
+                    result = rhsValue == null ? 0 : -1;
                 }
                 else if (rhsValue == null)
                 {
