@@ -54,6 +54,7 @@ namespace SpravceZnalosti.Helpers
 
         protected override void RemoveSortCore()
         {
+            _isSorted = false;
             _sortDirection = ListSortDirection.Ascending;
             _sortProperty = null;
         }
