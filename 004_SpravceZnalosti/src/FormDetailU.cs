@@ -254,8 +254,10 @@ namespace SpravceZnalosti
             if (DialogResult.Yes == MessageBox.Show("Chcete odstranit vybranou událost ?", "Událost", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 SpravceAplikace.SprUdalosti.SmazatUdalost(m_Original);
-                // Deleting returns OK, so the caller can reload its list. The state is still
-                // browse here, so no unsaved-changes prompt is shown.
+                // Deleting returns OK, so the caller can reload its list. An edit under way has
+                // nothing left to save, so the state goes back to browse and no unsaved-changes
+                // prompt is shown.
+                m_Stav = StavFromulareEnum.Browse;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
