@@ -141,9 +141,9 @@ namespace SpravceZnalosti
 					}
 				}
 			}
-			// Reached even when saving failed and jeChyba is set: the dialog still returns OK and
-			// closes. Because m_Stav is then still Edit, FormClosing asks before leaving.
-			DialogResult = DialogResult.OK;
+			// Reached even when saving failed and jeChyba is set: the dialog then returns Cancel
+			// and closes. Because m_Stav is then still Edit, FormClosing asks before leaving.
+			DialogResult = jeChyba ? DialogResult.Cancel : DialogResult.OK;
 			Close();
 		}
 
