@@ -18,7 +18,7 @@ namespace SpravceZnalosti
         /// </summary>
         public static Boolean TryToLogin()
         {
-            fmPrihlaseni f = new fmPrihlaseni();
+            using fmPrihlaseni f = new fmPrihlaseni();
 
             f.SetUserToCmb();
 
