@@ -88,9 +88,8 @@ namespace SpravceZnalosti
 
 	  private void bindingSource_CurrentChanged(object sender, EventArgs e)
     {
-      // This checks the manager's full list, not the filtered bindingSource. Delete can stay
-      // enabled while the filter shows no rows.
-      btnOdstranit.Enabled = (SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Count > 0);
+      // Delete needs a shown row and stays off while a keyword is edited or added.
+      btnOdstranit.Enabled = (m_Stav == StavFromulareEnum.Browse && bindingSource.Count > 0);
     }
 
 	#endregion
