@@ -225,7 +225,7 @@ namespace SpravceZnalosti
             txtPopis.DataBindings.Add(new Binding("Text", bindingSource, "Popis"));
             chckStandardni.DataBindings.Add(new Binding("Checked", bindingSource, "Standardni"));
             // znovu naplneni dat
-            FillList(SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov);
+            ChangeFilter();
             bindingSource.ResetBindings(false);
             // After the list is refilled, the last row is selected. This assumes the manager's
             // list ends with the keyword just added or changed.
