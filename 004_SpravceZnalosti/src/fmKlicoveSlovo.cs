@@ -143,9 +143,10 @@ namespace SpravceZnalosti
       // item. The saves at 210-212 rebind them. A failed save leaves them unbound and the form
       // stays in the edit state.
       Helper.ZrusitVazby(txtNazev, txtPopis, chckStandardni);
-      // The grid is disabled so the selection cannot move while editing. The Edit save sends
-      // bindingSource.Current as the keyword to change.
+      // The grid and the filter are disabled so the selection cannot move while editing. The
+      // Edit save sends bindingSource.Current as the keyword to change.
       grdKlicoveSlovo.Enabled = false;
+      txtFilter.Enabled = chkStarts.Enabled = false;
     }
 
     private void NoveKlicoveSlovo()
@@ -240,6 +241,7 @@ namespace SpravceZnalosti
             btnUlozit.Enabled = false;
 				    btnEdit.Enabled = (bindingSource.Count > 0);
             grdKlicoveSlovo.Enabled = true;
+            txtFilter.Enabled = chkStarts.Enabled = true;
             SetControlsRO(true);
             Text = "Správa klíčových slov";
           }
