@@ -1392,15 +1392,11 @@ namespace SpravceZnalosti
                     System.IO.File.Copy(openFileDialog1.FileName, sDestFileName, true);
                     SpravceAplikace.InitAplikace();
                     
-                    // The keyword and event views are refreshed only when the keyword list
-                    // currently shows items.
-                    if (lvKlicovaSlova.Items.Count > 0)
-                    {
-                        m_KlicovaSlova = null;
-                        FillBaseKlicovaSlova();
-                        bindingSourceMain.DataSource = SpravceAplikace.SprUdalosti.SeznamUdalosti;
-                        bindingSourceMain.ResetBindings(false);
-                    }
+                    // The keyword and event views are refreshed from the restored data.
+                    m_KlicovaSlova = null;
+                    FillBaseKlicovaSlova();
+                    bindingSourceMain.DataSource = SpravceAplikace.SprUdalosti.SeznamUdalosti;
+                    bindingSourceMain.ResetBindings(false);
 
                     MessageBox.Show("Obnova provedena");
                 }
