@@ -935,9 +935,9 @@ namespace SpravceZnalosti
 
         private void FillBaseKlicovaSlova()
         {
-            // The cached list is reloaded only when it is null or empty; after navigation it holds
-            // the narrowed keyword set, so filtering by text works within that set.
-            if (m_KlicovaSlova == null || m_KlicovaSlova.Count <= 0)
+            // The cached list is reloaded only when it is null; after navigation it holds the
+            // narrowed keyword set, even an empty one, so filtering by text works within that set.
+            if (m_KlicovaSlova == null)
                 m_KlicovaSlova = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov;
             if (m_KlicovaSlova.Count > 0)
             {
