@@ -1497,10 +1497,9 @@ namespace SpravceZnalosti
 
         private void lvVybrane_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Both buttons need an item with focus; FocusedItem can remain set after the selection
-            // is cleared, so the buttons may stay enabled with nothing selected.
-            btnOdstranit.Enabled = (lvVybrane.Items.Count > 0 && lvVybrane.FocusedItem != null);
-            btnZmenitPH.Enabled = (lvVybrane.Items.Count > 0 && lvVybrane.FocusedItem != null);
+            // Both buttons act on the selected item, so they need one.
+            btnOdstranit.Enabled = (lvVybrane.SelectedItems.Count > 0);
+            btnZmenitPH.Enabled = (lvVybrane.SelectedItems.Count > 0);
         }
 
         private void tbBtnTisk_Click(object sender, EventArgs e)
