@@ -935,9 +935,9 @@ namespace SpravceZnalosti
 
         private void FillBaseKlicovaSlova()
         {
-            // The cached list is reloaded only when it is null or empty; after navigation it holds
-            // the narrowed keyword set, so filtering by text works within that set.
-            if (m_KlicovaSlova == null || m_KlicovaSlova.Count <= 0)
+            // The cached list is reloaded only when it is null; after navigation it holds the
+            // narrowed keyword set, even an empty one, so filtering by text works within that set.
+            if (m_KlicovaSlova == null)
                 m_KlicovaSlova = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov;
             if (m_KlicovaSlova.Count > 0)
             {
@@ -1392,15 +1392,11 @@ namespace SpravceZnalosti
                     System.IO.File.Copy(openFileDialog1.FileName, sDestFileName, true);
                     SpravceAplikace.InitAplikace();
                     
-                    // The keyword and event views are refreshed only when the keyword list
-                    // currently shows items.
-                    if (lvKlicovaSlova.Items.Count > 0)
-                    {
-                        m_KlicovaSlova = null;
-                        FillBaseKlicovaSlova();
-                        bindingSourceMain.DataSource = SpravceAplikace.SprUdalosti.SeznamUdalosti;
-                        bindingSourceMain.ResetBindings(false);
-                    }
+                    // The keyword and event views are refreshed from the restored data.
+                    m_KlicovaSlova = null;
+                    FillBaseKlicovaSlova();
+                    bindingSourceMain.DataSource = SpravceAplikace.SprUdalosti.SeznamUdalosti;
+                    bindingSourceMain.ResetBindings(false);
 
                     MessageBox.Show("Obnova provedena");
                 }
@@ -1501,10 +1497,9 @@ namespace SpravceZnalosti
 
         private void lvVybrane_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Both buttons need an item with focus; FocusedItem can remain set after the selection
-            // is cleared, so the buttons may stay enabled with nothing selected.
-            btnOdstranit.Enabled = (lvVybrane.Items.Count > 0 && lvVybrane.FocusedItem != null);
-            btnZmenitPH.Enabled = (lvVybrane.Items.Count > 0 && lvVybrane.FocusedItem != null);
+            // Both buttons act on the selected item, so they need one.
+            btnOdstranit.Enabled = (lvVybrane.SelectedItems.Count > 0);
+            btnZmenitPH.Enabled = (lvVybrane.SelectedItems.Count > 0);
         }
 
         private void tbBtnTisk_Click(object sender, EventArgs e)
@@ -1585,20 +1580,21 @@ namespace SpravceZnalosti
             // DrawString renders it without visible effect, and the final element is an empty
             // string after the last newline.
             lines = sb.ToString().Split(param);
+            linesPrinted = 0;
         }
 
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             int x = e.MarginBounds.Left;
             int y = e.MarginBounds.Top;
-            SolidBrush brush = new SolidBrush(Color.Black);
+            using SolidBrush brush = new SolidBrush(Color.Black);
             int index;
-            Font fontTitle = new Font("Times New Roman", 12, FontStyle.Bold);
-            Font fontText = new Font("Times New Roman", 10, FontStyle.Regular);
+            using Font fontTitle = new Font("Times New Roman", 12, FontStyle.Bold);
+            using Font fontText = new Font("Times New Roman", 10, FontStyle.Regular);
 
             // Pagination state lives in linesPrinted, a field, so each PrintPage call resumes
-            // where the previous page stopped; TiskZnalosti resets it to zero before the preview,
-            // otherwise a second preview would start past the end and print nothing.
+            // where the previous page stopped; BeginPrint resets it to zero for each preview and
+            // each print, otherwise the print after a preview would start past the end.
             while (linesPrinted < lines.Length)
             {
                 index = linesPrinted++;

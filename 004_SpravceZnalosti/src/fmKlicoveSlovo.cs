@@ -88,9 +88,8 @@ namespace SpravceZnalosti
 
 	  private void bindingSource_CurrentChanged(object sender, EventArgs e)
     {
-      // This checks the manager's full list, not the filtered bindingSource. Delete can stay
-      // enabled while the filter shows no rows.
-      btnOdstranit.Enabled = (SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Count > 0);
+      // Delete needs a shown row and stays off while a keyword is edited or added.
+      btnOdstranit.Enabled = (m_Stav == StavFromulareEnum.Browse && bindingSource.Count > 0);
     }
 
 	#endregion
@@ -144,9 +143,10 @@ namespace SpravceZnalosti
       // item. The saves at 210-212 rebind them. A failed save leaves them unbound and the form
       // stays in the edit state.
       Helper.ZrusitVazby(txtNazev, txtPopis, chckStandardni);
-      // The grid is disabled so the selection cannot move while editing. The Edit save sends
-      // bindingSource.Current as the keyword to change.
+      // The grid and the filter are disabled so the selection cannot move while editing. The
+      // Edit save sends bindingSource.Current as the keyword to change.
       grdKlicoveSlovo.Enabled = false;
+      txtFilter.Enabled = chkStarts.Enabled = false;
     }
 
     private void NoveKlicoveSlovo()
@@ -226,7 +226,7 @@ namespace SpravceZnalosti
             txtPopis.DataBindings.Add(new Binding("Text", bindingSource, "Popis"));
             chckStandardni.DataBindings.Add(new Binding("Checked", bindingSource, "Standardni"));
             // znovu naplneni dat
-            FillList(SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov);
+            ChangeFilter();
             bindingSource.ResetBindings(false);
             // After the list is refilled, the last row is selected. This assumes the manager's
             // list ends with the keyword just added or changed.
@@ -241,6 +241,7 @@ namespace SpravceZnalosti
             btnUlozit.Enabled = false;
 				    btnEdit.Enabled = (bindingSource.Count > 0);
             grdKlicoveSlovo.Enabled = true;
+            txtFilter.Enabled = chkStarts.Enabled = true;
             SetControlsRO(true);
             Text = "Správa klíčových slov";
           }

@@ -54,6 +54,7 @@ namespace SpravceZnalosti.Helpers
 
         protected override void RemoveSortCore()
         {
+            _isSorted = false;
             _sortDirection = ListSortDirection.Ascending;
             _sortProperty = null;
         }
@@ -78,7 +79,7 @@ namespace SpravceZnalosti.Helpers
 
                 if (lhsValue == null)
                 {
-                    result = -1;
+                    result = rhsValue == null ? 0 : -1;
                 }
                 else if (rhsValue == null)
                 {
