@@ -632,7 +632,8 @@ namespace FCA.ContextClasses
           child = (XmlNode)item;
           relation = retval.NewContextRelation();
           relation.AtributeID = Int32.Parse(child.Attributes["attribId"].Value);
-          if (atrIds.ContainsKey(relation.AtributeID)) relation.AtributeID = atrIds[relation.AtributeID];
+          long keptId;
+          if (atrIds.TryGetValue(relation.AtributeID, out keptId)) relation.AtributeID = keptId;
           relation.ObjectID = Int32.Parse(child.Attributes["objectId"].Value);
           if (retval.TruthValuesGroup != null)
             if (child.Attributes["degreeId"] != null)

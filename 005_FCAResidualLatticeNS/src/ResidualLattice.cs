@@ -752,14 +752,13 @@ namespace FCA.ResidualLatticeNS
         {
 
           long current = less;
-          bool foundNext = false;
           // Starting from the minimum, each pass follows the pair whose lesser side is the current
           // degree, until the sorted list holds every degree. A degree with no such pair before
           // then means the pairs do not form one chain (e.g. a chain and a separate cycle), and an
           // exception is thrown.
           do
           {
-            foundNext = false;
+            bool foundNext = false;
             foreach (Order item in m_Orders)
             {
               if (current == item.LessDegreeID)
