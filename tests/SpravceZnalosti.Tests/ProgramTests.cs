@@ -122,8 +122,17 @@ public class ProgramTests
       string[] lines = Ui.Get<string[]>(main, "lines");
       Assert.Equal(new[] { "Událost:", "A", "Zapsal:", "Administrátor", "Datum:" }, lines.Take(5).Select(l => l.TrimEnd('\r')));
       System.Drawing.Rectangle page = new System.Drawing.Rectangle(0, 0, 850, 1100);
-      System.Drawing.Printing.PrintPageEventArgs Page() => new System.Drawing.Printing.PrintPageEventArgs(
-        System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)), new System.Drawing.Rectangle(100, 100, 650, 900), page, new System.Drawing.Printing.PageSettings());
+      // The pages' graphics and bitmaps are disposed here, graphics first; left to the finalizer, libgdiplus would
+      // free them on its thread in any order.
+      List<System.IDisposable> drawn = new List<System.IDisposable>();
+      System.Drawing.Printing.PrintPageEventArgs Page()
+      {
+        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(850, 1100);
+        System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+        drawn.Add(graphics);
+        drawn.Add(bitmap);
+        return new System.Drawing.Printing.PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 650, 900), page, new System.Drawing.Printing.PageSettings());
+      }
       var first = Page();
       Ui.Call(main, "printDocument_PrintPage", null, first);
       var second = Page();
@@ -135,6 +144,7 @@ public class ProgramTests
       var again = Page();
       Ui.Call(main, "printDocument_PrintPage", null, again);
       Assert.True(again.HasMorePages);
+      drawn.ForEach(d => d.Dispose());
 
       string about = null;
       Ui.OnDialog<FormOAplikaci>(f => { about = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });
