@@ -263,9 +263,12 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                         // Uzivatele1 is the resolver reference. It is set to usr only when the
                         // state changes to resolved, as KdoResil is.
                         uddb.ZkracenyPopis = original.ZkracenyPopis = zkrPopis;
-                        Uzivatele u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
-                        if (ch && u != null)
-                            uddb.Uzivatele1Reference.Value = u;
+                        if (ch)
+                        {
+                            Uzivatele u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
+                            if (u != null)
+                                uddb.Uzivatele1Reference.Value = u;
+                        }
                         // Keywords and attachments are not touched here. Callers update them
                         // through AktualizaceKSlov and AktualizaceDokumentu.
                         SpravceUloziste.Instance.UlozisteDAO.SaveChanges(true);
