@@ -309,7 +309,7 @@ namespace FCA.ContextClasses
                     // The percentage is this category's share of all rows; for example, 25 of 200
                     // rows gives "25: 12.50%". Multiplying before the division stays in long
                     // arithmetic, so a very large RecordCount could overflow.
-                    string catName = ccItem.CategoryName.Replace("$_$", string.Format("{0}: {1:F}%", ccItem.RecordCount, (double)((ccItem.RecordCount * 100) / (double)sortedTable.Rows.Count)));
+                    string catName = ccItem.CategoryName.Replace("$_$", string.Format("{0}: {1:F}%", ccItem.RecordCount, (ccItem.RecordCount * 100) / (double)sortedTable.Rows.Count));
                     ccItem.CategoryName = catName;
                 }
             }
