@@ -186,7 +186,7 @@ namespace FCA.ContextClasses
             List<int> cntrIndex = new List<int>();
 
             // Every column not used for grouping gets a fill counter, including columns 0 and 1,
-            // though the loop at 267 only counts from column 2.
+            // though the counting loop below only counts from column 2.
             foreach (DataColumn col in dtGroupByCat.Columns)
             {
                 indexCol = dtGroupByCat.Columns.IndexOf(col.ColumnName);
@@ -545,8 +545,8 @@ namespace FCA.ContextClasses
               }
           }
 
-          // Only reached when cent is at least the last threshold, which is above 1; it returns -1
-          // unless the group is empty.
+          // Reached when cent is at least the last threshold, which is above 1, or when the group
+          // has fewer than two values; it returns -1.
           return truthValueID;
 
         }
