@@ -30,7 +30,7 @@ namespace SpravceZnalosti
         {
             this.components = new System.ComponentModel.Container();
             this.lblFiltr = new System.Windows.Forms.Label();
-            this.chckObsahuje = new System.Windows.Forms.CheckBox();
+            this.chckZacina = new System.Windows.Forms.CheckBox();
             this.txtFiltr = new System.Windows.Forms.TextBox();
             this.btnSloucit = new System.Windows.Forms.Button();
             this.btnZrusit = new System.Windows.Forms.Button();
@@ -67,15 +67,15 @@ namespace SpravceZnalosti
             this.lblFiltr.TabIndex = 4;
             this.lblFiltr.Text = "Filtr";
             // 
-            // chckObsahuje
+            // chckZacina
             // 
-            this.chckObsahuje.AutoSize = true;
-            this.chckObsahuje.Location = new System.Drawing.Point(41, 8);
-            this.chckObsahuje.Name = "chckObsahuje";
-            this.chckObsahuje.Size = new System.Drawing.Size(61, 17);
-            this.chckObsahuje.TabIndex = 3;
-            this.chckObsahuje.Text = "Začíná";
-            this.chckObsahuje.UseVisualStyleBackColor = true;
+            this.chckZacina.AutoSize = true;
+            this.chckZacina.Location = new System.Drawing.Point(41, 8);
+            this.chckZacina.Name = "chckZacina";
+            this.chckZacina.Size = new System.Drawing.Size(61, 17);
+            this.chckZacina.TabIndex = 3;
+            this.chckZacina.Text = "Začíná";
+            this.chckZacina.UseVisualStyleBackColor = true;
             // 
             // txtFiltr
             // 
@@ -259,7 +259,7 @@ namespace SpravceZnalosti
             this.ClientSize = new System.Drawing.Size(525, 450);
             this.Controls.Add(this.btnVyskyty);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.chckObsahuje);
+            this.Controls.Add(this.chckZacina);
             this.Controls.Add(this.lblFiltr);
             this.Controls.Add(this.grUdalosti);
             this.Controls.Add(this.grKS);
@@ -288,7 +288,7 @@ namespace SpravceZnalosti
         #endregion
 
         private System.Windows.Forms.Label lblFiltr;
-        private System.Windows.Forms.CheckBox chckObsahuje;
+        private System.Windows.Forms.CheckBox chckZacina;
         private System.Windows.Forms.TextBox txtFiltr;
         private System.Windows.Forms.Button btnSloucit;
         private System.Windows.Forms.Button btnZrusit;

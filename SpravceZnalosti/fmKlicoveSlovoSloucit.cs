@@ -97,7 +97,7 @@ namespace SpravceZnalosti
                 // Checked means a case-insensitive prefix match in the current culture; unchecked
                 // means a substring match after upper-casing both sides. The mode is read only
                 // when the text changes.
-                if (chckObsahuje.Checked)//hleda se od zacatku
+                if (chckZacina.Checked)//hleda se od zacatku
                 {
                     var cond = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Where(k => k.Nazev.StartsWith(txtFiltr.Text, true, Thread.CurrentThread.CurrentCulture));
                     FillKS(cond.ToList());
