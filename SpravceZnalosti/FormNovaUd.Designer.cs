@@ -401,9 +401,9 @@ namespace SpravceZnalosti
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Nová událost";
-			this.Load += new System.EventHandler(this.FormDetailU_Load);
-			this.Shown += new System.EventHandler(this.FormDetailU_Shown);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDetailU_FormClosing);
+			this.Load += new System.EventHandler(this.FormNovaUd_Load);
+			this.Shown += new System.EventHandler(this.FormNovaUd_Shown);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormNovaUd_FormClosing);
 			this.pnlEditace.ResumeLayout(false);
 			this.pnlEditace.PerformLayout();
 			this.pnlTlacitka.ResumeLayout(false);

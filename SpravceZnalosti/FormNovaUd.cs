@@ -55,7 +55,7 @@ namespace SpravceZnalosti
 		/// <summary>
 		/// před prvním zobrazením nastav mód editace
 		/// </summary>
-		private void FormDetailU_Load(object sender, EventArgs e)
+		private void FormNovaUd_Load(object sender, EventArgs e)
 		{
 			m_Stav = StavFromulareEnum.Edit;
 			picSoubory.Visible = m_NovaPrilohyUdalosti.Count > 0;
@@ -63,7 +63,7 @@ namespace SpravceZnalosti
 
 
 
-		private void FormDetailU_Shown(object sender, EventArgs e)
+		private void FormNovaUd_Shown(object sender, EventArgs e)
 		{
 			btnUlozit.Enabled = true;
 			SetControlsRO(false);
@@ -89,7 +89,7 @@ namespace SpravceZnalosti
 		/// Any state other than Browse counts as unsaved; answering No cancels the close. The
 		/// Zavrit button closes through this same check.
 		/// </summary>
-		private void FormDetailU_FormClosing(object sender, FormClosingEventArgs e)
+		private void FormNovaUd_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if(m_Stav != StavFromulareEnum.Browse)
 			{
