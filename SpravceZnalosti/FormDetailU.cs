@@ -243,7 +243,7 @@ namespace SpravceZnalosti
         {
             // Attachments can only be changed while the form is in edit mode; in browse mode the
             // dialog receives false.
-            DialogResult res = FormUdalostPrilohy.ShowPrilohyUdalosti(this, m_Stav == StavFromulareEnum.Edit, m_NovaPrilohyUdalosti);
+            FormUdalostPrilohy.ShowPrilohyUdalosti(this, m_Stav == StavFromulareEnum.Edit, m_NovaPrilohyUdalosti);
             // After the attachment dialog only the working copy counts, so removing every
             // attachment hides the icon before saving.
             picSoubory.Visible = m_NovaPrilohyUdalosti.Count > 0;

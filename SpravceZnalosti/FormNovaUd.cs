@@ -47,8 +47,7 @@ namespace SpravceZnalosti
 				// the bound CmbState items.
 				form.cmbStav.SelectedValue = UdalostStav.Zadáno;
 				form.bindingSourceK.DataSource = form.m_NovaUdalostKSlova;
-				DialogResult dialogResult = form.ShowDialog();
-				return dialogResult;
+				return form.ShowDialog();
 			}
 		}
 
@@ -105,24 +104,20 @@ namespace SpravceZnalosti
 			bool jeChyba = false;
 			try
 			{
-				try
+				// Only Edit saves, and Load sets it, so the save runs only after the form has
+				// loaded.
+				if(m_Stav == StavFromulareEnum.Edit)
 				{
-					Udalost udalost = null;
-					// Only Edit saves, and Load sets it, so the save runs only after the form has
-					// loaded.
-					if(m_Stav == StavFromulareEnum.Edit)
-					{
-						udalost = SpravceAplikace.SprUdalosti.PridatUdalost(
-							dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text,
-							txtReseni.Text, (UdalostStav) cmbStav.SelectedValue,
-							m_NovaUdalostKSlova, m_NovaPrilohyUdalosti
-							);
-					}
-				} catch(Exception ex)
-				{
-					MessageBox.Show(ex.Message);
-					jeChyba = true;
+					SpravceAplikace.SprUdalosti.PridatUdalost(
+						dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text,
+						txtReseni.Text, (UdalostStav) cmbStav.SelectedValue,
+						m_NovaUdalostKSlova, m_NovaPrilohyUdalosti
+						);
 				}
+			} catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+				jeChyba = true;
 			}
 			finally
 			{
@@ -160,7 +155,7 @@ namespace SpravceZnalosti
 
 		private void btnShowPrilohy_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = FormUdalostPrilohy.ShowPrilohyUdalosti(this, m_Stav == StavFromulareEnum.Edit, m_NovaPrilohyUdalosti);
+			FormUdalostPrilohy.ShowPrilohyUdalosti(this, m_Stav == StavFromulareEnum.Edit, m_NovaPrilohyUdalosti);
 			// The attachments dialog can add or remove items, so the icon is re-evaluated.
 			picSoubory.Visible = m_NovaPrilohyUdalosti.Count > 0;
 		}

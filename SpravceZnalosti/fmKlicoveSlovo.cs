@@ -194,17 +194,16 @@ namespace SpravceZnalosti
       bool err = false;
       try
       {
-        KlicoveSlovo ks = null;
 		    if (!SpravceAplikace.AktualniUzivatel.Spravce)
 			    chckStandardni.Checked = false;
         // Non-administrators can never save a keyword as standard. The checkbox is forced off
         // here, before the manager call, because the call reads its value.
         if (m_Stav == StavFromulareEnum.Edit)
-			    ks = SpravceAplikace.SprKlicovychSlov.
+			    SpravceAplikace.SprKlicovychSlov.
             OpravitKlicoveSlovo(txtNazev.Text, txtPopis.Text, chckStandardni.Checked, 
             SpravceAplikace.AktualniUzivatel, bindingSource.Current as KlicoveSlovo);
         else if (m_Stav == StavFromulareEnum.New)
-			    ks = SpravceAplikace.SprKlicovychSlov.
+			    SpravceAplikace.SprKlicovychSlov.
             PridatKlicoveSlovo(txtNazev.Text, txtPopis.Text, chckStandardni.Checked, 
             SpravceAplikace.AktualniUzivatel);
       }

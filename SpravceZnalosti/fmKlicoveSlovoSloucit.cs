@@ -75,8 +75,7 @@ namespace SpravceZnalosti
                 frm.FillUdalosti(new List<Udalost>());
                 frm.bindingSourceKS.DataSource = frm.m_KlicoveSlovo;
                 frm.bindingSourceUdal.DataSource = frm.m_Udalosti;
-                DialogResult res = frm.ShowDialog(rodic);
-                return res;
+                return frm.ShowDialog(rodic);
             }
         }
 

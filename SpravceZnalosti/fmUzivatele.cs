@@ -128,15 +128,14 @@ namespace SpravceZnalosti
             bool error = false;
             try
             {
-                BaseObjects.Uzivatel temp = null;
                 if (m_Stav == StavFromulareEnum.New)
                 {
-                    temp = SpravceAplikace.SprUzivatelu.PridatUzivatele(txtPrihlJm.Text, txtJmeno.Text, txtPrijmeni.Text,
+                    SpravceAplikace.SprUzivatelu.PridatUzivatele(txtPrihlJm.Text, txtJmeno.Text, txtPrijmeni.Text,
                                                                     chckSpravce.Checked, txtPrihlJm.Text);
                 }
                 else if (m_Stav == StavFromulareEnum.Edit)
                 {
-                    temp = SpravceAplikace.SprUzivatelu.OpravitUzivatele(txtPrihlJm.Text, txtPrijmeni.Text,
+                    SpravceAplikace.SprUzivatelu.OpravitUzivatele(txtPrihlJm.Text, txtPrijmeni.Text,
                                                                    txtJmeno.Text, txtTitul.Text,
                                                                    chckSpravce.Checked,
                                                                     bindingSource.Current as BaseObjects.Uzivatel);
