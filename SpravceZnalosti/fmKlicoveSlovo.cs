@@ -140,7 +140,7 @@ namespace SpravceZnalosti
       btnUlozit.Enabled = true;
       btnEdit.Enabled = false;
       // The editors are unbound while editing, so typing does not write into the selected list
-      // item. The saves at 210-212 rebind them. A failed save leaves them unbound and the form
+      // item. A successful save rebinds them. A failed save leaves them unbound and the form
       // stays in the edit state.
       Helper.ZrusitVazby(txtNazev, txtPopis, chckStandardni);
       // The grid and the filter are disabled so the selection cannot move while editing. The
