@@ -758,7 +758,7 @@ namespace SpravceZnalosti
             this.edFiltrKlicSlovo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.edFiltrKlicSlovo.Name = "edFiltrKlicSlovo";
             this.edFiltrKlicSlovo.Size = new System.Drawing.Size(150, 25);
-            this.edFiltrKlicSlovo.TextChanged += new System.EventHandler(this.toolStripTextBox1_TextChanged);
+            this.edFiltrKlicSlovo.TextChanged += new System.EventHandler(this.edFiltrKlicSlovo_TextChanged);
             // 
             // toolStripSeparator2
             // 
@@ -1458,7 +1458,7 @@ namespace SpravceZnalosti
             Help.ShowHelp(this, helpProvider.HelpNamespace);
         }
 
-        private void toolStripTextBox1_TextChanged(object sender, EventArgs e)
+        private void edFiltrKlicSlovo_TextChanged(object sender, EventArgs e)
         {
             FillBaseKlicovaSlova();
         }
