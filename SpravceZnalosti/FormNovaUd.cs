@@ -47,15 +47,14 @@ namespace SpravceZnalosti
 				// the bound CmbState items.
 				form.cmbStav.SelectedValue = UdalostStav.Zadáno;
 				form.bindingSourceK.DataSource = form.m_NovaUdalostKSlova;
-				DialogResult dialogResult = form.ShowDialog();
-				return dialogResult;
+				return form.ShowDialog();
 			}
 		}
 
 		/// <summary>
 		/// před prvním zobrazením nastav mód editace
 		/// </summary>
-		private void FormDetailU_Load(object sender, EventArgs e)
+		private void FormNovaUd_Load(object sender, EventArgs e)
 		{
 			m_Stav = StavFromulareEnum.Edit;
 			picSoubory.Visible = m_NovaPrilohyUdalosti.Count > 0;
@@ -63,7 +62,7 @@ namespace SpravceZnalosti
 
 
 
-		private void FormDetailU_Shown(object sender, EventArgs e)
+		private void FormNovaUd_Shown(object sender, EventArgs e)
 		{
 			btnUlozit.Enabled = true;
 			SetControlsRO(false);
@@ -89,7 +88,7 @@ namespace SpravceZnalosti
 		/// Any state other than Browse counts as unsaved; answering No cancels the close. The
 		/// Zavrit button closes through this same check.
 		/// </summary>
-		private void FormDetailU_FormClosing(object sender, FormClosingEventArgs e)
+		private void FormNovaUd_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if(m_Stav != StavFromulareEnum.Browse)
 			{
@@ -105,24 +104,20 @@ namespace SpravceZnalosti
 			bool jeChyba = false;
 			try
 			{
-				try
+				// Only Edit saves, and Load sets it, so the save runs only after the form has
+				// loaded.
+				if(m_Stav == StavFromulareEnum.Edit)
 				{
-					Udalost udalost = null;
-					// Only Edit saves, and Load sets it, so the save runs only after the form has
-					// loaded.
-					if(m_Stav == StavFromulareEnum.Edit)
-					{
-						udalost = SpravceAplikace.SprUdalosti.PridatUdalost(
-							dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text,
-							txtReseni.Text, (UdalostStav) cmbStav.SelectedValue,
-							m_NovaUdalostKSlova, m_NovaPrilohyUdalosti
-							);
-					}
-				} catch(Exception ex)
-				{
-					MessageBox.Show(ex.Message);
-					jeChyba = true;
+					SpravceAplikace.SprUdalosti.PridatUdalost(
+						dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text,
+						txtReseni.Text, (UdalostStav) cmbStav.SelectedValue,
+						m_NovaUdalostKSlova, m_NovaPrilohyUdalosti
+						);
 				}
+			} catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+				jeChyba = true;
 			}
 			finally
 			{
@@ -160,7 +155,7 @@ namespace SpravceZnalosti
 
 		private void btnShowPrilohy_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = FormUdalostPrilohy.ShowPrilohyUdalosti(this, m_Stav == StavFromulareEnum.Edit, m_NovaPrilohyUdalosti);
+			FormUdalostPrilohy.ShowPrilohyUdalosti(this, m_Stav == StavFromulareEnum.Edit, m_NovaPrilohyUdalosti);
 			// The attachments dialog can add or remove items, so the icon is re-evaluated.
 			picSoubory.Visible = m_NovaPrilohyUdalosti.Count > 0;
 		}

@@ -140,7 +140,7 @@ namespace SpravceZnalosti
       btnUlozit.Enabled = true;
       btnEdit.Enabled = false;
       // The editors are unbound while editing, so typing does not write into the selected list
-      // item. The saves at 210-212 rebind them. A failed save leaves them unbound and the form
+      // item. A successful save rebinds them. A failed save leaves them unbound and the form
       // stays in the edit state.
       Helper.ZrusitVazby(txtNazev, txtPopis, chckStandardni);
       // The grid and the filter are disabled so the selection cannot move while editing. The
@@ -194,17 +194,16 @@ namespace SpravceZnalosti
       bool err = false;
       try
       {
-        KlicoveSlovo ks = null;
 		    if (!SpravceAplikace.AktualniUzivatel.Spravce)
 			    chckStandardni.Checked = false;
         // Non-administrators can never save a keyword as standard. The checkbox is forced off
         // here, before the manager call, because the call reads its value.
         if (m_Stav == StavFromulareEnum.Edit)
-			    ks = SpravceAplikace.SprKlicovychSlov.
+			    SpravceAplikace.SprKlicovychSlov.
             OpravitKlicoveSlovo(txtNazev.Text, txtPopis.Text, chckStandardni.Checked, 
             SpravceAplikace.AktualniUzivatel, bindingSource.Current as KlicoveSlovo);
         else if (m_Stav == StavFromulareEnum.New)
-			    ks = SpravceAplikace.SprKlicovychSlov.
+			    SpravceAplikace.SprKlicovychSlov.
             PridatKlicoveSlovo(txtNazev.Text, txtPopis.Text, chckStandardni.Checked, 
             SpravceAplikace.AktualniUzivatel);
       }
