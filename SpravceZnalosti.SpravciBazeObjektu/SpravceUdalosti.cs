@@ -55,7 +55,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
 
                 // Only Stav 2 loads the resolving user. For any other state KdoResil stays unset
                 // even if the row has a resolver.
-                if (item.Stav == 2)
+                if (item.Stav == (int)UdalostStav.Vyřešeno)
                     udalost.KdoResil = SpravceAplikace.SprUzivatelu.SeznamUzivatelu.Find(u => u.ID == item.Uzivatele1.OID);
 
                 // The keyword and attachment collections are loaded explicitly before they are
@@ -143,8 +143,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
 
                 // The ID is -1 only until AddUdalost returns the database key. After that the
                 // event is added to the in-memory list.
-                int pik = AddUdalost(udt);
-                udt.ID = pik;
+                udt.ID = AddUdalost(udt);
                 SeznamUdalosti.Add(udt);
                 return udt;
             }
@@ -226,16 +225,16 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             Udalost udt = null;
             udt = SeznamUdalosti.Find(u => u.ID == original.ID);
 
-            bool ch = false;
+            bool zmenaNaVyreseno = false;
             if (udt != null)
             {
                 // The resolver and resolution date are overwritten only when the state changes
                 // to resolved.
                 if (original.Stav != stav && stav == UdalostStav.Vyřešeno)
                 {
-                    ch = true;
+                    zmenaNaVyreseno = true;
                 }
-                if (ch)
+                if (zmenaNaVyreseno)
                 {
                     original.KdoResil = usr;
                     original.DatumReseni = DateTime.Now;
@@ -253,7 +252,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                     SpravceZnalosti.Uloziste.Udalosti uddb = SpravceUloziste.Instance.UlozisteDAO.Udalosti.Where(u => u.OID == original.ID).FirstOrDefault();
                     if (uddb != null)
                     {
-                        if (ch)
+                        if (zmenaNaVyreseno)
                             uddb.DatumReseni = original.DatumReseni;
                         uddb.Stav = (int)original.Stav;
                         uddb.Komentar = original.Komentar;
@@ -263,7 +262,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                         // Uzivatele1 is the resolver reference. It is set to usr only when the
                         // state changes to resolved, as KdoResil is.
                         uddb.ZkracenyPopis = original.ZkracenyPopis = zkrPopis;
-                        if (ch)
+                        if (zmenaNaVyreseno)
                         {
                             Uzivatele u = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
                             if (u != null)
