@@ -41,8 +41,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       if (kls == null)
       {
         kls = new KlicoveSlovo() {ID = -1, Nazev = nazev, Popis = popis, Standardni = standardni, KdoZadal = usr };
-        int index = this.AddKlicovaSlova(kls);
-        kls.ID = index;
+        kls.ID = this.AddKlicovaSlova(kls);
         SeznamKlicovychSlov.Add(kls);
         return kls;
       }
@@ -67,10 +66,10 @@ namespace SpravceZnalosti.SpravciBazeObjektu
     {
       if (kls == null) throw new KlicoveSlovoException("Není zadáno klíčové slovo ke smazání");
       if (kls.ID >= 0){
-        var bx = SpravceUloziste.Instance.UlozisteDAO.KlicovaSlova.Where(k=>k.OID==kls.ID).FirstOrDefault();
-        if (bx != null){
-          if (bx.KlicovaSlovaUdalosti.Count > 0)throw new KlicoveSlovoException("Nelze smazat klíčové slovo, protože je přiřazeno k události");
-          SpravceUloziste.Instance.UlozisteDAO.DeleteObject(bx);
+        var ksdb = SpravceUloziste.Instance.UlozisteDAO.KlicovaSlova.Where(k=>k.OID==kls.ID).FirstOrDefault();
+        if (ksdb != null){
+          if (ksdb.KlicovaSlovaUdalosti.Count > 0)throw new KlicoveSlovoException("Nelze smazat klíčové slovo, protože je přiřazeno k události");
+          SpravceUloziste.Instance.UlozisteDAO.DeleteObject(ksdb);
           SpravceUloziste.Instance.UlozisteDAO.SaveChanges();
         }
       }
@@ -103,8 +102,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             kls.Popis=popis;
             kls.Standardni = standardni;
             kls.KdyZadal = DateTime.Now;
-            var ud = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
-            if(ud!=null)kls.UzivateleReference.Value = ud;
+            var uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(ux => ux.OID == usr.ID).FirstOrDefault();
+            if(uz!=null)kls.UzivateleReference.Value = uz;
             SpravceUloziste.Instance.UlozisteDAO.SaveChanges();
           }
         }

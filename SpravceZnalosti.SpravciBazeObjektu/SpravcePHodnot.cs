@@ -31,7 +31,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
         // Values of another count are replaced, so the table holds only the values made here.
         foreach (PravdivostniHodnoty stara in SpravceUloziste.Instance.UlozisteDAO.PravdivostniHodnoty.ToList())
           SpravceUloziste.Instance.UlozisteDAO.DeleteObject(stara);
-        double PoleHodnot = 1.0 / (pocetHodnot - 1);
+        double krokHodnot = 1.0 / (pocetHodnot - 1);
         Pravdivost pr = new Pravdivost { ID = -1, PravdivostniHodnota = 0.0 };
         PravdivostniHodnoty ph = PravdivostniHodnoty.New();
         ph.Hodnota = (float)pr.PravdivostniHodnota;
@@ -40,7 +40,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
         m_SeznamPravdivosti.Add(pr);
         for (int i = 0; i < pocetHodnot - 1; i++)
         {
-          pr = new Pravdivost { ID = -1, PravdivostniHodnota = Math.Round(pravda += PoleHodnot, 2) };
+          pr = new Pravdivost { ID = -1, PravdivostniHodnota = Math.Round(pravda += krokHodnot, 2) };
           ph = PravdivostniHodnoty.New();
           ph.Hodnota = (float)pr.PravdivostniHodnota;
           pr.ID = ph.OID;
@@ -55,7 +55,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
     {
       foreach (PravdivostniHodnoty up in SpravceUloziste.Instance.UlozisteDAO.PravdivostniHodnoty)
       {
-        SeznamPravdivosti.Add(new Pravdivost() { ID = up.OID, PravdivostniHodnota=(double)up.Hodnota});
+        SeznamPravdivosti.Add(new Pravdivost() { ID = up.OID, PravdivostniHodnota=up.Hodnota});
       }
     }
   }

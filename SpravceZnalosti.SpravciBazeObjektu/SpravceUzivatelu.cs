@@ -150,10 +150,9 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       // The fixed ends keep their ASCII bytes and the name and password are taken as UTF-8, so
       // accented letters stay distinct and hashes of ASCII names and passwords are as before.
       byte[] data = Encoding.ASCII.GetBytes("§ěščřéíáý").Concat(Encoding.UTF8.GetBytes(dataZajmena)).Concat(Encoding.ASCII.GetBytes(".,?;§")).ToArray();
-      System.Security.Cryptography.MD5CryptoServiceProvider md51 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-      byte[] data1 = md51.ComputeHash(data);
-      string hashString = Convert.ToBase64String(data1);
-      return hashString;
+      System.Security.Cryptography.MD5CryptoServiceProvider md5Provider = new System.Security.Cryptography.MD5CryptoServiceProvider();
+      byte[] hashData = md5Provider.ComputeHash(data);
+      return Convert.ToBase64String(hashData);
    }
   }
 }
