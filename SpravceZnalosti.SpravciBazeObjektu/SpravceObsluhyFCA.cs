@@ -183,14 +183,14 @@ namespace SpravceZnalosti.SpravciBazeObjektu
 
             // The exchange data lives in a "vymeny" subfolder next to the entry executable; it is
             // created on demand.
-            string appDirectory = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), STR_SubDirVymena);
-            if (!Directory.Exists(appDirectory))
+            string cestaVymeny = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), STR_SubDirVymena);
+            if (!Directory.Exists(cestaVymeny))
             {
-                Directory.CreateDirectory(appDirectory);
+                Directory.CreateDirectory(cestaVymeny);
             }
-            m_CestaEx = appDirectory;
+            m_CestaEx = cestaVymeny;
                         
-            DataManagerFCA uloz = new DataManagerFCA(appDirectory);
+            DataManagerFCA uloz = new DataManagerFCA(cestaVymeny);
             bool toRet = false;
             try
             {
@@ -207,7 +207,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 // configuration passed to COM.
                 string xml = CreateXMLInicializationFile(uloz.OleDBConnection);
                 // Vytvoření konfiguračního souboru pro COM
-                using (StreamWriter sw = new StreamWriter(appDirectory + Path.DirectorySeparatorChar + STR_Configxml))
+                using (StreamWriter sw = new StreamWriter(cestaVymeny + Path.DirectorySeparatorChar + STR_Configxml))
                 {
                     sw.Write(xml);
                     
@@ -247,14 +247,14 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             // Musím mít nějaké jádro pro navigaci
             if (SpravceAplikace.SprUdalosti.SeznamUdalosti.Count == 0) return true;
 
-            string appDirectory = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), STR_SubDirVymena);
-            if (!Directory.Exists(appDirectory))
+            string cestaVymeny = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), STR_SubDirVymena);
+            if (!Directory.Exists(cestaVymeny))
             {
-                Directory.CreateDirectory(appDirectory);
+                Directory.CreateDirectory(cestaVymeny);
             }
-            m_CestaEx = appDirectory;
+            m_CestaEx = cestaVymeny;
 
-            DataManagerFCA uloz = new DataManagerFCA(appDirectory);
+            DataManagerFCA uloz = new DataManagerFCA(cestaVymeny);
             bool toRet = false;
             try
             {
@@ -268,7 +268,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 if (!toRet) return false;
                 string xml = CreateXMLInicializationFile(uloz.OleDBConnection);
                 // Vytvoření konfiguračního souboru pro COM
-                using (StreamWriter sw = new StreamWriter(appDirectory + Path.DirectorySeparatorChar + STR_Configxml))
+                using (StreamWriter sw = new StreamWriter(cestaVymeny + Path.DirectorySeparatorChar + STR_Configxml))
                 {
                     sw.Write(xml);
                 }
