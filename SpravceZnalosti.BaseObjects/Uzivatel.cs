@@ -20,7 +20,7 @@ namespace SpravceZnalosti.BaseObjects {
             }
             set {
                 // A null or empty value is refused and leaves the stored login name as it was.
-                if ((object)value == null || value.Length == 0) throw new System.Exception("Přihlašovací jméno nesmí být prázdné"); else {
+                if (value == null || value.Length == 0) throw new System.Exception("Přihlašovací jméno nesmí být prázdné"); else {
                     m_PrihlJmeno = value;
                 }
             }
