@@ -161,21 +161,21 @@ namespace SpravceZnalosti.FCA {
                 // The count equals the number of Degree elements written below.
                 writer.WriteAttributeString("count", XmlConvert.ToString(this.SeznamPHodnot.Count));
 
-                string temp;
+                string ops;
                 if (this.TypOperace == RSOperaceEnum.L) {
-                    temp = "L";
+                    ops = "L";
                 }
                 else if(this.TypOperace == RSOperaceEnum.G){
-                    temp = "G";
+                    ops = "G";
                 }
                 else if (this.TypOperace == RSOperaceEnum.M) {
                     // M is exported as "P", not "M".
-                    temp = "P";
+                    ops = "P";
                 }
                 else{
-                    temp = "";
+                    ops = "";
                 }
-                writer.WriteAttributeString("ops", temp);
+                writer.WriteAttributeString("ops", ops);
                 writer.WriteElementString("Comment", string.Empty);
                 writer.WriteElementString("TypeValues", typeof(double).ToString());
                 //Pravdivostní hodnoty
