@@ -34,14 +34,13 @@ namespace DenikUdalosti.FCA {
             var seznAtr = udl.SelectMany(u => u.KlicoveSlova).Select(k => k.KSlovo.ID).Distinct();
             // Counter for relation IDs, not attributes; it runs on over all events so every
             // relation gets its own ID.
-            int atrInx = 1;
+            int rID = 1;
             foreach (int iAtr in seznAtr)
             {
                 ctx.SeznamAtributu.Add(new FCAAtribut() { ID = iAtr });
             }
 
             FCAObjekt o = null;
-            FCARelace r = null;
 
             foreach ( BaseObjects.Udalost u in udl)
             {
@@ -52,9 +51,9 @@ namespace DenikUdalosti.FCA {
                 foreach(BaseObjects.KlicoveSlovoUdalosti ks in u.KlicoveSlova)
                 {
                     ctx.SeznamRelaci.Add(
-                        r = new FCARelace()
+                        new FCARelace()
                         {
-                            ID = atrInx++,
+                            ID = rID++,
                             Objekt = o,
                             Atribut = ctx.SeznamAtributu.Find(ax => ax.ID == ks.KSlovo.ID),
                             PHodnota = rsvaz.SeznamPHodnot.Find(ri => ri.ID == ks.IDPravdivosti)

@@ -55,7 +55,7 @@ namespace DenikUdalosti.FCA {
             // With 11 degrees the step is 1/10 = 0.1; with 3 it is 0.5. Rounding to four places
             // means inner values can drift slightly, e.g. with 7 degrees 6 × 0.1667 would exceed
             // 1.
-            double krok = Math.Round(nejvetsi / (double)pocet, 4);
+            double krok = Math.Round(nejvetsi / pocet, 4);
             double cislo = 0D;
 
             pvh = new PravdivostniHodnota();
