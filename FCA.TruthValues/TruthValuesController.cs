@@ -276,13 +276,13 @@ namespace FCA.TruthValues {
 		/// </summary>
 		private int GetNextID() {
 
-			int i = 1;
+			int maxID = 1;
 			foreach ( TruthValue tv in m_TruthValues ) {
-				if ( tv.TruthValueOID >= i )
-					i = tv.TruthValueOID;
+				if ( tv.TruthValueOID >= maxID )
+					maxID = tv.TruthValueOID;
 			}
 
-			return ( i + 1 );
+			return ( maxID + 1 );
 		}
 
 		#endregion
@@ -437,21 +437,21 @@ namespace FCA.TruthValues {
 
 			if ( this.m_Typ == TypeTruthValueEnum.Double ) {
 
-				double minValue = double.MinValue;
+				double maxValue = double.MinValue;
 				foreach ( TruthValueConcrete<double> tvx in this.m_TruthValues ) {
 					// With >=, ties resolve to the last item holding the maximum.
-					if ( (double)tvx.Value >= minValue ) {
-						minValue = (double)tvx.Value;
+					if ( (double)tvx.Value >= maxValue ) {
+						maxValue = (double)tvx.Value;
 						tv = tvx;
 					}
 				}
 			}
 			else if ( this.m_Typ == TypeTruthValueEnum.Integer ) {
 
-				int minValue = Int32.MinValue;
+				int maxValue = Int32.MinValue;
 				foreach ( TruthValueConcrete<int> tvx in this.m_TruthValues ) {
-					if ( (int)tvx.Value >= minValue ) {
-						minValue = (int)tvx.Value;
+					if ( (int)tvx.Value >= maxValue ) {
+						maxValue = (int)tvx.Value;
 						tv = tvx;
 					}
 				}
