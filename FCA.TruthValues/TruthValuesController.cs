@@ -231,7 +231,7 @@ namespace FCA.TruthValues {
 			}
 
 			tv = new TruthValueConcrete<double>();
-			tv.Value = (double)1;
+			tv.Value = domainMax;
 			tv.TruthValueOID = tvID++;
 			tvList.Add( tv );
 
