@@ -105,42 +105,42 @@ namespace FCA.ResidualLatticeNS
 
       rl.m_AssignedTruthValues = m_AssignedTruthValues != null ? m_AssignedTruthValues.Clone() : null;
 
-      Multipl foundMultipl = null;
+      Multipl copyMultipl = null;
       foreach (Multipl item in m_Multiplications)
       {
-        foundMultipl = new Multipl();
-        foundMultipl.FirstDegreeId = item.FirstDegreeId;
-        foundMultipl.SecondDegreeId = item.SecondDegreeId;
-        foundMultipl.ResultDegreeId = item.ResultDegreeId;
-        rl.m_Multiplications.Add(foundMultipl);
+        copyMultipl = new Multipl();
+        copyMultipl.FirstDegreeId = item.FirstDegreeId;
+        copyMultipl.SecondDegreeId = item.SecondDegreeId;
+        copyMultipl.ResultDegreeId = item.ResultDegreeId;
+        rl.m_Multiplications.Add(copyMultipl);
       }
 
-      Res foundRes = null;
+      Res copyRes = null;
       foreach (Res item in m_Ress)
       {
-        foundRes = new Res();
-        foundRes.FirstDegreeId = item.FirstDegreeId;
-        foundRes.SecondDegreeId = item.SecondDegreeId;
-        foundRes.ResultDegreeId = item.ResultDegreeId;
-        rl.m_Ress.Add(foundRes);
+        copyRes = new Res();
+        copyRes.FirstDegreeId = item.FirstDegreeId;
+        copyRes.SecondDegreeId = item.SecondDegreeId;
+        copyRes.ResultDegreeId = item.ResultDegreeId;
+        rl.m_Ress.Add(copyRes);
       }
 
-      Order O = null;
+      Order copyOrder = null;
       foreach (Order item in this.Orders)
       {
-        O = new Order();
-        O.LessDegreeID = item.LessDegreeID;
-        O.GreaterDegreeID = item.GreaterDegreeID;
-        rl.Orders.Add(O);
+        copyOrder = new Order();
+        copyOrder.LessDegreeID = item.LessDegreeID;
+        copyOrder.GreaterDegreeID = item.GreaterDegreeID;
+        rl.Orders.Add(copyOrder);
       }
 
-      Stresser S = null;
+      Stresser copyStresser = null;
       if (this.Stressers.Count > 0)
       {
         foreach (Stresser item in this.Stressers)
         {
-          S = item.Clone();
-          rl.Stressers.Add(S);
+          copyStresser = item.Clone();
+          rl.Stressers.Add(copyStresser);
         }
       }
 
