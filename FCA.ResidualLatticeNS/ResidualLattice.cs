@@ -539,13 +539,13 @@ namespace FCA.ResidualLatticeNS
       TruthValuesGroup tvg = new TruthValuesGroup();
       tvg.Typ = nwTyp;
       foundedRL.AssignedTruthValues = tvg;
-      XmlNode xn1 = null;
-      xn1 = xn.SelectSingleNode("Degrees");
+      XmlNode listNode = null;
+      listNode = xn.SelectSingleNode("Degrees");
       TruthValue crtTv = null;
       // Every child of Degrees is read as a degree. Its id is an attribute and its value is the
       // text of its first child element, the Label.
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode tvn in xn1.ChildNodes)
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode tvn in listNode.ChildNodes)
         {
           crtTv = tvg.CreateNewTruthValue();
           crtTv.TruthValueOID = int.Parse(tvn.Attributes["id"].Value);
@@ -559,9 +559,9 @@ namespace FCA.ResidualLatticeNS
         }
 
       Order crtO = null;
-      xn1 = xn.SelectSingleNode("Orders");
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode on in xn1.ChildNodes)
+      listNode = xn.SelectSingleNode("Orders");
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode on in listNode.ChildNodes)
         {
           crtO = new Order();
           crtO.LessDegreeID = int.Parse(on.Attributes["lessDegreeId"].Value);
@@ -570,9 +570,9 @@ namespace FCA.ResidualLatticeNS
         }
 
       Multipl crtM = null;
-      xn1 = xn.SelectSingleNode("Mults");
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode mn in xn1.ChildNodes)
+      listNode = xn.SelectSingleNode("Mults");
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode mn in listNode.ChildNodes)
         {
           crtM = new Multipl();
           crtM.FirstDegreeId = int.Parse(mn.Attributes["firstDegreeId"].Value);
@@ -582,9 +582,9 @@ namespace FCA.ResidualLatticeNS
         }
 
       Res crtR = null;
-      xn1 = xn.SelectSingleNode("Ress");
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode rn in xn1.ChildNodes)
+      listNode = xn.SelectSingleNode("Ress");
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode rn in listNode.ChildNodes)
         {
           crtR = new Res();
           crtR.FirstDegreeId = int.Parse(rn.Attributes["firstDegreeId"].Value);
@@ -708,9 +708,9 @@ namespace FCA.ResidualLatticeNS
         {
           less = item.LessDegreeID;
           foundLess = false;
-          foreach (Order item1 in m_Orders)
+          foreach (Order otherItem in m_Orders)
           {
-            if (less == item1.GreaterDegreeID)
+            if (less == otherItem.GreaterDegreeID)
             {
               foundLess = true;
               break;
@@ -732,9 +732,9 @@ namespace FCA.ResidualLatticeNS
         {
           great = item.GreaterDegreeID;
           foundGreater = false;
-          foreach (Order item1 in m_Orders)
+          foreach (Order otherItem in m_Orders)
           {
-            if (great == item1.LessDegreeID)
+            if (great == otherItem.LessDegreeID)
             {
               foundGreater = true;
               break;
@@ -852,9 +852,9 @@ namespace FCA.ResidualLatticeNS
       {
         less = item.LessDegreeID;
         foundLess = false;
-        foreach (Order item1 in m_Orders)
+        foreach (Order otherItem in m_Orders)
         {
-          if (less == item1.GreaterDegreeID)
+          if (less == otherItem.GreaterDegreeID)
           {
             foundLess = true;
             break;
@@ -881,9 +881,9 @@ namespace FCA.ResidualLatticeNS
       {
         great = item.GreaterDegreeID;
         foundGreater = false;
-        foreach (Order item1 in m_Orders)
+        foreach (Order otherItem in m_Orders)
         {
-          if (great == item1.LessDegreeID)
+          if (great == otherItem.LessDegreeID)
           {
             foundGreater = true;
             break;
