@@ -927,11 +927,11 @@ namespace FCA.ResidualLatticeNS
       {
         info.Add("Stresser " + item.Name + " :");
 
-        bool lok = false;
+        bool hasProblem = false;
         if (item.Mappings.Count != m_AssignedTruthValues.ValuesCount)
         {
           info.Add("Defined mappings inside stressers are not defined for all truth degrees");
-          lok = true;
+          hasProblem = true;
         }
 
         foreach (Maping map in item.Mappings)
@@ -939,7 +939,7 @@ namespace FCA.ResidualLatticeNS
           if (map.FromDegreeId == maxTvId & map.FromDegreeId != map.ToDegreeId)
           {
             info.Add("Truth degrees of maximal element can't be changed (rule 1* = 1)");
-            lok = true;
+            hasProblem = true;
           }
 
           // Positions are compared only for mappings that change the degree. A target with a
@@ -957,12 +957,12 @@ namespace FCA.ResidualLatticeNS
             if (checkLess < checkGreat)
             {
               info.Add("Truth degrees can be only the same or smaller than source (rule a* <= a)");
-              lok = true;
+              hasProblem = true;
             }
           }
         }
 
-        if (!lok) info.Add(" --- No problem ---");
+        if (!hasProblem) info.Add(" --- No problem ---");
       }
 
       return info;
@@ -975,14 +975,14 @@ namespace FCA.ResidualLatticeNS
     public Stresser GetNewStresser()
     {
       Stresser foundStr = null;
-      long m = 0;
+      long maxSID = 0;
       foreach (Stresser item in Stressers)
       {
-        if (m <= item.SID) m = item.SID;
+        if (maxSID <= item.SID) maxSID = item.SID;
       }
 
       foundStr = new Stresser();
-      foundStr.SID = ++m;
+      foundStr.SID = ++maxSID;
       return foundStr;
     }
 
