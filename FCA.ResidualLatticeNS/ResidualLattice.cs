@@ -105,42 +105,42 @@ namespace FCA.ResidualLatticeNS
 
       rl.m_AssignedTruthValues = m_AssignedTruthValues != null ? m_AssignedTruthValues.Clone() : null;
 
-      Multipl foundMultipl = null;
+      Multipl copyMultipl = null;
       foreach (Multipl item in m_Multiplications)
       {
-        foundMultipl = new Multipl();
-        foundMultipl.FirstDegreeId = item.FirstDegreeId;
-        foundMultipl.SecondDegreeId = item.SecondDegreeId;
-        foundMultipl.ResultDegreeId = item.ResultDegreeId;
-        rl.m_Multiplications.Add(foundMultipl);
+        copyMultipl = new Multipl();
+        copyMultipl.FirstDegreeId = item.FirstDegreeId;
+        copyMultipl.SecondDegreeId = item.SecondDegreeId;
+        copyMultipl.ResultDegreeId = item.ResultDegreeId;
+        rl.m_Multiplications.Add(copyMultipl);
       }
 
-      Res foundRes = null;
+      Res copyRes = null;
       foreach (Res item in m_Ress)
       {
-        foundRes = new Res();
-        foundRes.FirstDegreeId = item.FirstDegreeId;
-        foundRes.SecondDegreeId = item.SecondDegreeId;
-        foundRes.ResultDegreeId = item.ResultDegreeId;
-        rl.m_Ress.Add(foundRes);
+        copyRes = new Res();
+        copyRes.FirstDegreeId = item.FirstDegreeId;
+        copyRes.SecondDegreeId = item.SecondDegreeId;
+        copyRes.ResultDegreeId = item.ResultDegreeId;
+        rl.m_Ress.Add(copyRes);
       }
 
-      Order O = null;
+      Order copyOrder = null;
       foreach (Order item in this.Orders)
       {
-        O = new Order();
-        O.LessDegreeID = item.LessDegreeID;
-        O.GreaterDegreeID = item.GreaterDegreeID;
-        rl.Orders.Add(O);
+        copyOrder = new Order();
+        copyOrder.LessDegreeID = item.LessDegreeID;
+        copyOrder.GreaterDegreeID = item.GreaterDegreeID;
+        rl.Orders.Add(copyOrder);
       }
 
-      Stresser S = null;
+      Stresser copyStresser = null;
       if (this.Stressers.Count > 0)
       {
         foreach (Stresser item in this.Stressers)
         {
-          S = item.Clone();
-          rl.Stressers.Add(S);
+          copyStresser = item.Clone();
+          rl.Stressers.Add(copyStresser);
         }
       }
 
@@ -539,13 +539,13 @@ namespace FCA.ResidualLatticeNS
       TruthValuesGroup tvg = new TruthValuesGroup();
       tvg.Typ = nwTyp;
       foundedRL.AssignedTruthValues = tvg;
-      XmlNode xn1 = null;
-      xn1 = xn.SelectSingleNode("Degrees");
+      XmlNode listNode = null;
+      listNode = xn.SelectSingleNode("Degrees");
       TruthValue crtTv = null;
       // Every child of Degrees is read as a degree. Its id is an attribute and its value is the
       // text of its first child element, the Label.
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode tvn in xn1.ChildNodes)
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode tvn in listNode.ChildNodes)
         {
           crtTv = tvg.CreateNewTruthValue();
           crtTv.TruthValueOID = int.Parse(tvn.Attributes["id"].Value);
@@ -559,9 +559,9 @@ namespace FCA.ResidualLatticeNS
         }
 
       Order crtO = null;
-      xn1 = xn.SelectSingleNode("Orders");
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode on in xn1.ChildNodes)
+      listNode = xn.SelectSingleNode("Orders");
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode on in listNode.ChildNodes)
         {
           crtO = new Order();
           crtO.LessDegreeID = int.Parse(on.Attributes["lessDegreeId"].Value);
@@ -570,9 +570,9 @@ namespace FCA.ResidualLatticeNS
         }
 
       Multipl crtM = null;
-      xn1 = xn.SelectSingleNode("Mults");
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode mn in xn1.ChildNodes)
+      listNode = xn.SelectSingleNode("Mults");
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode mn in listNode.ChildNodes)
         {
           crtM = new Multipl();
           crtM.FirstDegreeId = int.Parse(mn.Attributes["firstDegreeId"].Value);
@@ -582,9 +582,9 @@ namespace FCA.ResidualLatticeNS
         }
 
       Res crtR = null;
-      xn1 = xn.SelectSingleNode("Ress");
-      if (xn1 != null & cnt > 0)
-        foreach (XmlNode rn in xn1.ChildNodes)
+      listNode = xn.SelectSingleNode("Ress");
+      if (listNode != null & cnt > 0)
+        foreach (XmlNode rn in listNode.ChildNodes)
         {
           crtR = new Res();
           crtR.FirstDegreeId = int.Parse(rn.Attributes["firstDegreeId"].Value);
@@ -708,9 +708,9 @@ namespace FCA.ResidualLatticeNS
         {
           less = item.LessDegreeID;
           foundLess = false;
-          foreach (Order item1 in m_Orders)
+          foreach (Order otherItem in m_Orders)
           {
-            if (less == item1.GreaterDegreeID)
+            if (less == otherItem.GreaterDegreeID)
             {
               foundLess = true;
               break;
@@ -732,9 +732,9 @@ namespace FCA.ResidualLatticeNS
         {
           great = item.GreaterDegreeID;
           foundGreater = false;
-          foreach (Order item1 in m_Orders)
+          foreach (Order otherItem in m_Orders)
           {
-            if (great == item1.LessDegreeID)
+            if (great == otherItem.LessDegreeID)
             {
               foundGreater = true;
               break;
@@ -852,9 +852,9 @@ namespace FCA.ResidualLatticeNS
       {
         less = item.LessDegreeID;
         foundLess = false;
-        foreach (Order item1 in m_Orders)
+        foreach (Order otherItem in m_Orders)
         {
-          if (less == item1.GreaterDegreeID)
+          if (less == otherItem.GreaterDegreeID)
           {
             foundLess = true;
             break;
@@ -881,9 +881,9 @@ namespace FCA.ResidualLatticeNS
       {
         great = item.GreaterDegreeID;
         foundGreater = false;
-        foreach (Order item1 in m_Orders)
+        foreach (Order otherItem in m_Orders)
         {
-          if (great == item1.LessDegreeID)
+          if (great == otherItem.LessDegreeID)
           {
             foundGreater = true;
             break;
@@ -927,11 +927,11 @@ namespace FCA.ResidualLatticeNS
       {
         info.Add("Stresser " + item.Name + " :");
 
-        bool lok = false;
+        bool hasProblem = false;
         if (item.Mappings.Count != m_AssignedTruthValues.ValuesCount)
         {
           info.Add("Defined mappings inside stressers are not defined for all truth degrees");
-          lok = true;
+          hasProblem = true;
         }
 
         foreach (Maping map in item.Mappings)
@@ -939,7 +939,7 @@ namespace FCA.ResidualLatticeNS
           if (map.FromDegreeId == maxTvId & map.FromDegreeId != map.ToDegreeId)
           {
             info.Add("Truth degrees of maximal element can't be changed (rule 1* = 1)");
-            lok = true;
+            hasProblem = true;
           }
 
           // Positions are compared only for mappings that change the degree. A target with a
@@ -957,12 +957,12 @@ namespace FCA.ResidualLatticeNS
             if (checkLess < checkGreat)
             {
               info.Add("Truth degrees can be only the same or smaller than source (rule a* <= a)");
-              lok = true;
+              hasProblem = true;
             }
           }
         }
 
-        if (!lok) info.Add(" --- No problem ---");
+        if (!hasProblem) info.Add(" --- No problem ---");
       }
 
       return info;
@@ -975,14 +975,14 @@ namespace FCA.ResidualLatticeNS
     public Stresser GetNewStresser()
     {
       Stresser foundStr = null;
-      long m = 0;
+      long maxSID = 0;
       foreach (Stresser item in Stressers)
       {
-        if (m <= item.SID) m = item.SID;
+        if (maxSID <= item.SID) maxSID = item.SID;
       }
 
       foundStr = new Stresser();
-      foundStr.SID = ++m;
+      foundStr.SID = ++maxSID;
       return foundStr;
     }
 
