@@ -42,6 +42,20 @@ namespace SpravceZnalosti.Uloziste
                 return m_Spravce;
             }
         }
+
+        /// <summary>
+        /// Closes the shared manager and its context, so the next Instance reads the store file
+        /// anew instead of the entities and keys it holds from before (a restore replaces the file).
+        /// </summary>
+        public static void Zavrit()
+        {
+            lock (m_Zamek)
+            {
+                if (m_Spravce != null) m_Spravce.UlozisteDAO.Dispose();
+                m_Spravce = null;
+                SpravceZnalostiDAO.ZapomenoutKlice();
+            }
+        }
     
     }
 }

@@ -70,6 +70,15 @@ namespace SpravceZnalosti.Uloziste
             }
         }
 
+        /// <summary>
+        /// Forgets the generated keys, so the next GenerateID reads the store again (after a
+        /// restore has replaced the store's file).
+        /// </summary>
+        public static void ZapomenoutKlice()
+        {
+            lock (_primaryKeysCache) _primaryKeysCache.Clear();
+        }
+
         #endregion
 
         #region Constructors

@@ -1386,13 +1386,17 @@ namespace SpravceZnalosti
                     sDestFileName = System.IO.Path.Combine(
                         System.IO.Path.GetDirectoryName(Application.ExecutablePath),
                         "SpravceZnalosti.sdf");
-                    // The restore overwrites the live database with the chosen file, then
-                    // InitAplikace reloads application state from it before the lists are
-                    // refreshed.
+                    // The restore closes the store, overwrites the live database with the chosen
+                    // file, then InitAplikace reloads application state from it and the FCA engine
+                    // is set up again, as at the start, before the lists are refreshed.
+                    SpravceZnalosti.Uloziste.SpravceUloziste.Zavrit();
                     System.IO.File.Copy(openFileDialog1.FileName, sDestFileName, true);
                     SpravceAplikace.InitAplikace();
+                    SpravceAplikace.FCASpravce.InitFCACOM();
                     
-                    // The keyword and event views are refreshed from the restored data.
+                    // The keyword and event views are refreshed from the restored data, and the
+                    // selection of keywords from before is dropped.
+                    lvVybrane.Items.Clear();
                     m_KlicovaSlova = null;
                     FillBaseKlicovaSlova();
                     bindingSourceMain.DataSource = SpravceAplikace.SprUdalosti.SeznamUdalosti;
