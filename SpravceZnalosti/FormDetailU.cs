@@ -167,7 +167,9 @@ namespace SpravceZnalosti
 
                 if (m_Stav == StavFromulareEnum.Edit)
                 {
-
+                    // Checked before anything is stored, so a refused save stores nothing.
+                    if (m_NovaUdalostKSlova.Count == 0)
+                        throw new UdalostException("Nejsou vyplněny klíčová slova znalosti");
                     udalost = SpravceAplikace.SprUdalosti.OpravitUdalost(
                                                                m_Original,
                                                                dtDatum.Value,

@@ -1125,8 +1125,10 @@ namespace SpravceZnalosti
         {
             fmUdalostDetail.ZobrazUdalosti();
             FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
-            bindingSourceMain.ResetBindings(false);
             SpravceAplikace.FCASpravce.ObnovSvaz();
+            // A navigation's result is a list of its own, so it is taken again from the rebuilt lattice.
+            if (lvVybrane.Items.Count > 0) FCANavigace();
+            else bindingSourceMain.ResetBindings(false);
         }
 
         private void chckObsahuje_CheckedChanged(object sender, EventArgs e)
@@ -1237,16 +1239,16 @@ namespace SpravceZnalosti
             {
                 if (bindingSourceMain.Current is Udalost)
                 {
-                    if (DialogResult.OK == 
-                        FormDetailU.ZobrazDetailUdalosti(this, bindingSourceMain.Current as Udalost))
-                    {
-                        // After the detail dialog confirms changes, the bound list is rebuilt from
-                        // the manager and the lattice is refreshed with ObnovSvaz so navigation
-                        // reflects the edit.
-                        FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
-                        bindingSourceMain.ResetBindings(false);
-                        SpravceAplikace.FCASpravce.ObnovSvaz();
-                    }
+                    // The window's own close button returns Cancel even after a save, so the
+                    // refresh follows every close.
+                    FormDetailU.ZobrazDetailUdalosti(this, bindingSourceMain.Current as Udalost);
+                    // After the detail dialog, the bound list is rebuilt from the manager and the
+                    // lattice is refreshed with ObnovSvaz so navigation reflects the edit; a
+                    // navigation's result is taken again from it.
+                    FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
+                    SpravceAplikace.FCASpravce.ObnovSvaz();
+                    if (lvVybrane.Items.Count > 0) FCANavigace();
+                    else bindingSourceMain.ResetBindings(false);
                 }
             }
         }

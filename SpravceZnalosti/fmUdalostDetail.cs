@@ -36,6 +36,11 @@ namespace SpravceZnalosti
         private readonly List<PrilohaUdalosti> m_NovaPrilohyUdalosti =
             new List<PrilohaUdalosti>();
 
+        // In Edit the keyword and attachment dialogs change the event's own lists; these hold them
+        // as they were, to be put back when the edit is left without saving.
+        private List<KlicoveSlovoUdalosti> m_PuvodniKSlova;
+        private List<PrilohaUdalosti> m_PuvodniPrilohy;
+
         /// <summary>
         /// static kvuli jednoduchosti volani
         /// </summary>
@@ -107,6 +112,8 @@ namespace SpravceZnalosti
             if (m_Stav == StavFromulareEnum.Browse)
             {
                 m_Stav = StavFromulareEnum.Edit;
+                m_PuvodniKSlova = new List<KlicoveSlovoUdalosti>(((Udalost)bindingSource.Current).KlicoveSlova);
+                m_PuvodniPrilohy = new List<PrilohaUdalosti>(((Udalost)bindingSource.Current).Prilohy);
                 Text = "Seznam událostí - Úprava události";
                 SetControlsRO(false);
                 ControlsEditState();
@@ -160,6 +167,15 @@ namespace SpravceZnalosti
                                 "Není uložen aktuální rozpracovaný stav.\n Chcete přesto opustit formulář bez uložení změny",
                                 Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                 e.Cancel = true;
+            else if (m_Stav == StavFromulareEnum.Edit)
+            {
+                // Left without saving: the event gets back the keywords and attachments it had.
+                Udalost u = (Udalost)bindingSource.Current;
+                u.KlicoveSlova.Clear();
+                u.KlicoveSlova.AddRange(m_PuvodniKSlova);
+                u.Prilohy.Clear();
+                u.Prilohy.AddRange(m_PuvodniPrilohy);
+            }
         }
 
         private void OdstranitUdalost()
@@ -241,6 +257,9 @@ namespace SpravceZnalosti
                 Udalost ud = null;
                 if (m_Stav == StavFromulareEnum.Edit)
                 {
+                    // Checked before anything is stored, so a refused save stores nothing.
+                    if ((bindingSource.Current as Udalost).KlicoveSlova.Count == 0)
+                        throw new UdalostException("Nejsou vyplněny klíčová slova znalosti");
                     // The combo box remains bound to m_Stavy, so SelectedValue is a UdalostStav
                     // and the cast holds.
                     ud = SpravceAplikace.SprUdalosti.OpravitUdalost(bindingSource.Current as Udalost, dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text, txtReseni.Text, (UdalostStav) cmbStav.SelectedValue);

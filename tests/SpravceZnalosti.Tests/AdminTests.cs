@@ -134,7 +134,7 @@ public class AdminTests
 
     ProgramTests.Sample();
     string listed = null;
-    List<string> asked = null;
+    List<string> asked = null, refused = null;
     using (MainForm main = new MainForm())
     {
     main.Show();
@@ -150,11 +150,20 @@ public class AdminTests
       Ui.Get<BindingSource>(f, "bindingSource").Position = 1;
       asked = Ui.OnMessageBox(DialogResult.Yes);
       Ui.Click(f, "btnOdstranit");
+      // Keywords taken away in an edit that is refused and then left unsaved stay with the record.
+      Ui.Click(f, "btnEdit");
+      Type(f, "txtReseni", "jinak");
+      Ui.OnDialog<FormPriradKSlova>(k => { Ui.Click(k, "btnOdebrat"); Ui.Click(k, "btnOdebrat"); Ui.Click(k, "btnOK"); });
+      Ui.Click(f, "btnKlicovaSlova");
+      refused = Ui.OnMessageBox(DialogResult.OK, DialogResult.Yes);
+      Ui.Click(f, "btnUlozit");
       Ui.Click(f, "btnZavrit");
     });
     Ui.Call(main, "miUdalosti_Click", null, EventArgs.Empty);
     Assert.Equal("A B", listed);
     Assert.Single(asked);
+    Assert.Equal(2, refused.Count);
+    Assert.Equal("sit tisk", Keywords(Find("A2")));
     // Back in the main window, its grid no longer holds the deleted B.
     Assert.Equal(new[] { "A2" }, Ui.Get<BindingSource>(main, "bindingSourceMain").Cast<Udalost>().Select(u => u.ZkracenyPopis));
     }
@@ -189,18 +198,49 @@ public class AdminTests
       Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
       Assert.Equal("A2 B", Titles());
 
+      // While a navigation's result is shown, a record deleted in its detail leaves it.
+      ProgramTests.Choose(main, "tisk", 0.5);
       vysledek.Position = 1;
       List<string> asked = Ui.OnMessageBox(DialogResult.Yes);
       Ui.OnDialog<FormDetailU>(f => Ui.Click(f, "btnOdstranit"));
       Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
       Assert.Single(asked);
       Assert.Equal("A2", Titles());
+
+      // A save refused for want of keywords stores nothing; left unsaved, the record is as it was.
+      vysledek.Position = 0;
+      Ui.OnDialog<FormDetailU>(f =>
+      {
+        Ui.Click(f, "btnEdit");
+        Type(f, "txtPopis", "bez slov");
+        Ui.OnDialog<FormPriradKSlova>(k => { Ui.Click(k, "btnOdebrat"); Ui.Click(k, "btnOdebrat"); Ui.Click(k, "btnOK"); });
+        Ui.Click(f, "btnKlicovaSlova");
+        asked = Ui.OnMessageBox(DialogResult.OK, DialogResult.Yes);
+        Ui.Click(f, "btnUlozit");
+        f.Close();
+      });
+      Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
+      Assert.Equal(2, asked.Count);
+      Assert.Equal("sit tisk", Keywords(Find("A2")));
+
+      // A saved edit counts also when the window's own close button ends the dialog: A2 without
+      // tisk leaves the result.
+      Ui.OnDialog<FormDetailU>(f =>
+      {
+        Ui.Click(f, "btnEdit");
+        Ui.OnDialog<FormPriradKSlova>(k => { Ui.Click(k, "btnOdebrat"); Ui.Click(k, "btnOK"); });
+        Ui.Click(f, "btnKlicovaSlova");
+        Ui.Click(f, "btnUlozit");
+        f.Close();
+      });
+      Ui.Call(main, "btnDetail_Click", null, EventArgs.Empty);
+      Assert.Equal("", Titles());
     }
 
     TestStore.Restart();
     Udalost a = SpravceAplikace.SprUdalosti.SeznamUdalosti.Single();
     Assert.Equal("A2 nový popis", a.ZkracenyPopis + " " + a.PopisUdalosti);
-    Assert.Equal("sit tisk", Keywords(a));
+    Assert.Equal("sit", Keywords(a));
   }
 
   [Fact]

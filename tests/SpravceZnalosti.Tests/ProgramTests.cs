@@ -54,7 +54,7 @@ public class ProgramTests
   /// <summary>
   /// Chooses the keyword nazev with degree v as a user does: the degree dialog, then the list.
   /// </summary>
-  static void Choose(MainForm main, string nazev, double v)
+  internal static void Choose(MainForm main, string nazev, double v)
   {
     Ui.Get<ListView>(main, "lvKlicovaSlova").Items.Cast<ListViewItem>().Single(i => i.Text == nazev).Selected = true;
     DialogTests.Degree(v);
