@@ -465,6 +465,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                 odstranit.Clear();
                 foreach (KlicoveSlovo ks in vybrane)
                 {
+                    // The target's own entry stays, also when the target is among the merged keywords.
+                    if (ks.ID == current.ID) continue;
                     KlicoveSlovoUdalosti k = u.KlicoveSlova.Find(x => x.KSlovo.ID == ks.ID);
                     if (k != null)
                         odstranit.Add(k);

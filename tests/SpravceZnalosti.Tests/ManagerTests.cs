@@ -159,13 +159,16 @@ public class ManagerTests
     SpravceAplikace.SprKlicovychSlov.PridatKlicoveSlovo("tiskárna", "", true, Admin);
     SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(stare, Ks("tiskárna"));
     Assert.NotSame(Find("A").KlicoveSlova.Single(), Find("B").KlicoveSlova.Single(k => k.KSlovo.Nazev == "tiskárna"));
-    // A record that has the target keyword already keeps one entry of it.
-    SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(new List<KlicoveSlovo> { Ks("sit") }, Ks("tiskárna"));
+    // A record that has the target keyword already keeps its entry, also when the target is
+    // among the keywords merged.
+    Record("C", Admin, Link("tiskárna", 0.5));
+    SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(new List<KlicoveSlovo> { Ks("sit"), Ks("tiskárna") }, Ks("tiskárna"));
 
     TestStore.Restart();
     Assert.Equal(new[] { "tiskárna" }, Find("A").KlicoveSlova.Select(k => k.KSlovo.Nazev));
     Assert.Equal(new[] { "tiskárna" }, Find("B").KlicoveSlova.Select(k => k.KSlovo.Nazev));
     Assert.Equal(1, Find("A").KlicoveSlova.Single().HodnotaPravdivosti.PravdivostniHodnota);
+    Assert.Equal(0.5, Find("C").KlicoveSlova.Single().HodnotaPravdivosti.PravdivostniHodnota);
     Assert.Empty(SpravceAplikace.SprUdalosti.GetUdalostiWithKS(new List<KlicoveSlovo> { Ks("tisk") }));
   }
 
