@@ -43,7 +43,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       return uz.OID;
     }
 
-    public Uzivatel PridatUzivatele(string prihlJm, string jmeno, string prijmeni, bool spravce, string heslo)
+    public Uzivatel PridatUzivatele(string prihlJm, string jmeno, string prijmeni, bool spravce, string heslo, string titul = null)
     {
       if (prihlJm.Length == 0 || prijmeni.Length == 0)
         throw new UzivatelException("Není vyplněna povinná položka:\n Přihlašovací jméno nebo příjmení");
@@ -53,7 +53,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       if (usr == null)
       {
         string hashOvaneHeslo = SpravceUzivatelu.ComputeHash(heslo, prihlJm);
-        usr = new Uzivatel() { Jmeno = jmeno, HashPasswd = hashOvaneHeslo, PrihlJmeno = prihlJm, Prijmeni = prijmeni, Spravce = spravce, ID = -1 };
+        usr = new Uzivatel() { Jmeno = jmeno, HashPasswd = hashOvaneHeslo, PrihlJmeno = prihlJm, Prijmeni = prijmeni, Spravce = spravce, Titul = titul, ID = -1 };
         int novyUzivID = AddUzivatel(usr);
         usr.ID = novyUzivID;
         SeznamUzivatelu.Add(usr);
@@ -64,6 +64,9 @@ namespace SpravceZnalosti.SpravciBazeObjektu
 
     public bool SmazatUzivatele(Uzivatel usr){
       if (usr == null) throw new UzivatelException("Nezadaný uživatel pro smazání");
+      // The logged-in user's later saves would name a user that no longer exists.
+      if (SpravceAplikace.AktualniUzivatel != null && usr.ID == SpravceAplikace.AktualniUzivatel.ID)
+        throw new UzivatelException("Nelze smazat přihlášeného uživatele");
       if(usr.ID >= 0){
         Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u => u.OID == usr.ID).FirstOrDefault();
         if (uz != null){

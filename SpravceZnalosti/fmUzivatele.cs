@@ -92,6 +92,7 @@ namespace SpravceZnalosti
             txtJmeno.Clear();
             txtPrijmeni.Clear();
             txtPrihlJm.Clear();
+            txtTitul.Clear();
             chckSpravce.Checked = false;
             SetEditsRO(false);
             this.Text = "Správa uživatelů - Nový uživatel";
@@ -131,7 +132,7 @@ namespace SpravceZnalosti
                 if (m_Stav == StavFromulareEnum.New)
                 {
                     SpravceAplikace.SprUzivatelu.PridatUzivatele(txtPrihlJm.Text, txtJmeno.Text, txtPrijmeni.Text,
-                                                                    chckSpravce.Checked, txtPrihlJm.Text);
+                                                                    chckSpravce.Checked, txtPrihlJm.Text, txtTitul.Text);
                 }
                 else if (m_Stav == StavFromulareEnum.Edit)
                 {

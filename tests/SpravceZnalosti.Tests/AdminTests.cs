@@ -94,8 +94,10 @@ public class AdminTests
       Ui.Click(f, "btnNovy");
       Type(f, "txtPrihlJm", "dvorak");
       Type(f, "txtPrijmeni", "Dvořák");
+      Type(f, "txtTitul", "Bc.");
       Assert.Equal("Admin novak", Shown<Uzivatel>(f, u => u.PrihlJmeno));
       Ui.Click(f, "btnUlozit");
+      Assert.Equal("Bc.", SpravceAplikace.SprUzivatelu.VyhledatUzivatele("dvorak").Titul);
       bs.Position = 1;
       Ui.Click(f, "btnEdit");
       Type(f, "txtTitul", "Ing.");

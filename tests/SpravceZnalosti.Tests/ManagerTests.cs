@@ -65,6 +65,10 @@ public class ManagerTests
     // A new login name gets the initial password, the login name, as a new user does.
     Assert.True(spr.TestPristupu("dvorak2", "dvorak2", out u));
     Assert.Throws<UzivatelException>(() => spr.SmazatUzivatele(novak));
+    // The logged-in user cannot delete itself; another user can delete it.
+    SpravceAplikace.AktualniUzivatel = spr.VyhledatUzivatele("dvorak2");
+    Assert.Throws<UzivatelException>(() => spr.SmazatUzivatele(spr.VyhledatUzivatele("dvorak2")));
+    SpravceAplikace.AktualniUzivatel = Admin;
     Assert.True(spr.SmazatUzivatele(spr.VyhledatUzivatele("dvorak2")));
 
     TestStore.Restart();
