@@ -43,7 +43,8 @@ namespace DenikUdalosti.SpravciBazeObjektu
         n = (from s in SeznamUzivatelu select s.ID).Max();
 
       Uzivatel newbUser;
-      Uzivatel valUser = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJm) && (ur.Prijmeni == prijmeni));
+      // The login name alone identifies a user at login, so it must be free.
+      Uzivatel valUser = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJm));
       if (valUser == null)
       {        
         string sHeslo = ComputeHash(heslo, prihlJm);
