@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using SpravceZnalosti.SpravciBazeObjektu;
@@ -23,8 +22,7 @@ static class TestStore
     // The program's managers find their folder through the entry assembly, which the test host's
     // domain lacks; running this assembly's (empty) entry point makes it the entry assembly.
     if (Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(TestStore).Assembly.Location);
-    ((Dictionary<Type, int>)typeof(SpravceZnalostiDAO).GetField("_primaryKeysCache", st).GetValue(null)).Clear();
-    Reopen();
+    SpravceUloziste.Zavrit();
     return dir;
   }
 
