@@ -112,8 +112,9 @@ namespace SpravceZnalosti
             if (m_Stav == StavFromulareEnum.Browse)
             {
                 m_Stav = StavFromulareEnum.Edit;
-                m_PuvodniKSlova = new List<KlicoveSlovoUdalosti>(((Udalost)bindingSource.Current).KlicoveSlova);
-                m_PuvodniPrilohy = new List<PrilohaUdalosti>(((Udalost)bindingSource.Current).Prilohy);
+                Udalost u = (Udalost)bindingSource.Current;
+                m_PuvodniKSlova = new List<KlicoveSlovoUdalosti>(u.KlicoveSlova);
+                m_PuvodniPrilohy = new List<PrilohaUdalosti>(u.Prilohy);
                 Text = "Seznam událostí - Úprava události";
                 SetControlsRO(false);
                 ControlsEditState();
