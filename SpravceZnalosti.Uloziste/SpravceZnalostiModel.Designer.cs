@@ -247,6 +247,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 OnOIDChanging(value);
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
@@ -458,6 +459,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 OnOIDChanging(value);
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
@@ -629,6 +631,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 OnOIDChanging(value);
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);
@@ -734,6 +737,7 @@ namespace SpravceZnalosti.Uloziste
             }
             set
             {
+                if (_OID == value) return;
                 OnOIDChanging(value);
                 ReportPropertyChanging("OID");
                 _OID = StructuralObject.SetValidValue(value);

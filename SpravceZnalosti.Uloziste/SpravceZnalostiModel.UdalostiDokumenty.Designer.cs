@@ -26,6 +26,7 @@ namespace SpravceZnalosti.Uloziste {
                 return _OID;
             }
             set {
+                if (_OID == value) return;
                 this.ReportPropertyChanging("OID");
                 this._OID = StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OID");
