@@ -1124,9 +1124,18 @@ namespace SpravceZnalosti
         private void miUdalosti_Click(object sender, EventArgs e)
         {
             fmUdalostDetail.ZobrazUdalosti();
+            ObnovitUdalosti();
+        }
+
+        /// <summary>
+        /// After a record dialog, the bound list is rebuilt from the manager and the lattice is
+        /// refreshed with ObnovSvaz so navigation reflects the changes; a navigation's result is a
+        /// list of its own, so it is taken again from the rebuilt lattice.
+        /// </summary>
+        private void ObnovitUdalosti()
+        {
             FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
             SpravceAplikace.FCASpravce.ObnovSvaz();
-            // A navigation's result is a list of its own, so it is taken again from the rebuilt lattice.
             if (lvVybrane.Items.Count > 0) FCANavigace();
             else bindingSourceMain.ResetBindings(false);
         }
@@ -1242,13 +1251,7 @@ namespace SpravceZnalosti
                     // The window's own close button returns Cancel even after a save, so the
                     // refresh follows every close.
                     FormDetailU.ZobrazDetailUdalosti(this, bindingSourceMain.Current as Udalost);
-                    // After the detail dialog, the bound list is rebuilt from the manager and the
-                    // lattice is refreshed with ObnovSvaz so navigation reflects the edit; a
-                    // navigation's result is taken again from it.
-                    FillSeznam(SpravceAplikace.SprUdalosti.SeznamUdalosti);
-                    SpravceAplikace.FCASpravce.ObnovSvaz();
-                    if (lvVybrane.Items.Count > 0) FCANavigace();
-                    else bindingSourceMain.ResetBindings(false);
+                    ObnovitUdalosti();
                 }
             }
         }
