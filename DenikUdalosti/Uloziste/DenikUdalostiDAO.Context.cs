@@ -38,7 +38,7 @@ namespace DenikUdalosti.Uloziste
                 // context.
                 if ((_KlicovaSlova == null))
                 {
-                    _KlicovaSlova = base.CreateQuery<KlicovaSlova>("[KlicovaSlova]", new ObjectParameter[0]);
+                    _KlicovaSlova = base.CreateQuery<KlicovaSlova>("[KlicovaSlova]");
                 }
                 return _KlicovaSlova;
             }
@@ -49,7 +49,7 @@ namespace DenikUdalosti.Uloziste
             {
                 if ((_KlicovaSlovaUdalosti == null))
                 {
-                    _KlicovaSlovaUdalosti = base.CreateQuery<KlicovaSlovaUdalosti>("[KlicovaSlovaUdalosti]", new ObjectParameter[0]);
+                    _KlicovaSlovaUdalosti = base.CreateQuery<KlicovaSlovaUdalosti>("[KlicovaSlovaUdalosti]");
                 }
                 return _KlicovaSlovaUdalosti;
             }
@@ -60,7 +60,7 @@ namespace DenikUdalosti.Uloziste
             {
                 if ((_PravdivostniHodnoty == null))
                 {
-                    _PravdivostniHodnoty = base.CreateQuery<PravdivostniHodnoty>("[PravdivostniHodnoty]", new ObjectParameter[0]);
+                    _PravdivostniHodnoty = base.CreateQuery<PravdivostniHodnoty>("[PravdivostniHodnoty]");
                 }
                 return _PravdivostniHodnoty;
             }
@@ -71,7 +71,7 @@ namespace DenikUdalosti.Uloziste
             {
                 if ((_Udalosti == null))
                 {
-                    _Udalosti = base.CreateQuery<Udalosti>("[Udalosti]", new ObjectParameter[0]);
+                    _Udalosti = base.CreateQuery<Udalosti>("[Udalosti]");
                 }
                 return _Udalosti;
             }
@@ -82,7 +82,7 @@ namespace DenikUdalosti.Uloziste
             {
                 if ((_Uzivatele == null))
                 {
-                    _Uzivatele = base.CreateQuery<Uzivatele>("[Uzivatele]", new ObjectParameter[0]);
+                    _Uzivatele = base.CreateQuery<Uzivatele>("[Uzivatele]");
                 }
                 return _Uzivatele;
             }
