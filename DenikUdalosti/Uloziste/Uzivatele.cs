@@ -235,7 +235,7 @@ namespace DenikUdalosti.Uloziste {
         public static Uzivatele New() {
             // The OID comes from DenikUdalostiDAO.GenerateID over the Uzivatele set and its OID
             // key, so a record made here does not take a key already in use; a plain constructor
-            // or CreateUzivatele leaves OID at 0 unless the caller sets it.
+            // leaves OID at 0, and CreateUzivatele takes it from its caller.
             return new Uzivatele() {
                 OID = DenikUdalostiDAO.GenerateID<Uzivatele>((m) => m.Uzivatele, (f) => f.OID)
             };
