@@ -60,7 +60,7 @@ namespace SpravceZnalosti.Uloziste
             {
                 if ((_KlicovaSlova == null))
                 {
-                    _KlicovaSlova = base.CreateQuery<KlicovaSlova>("[KlicovaSlova]", new ObjectParameter[0]);
+                    _KlicovaSlova = base.CreateQuery<KlicovaSlova>("[KlicovaSlova]");
                 }
                 return _KlicovaSlova;
             }
@@ -76,7 +76,7 @@ namespace SpravceZnalosti.Uloziste
             {
                 if ((_KlicovaSlovaUdalosti == null))
                 {
-                    _KlicovaSlovaUdalosti = base.CreateQuery<KlicovaSlovaUdalosti>("[KlicovaSlovaUdalosti]", new ObjectParameter[0]);
+                    _KlicovaSlovaUdalosti = base.CreateQuery<KlicovaSlovaUdalosti>("[KlicovaSlovaUdalosti]");
                 }
                 return _KlicovaSlovaUdalosti;
             }
@@ -92,7 +92,7 @@ namespace SpravceZnalosti.Uloziste
             {
                 if ((_PravdivostniHodnoty == null))
                 {
-                    _PravdivostniHodnoty = base.CreateQuery<PravdivostniHodnoty>("[PravdivostniHodnoty]", new ObjectParameter[0]);
+                    _PravdivostniHodnoty = base.CreateQuery<PravdivostniHodnoty>("[PravdivostniHodnoty]");
                 }
                 return _PravdivostniHodnoty;
             }
@@ -108,7 +108,7 @@ namespace SpravceZnalosti.Uloziste
             {
                 if ((_Udalosti == null))
                 {
-                    _Udalosti = base.CreateQuery<Udalosti>("[Udalosti]", new ObjectParameter[0]);
+                    _Udalosti = base.CreateQuery<Udalosti>("[Udalosti]");
                 }
                 return _Udalosti;
             }
@@ -124,7 +124,7 @@ namespace SpravceZnalosti.Uloziste
             {
                 if ((_Uzivatele == null))
                 {
-                    _Uzivatele = base.CreateQuery<Uzivatele>("[Uzivatele]", new ObjectParameter[0]);
+                    _Uzivatele = base.CreateQuery<Uzivatele>("[Uzivatele]");
                 }
                 return _Uzivatele;
             }
@@ -140,7 +140,7 @@ namespace SpravceZnalosti.Uloziste
             {
                 if ((_UdalostiDokumenty == null))
                 {
-                    _UdalostiDokumenty = base.CreateQuery<UdalostiDokumenty>("[UdalostiDokumenty]", new ObjectParameter[0]);
+                    _UdalostiDokumenty = base.CreateQuery<UdalostiDokumenty>("[UdalostiDokumenty]");
                 }
                 return _UdalostiDokumenty;
             }
