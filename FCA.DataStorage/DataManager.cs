@@ -326,14 +326,14 @@ namespace FCA.DataStorage
         /// </summary>
         private void CreateTableStructure(string tableName, string columnDefs)
         {
-            using (SqlCeCommand mCommand = new SqlCeCommand())
+            using (SqlCeCommand command = new SqlCeCommand())
             {
-                mCommand.Connection = this.Connection;
-                mCommand.CommandText = String.Format("CREATE TABLE [{0}]({1}) ", tableName, columnDefs);
+                command.Connection = this.Connection;
+                command.CommandText = String.Format("CREATE TABLE [{0}]({1}) ", tableName, columnDefs);
                 Connection.Open();
                 try
                 {
-                    mCommand.ExecuteNonQuery();
+                    command.ExecuteNonQuery();
                 }
                 finally
                 {
@@ -343,7 +343,7 @@ namespace FCA.DataStorage
         }
 
         /// <summary>
-        /// Builds one definition per column, for example "[Name] nvarchar(255), [Age] int". The
+        /// Builds one definition per line, for example "[Name] NVarChar(255), " and "[Age] Int, ". The
         /// trailing ", " is then removed: TrimEnd removes the space and line break, and
         /// TrimEnd(',') the comma.
         /// </summary>
@@ -381,31 +381,31 @@ namespace FCA.DataStorage
         /// </summary>
         private void FillDatabaseTable(DataTable data, string tableName)
         {
-            using (SqlCeCommand mCommand = new SqlCeCommand())
+            using (SqlCeCommand command = new SqlCeCommand())
             {
-                mCommand.Connection = Connection;
+                command.Connection = Connection;
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < data.Columns.Count; i++)
                 {
                     sb.Append(" ?, ");
-                    mCommand.Parameters.Add(
+                    command.Parameters.Add(
                         data.Columns[i].ColumnName, TranslateType(data.Columns[i].DataType));
                 }
                 string values = sb.ToString().TrimEnd(' ', ',');
-                mCommand.CommandText = String.Format("INSERT INTO [{0}] VALUES ({1}) ",
+                command.CommandText = String.Format("INSERT INTO [{0}] VALUES ({1}) ",
                     tableName, values);
                 Connection.Open();
-                mCommand.Prepare();
+                command.Prepare();
                 try
                 {
                     foreach (DataRow row in data.Rows)
                     {
-                        for (int i = 0; i < mCommand.Parameters.Count; i++)
+                        for (int i = 0; i < command.Parameters.Count; i++)
                         {
                             // DBNull values in the row pass through as SQL NULL.
-                            mCommand.Parameters[i].Value = row[i];
+                            command.Parameters[i].Value = row[i];
                         }
-                        mCommand.ExecuteNonQuery();
+                        command.ExecuteNonQuery();
                     }
                 }
                 finally
@@ -435,14 +435,14 @@ namespace FCA.DataStorage
 
         private void RemoveTableFormDB(string tableName)
         {
-            using (SqlCeCommand mCommand = new SqlCeCommand())
+            using (SqlCeCommand command = new SqlCeCommand())
             {
-                mCommand.Connection = Connection;
-                mCommand.CommandText = String.Format("DROP TABLE [{0}]", tableName);
+                command.Connection = Connection;
+                command.CommandText = String.Format("DROP TABLE [{0}]", tableName);
                 Connection.Open();
                 try
                 {
-                    mCommand.ExecuteNonQuery();
+                    command.ExecuteNonQuery();
                 }
                 finally
                 {
