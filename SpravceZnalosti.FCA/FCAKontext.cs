@@ -59,26 +59,26 @@ namespace SpravceZnalosti.FCA {
                 throw new Exception("Není přiřazen reziduovaný svaz");
             }
 
-            FCAKontext f = new FCAKontext();
+            FCAKontext ctx = new FCAKontext();
             // Relation IDs start at 1 and increase across all events in visiting order.
             int rID = 1;
             //Fce naplnující kontext atributy
-            slova.ForEach(item => f.SeznamAtributu.Add(new FCAAtribut() { ID = item.ID }));
+            slova.ForEach(item => ctx.SeznamAtributu.Add(new FCAAtribut() { ID = item.ID }));
 
             FCAObjekt o = null;
             // Events with duplicate IDs each produce their own object, so the object list can
             // contain repeated IDs.
             foreach (Udalost u in udl) {
                 o = new FCAObjekt() { ID = u.ID };
-                f.SeznamObjektu.Add(o);
+                ctx.SeznamObjektu.Add(o);
 
-                foreach (KlicoveSlovoUdalosti cl in u.KlicoveSlova) {
+                foreach (KlicoveSlovoUdalosti ks in u.KlicoveSlova) {
                     //Načtení jednotlivých prutalých dvojic události
-                    f.SeznamRelaci.Add(new FCARelace() { ID = rID++, Objekt = o, Atribut = f.SeznamAtributu.Find(ax => ax.ID == cl.KSlovo.ID),PHodnota= rsvaz.SeznamPHodnot.Find(ri=>ri.ID==cl.HodnotaPravdivosti.ID)});
+                    ctx.SeznamRelaci.Add(new FCARelace() { ID = rID++, Objekt = o, Atribut = ctx.SeznamAtributu.Find(ax => ax.ID == ks.KSlovo.ID),PHodnota= rsvaz.SeznamPHodnot.Find(ri=>ri.ID==ks.HodnotaPravdivosti.ID)});
                 }
             }
 
-            return f;
+            return ctx;
         }
     }
 }
