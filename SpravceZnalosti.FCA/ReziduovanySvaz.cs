@@ -130,7 +130,7 @@ namespace SpravceZnalosti.FCA {
                 this.SeznamPHodnot.Add(p);
             }
             p = new PravdivostniHodnota();
-            p.Hodnota = 1;
+            p.Hodnota = max;
             p.ID = id++;
             // Like NaplnFCAPravdivosti, this leaves Trideni unchanged, so CreateOrderForTV must
             // follow for the Orders section to match.
@@ -206,7 +206,7 @@ namespace SpravceZnalosti.FCA {
                 writer.WriteEndElement();//End Mults
                 writer.WriteStartElement("Ress");//Start Ress
                 writer.WriteEndElement();//End Ress
-                writer.WriteEndElement();//End TruthDeegree
+                writer.WriteEndElement();//End TruthDegrees
                 writer.WriteEndElement();//End FCA
                 writer.WriteEndDocument();
                 writer.Flush();

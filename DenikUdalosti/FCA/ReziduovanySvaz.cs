@@ -74,7 +74,7 @@ namespace DenikUdalosti.FCA {
             }
 
             pvh = new PravdivostniHodnota();
-            pvh.Hodnota = 1D;
+            pvh.Hodnota = nejvetsi;
             pvh.ID = iId++;
             SeznamPHodnot.Add(pvh);
 
