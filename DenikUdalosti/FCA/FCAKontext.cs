@@ -32,7 +32,7 @@ namespace DenikUdalosti.FCA {
 
             // unikátní seznam atributů
             var seznAtr = udl.SelectMany(u => u.KlicoveSlova).Select(k => k.KSlovo.ID).Distinct();
-            // Counter for relation IDs, not attributes; it runs on over all events so every
+            // Counter for relation IDs; it runs on over all events so every
             // relation gets its own ID.
             int rID = 1;
             foreach (int iAtr in seznAtr)
