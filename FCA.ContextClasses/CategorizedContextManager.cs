@@ -60,7 +60,8 @@ namespace FCA.ContextClasses
 
         /// <summary>
         /// Returns the total row count over all categories of the first definition with the given
-        /// name, or 0 if there is no such definition or it has not been built yet.
+        /// name, or 0 if there is no such definition. A definition not built yet (CategoryDetail
+        /// still null) throws.
         /// </summary>
         public long AllObjectsCount(string kategoryName)
         {
@@ -85,9 +86,7 @@ namespace FCA.ContextClasses
         {
             get
             {
-                CategorizedContextDefs ccd = null;
-                ccd=m_Kategorie.Find(delegate(CategorizedContextDefs sel) {return sel.Selected; });
-                return ccd;
+                return m_Kategorie.Find(delegate(CategorizedContextDefs sel) {return sel.Selected; });
             }
         }
 
@@ -112,14 +111,11 @@ namespace FCA.ContextClasses
         public DataTable GetActiveCategorizedContextDataTable(DataTable MappingSourceData)
         {
 
-            CategorizedContextDefs ccd = null;
-            ccd = GetSelectedCategoryDefs();
+            CategorizedContextDefs ccd = GetSelectedCategoryDefs();
 
             if (ccd == null) return null;
 
-            DataTable dtCCD = GetCategorizedContextDataTable(ccd, MappingSourceData);
-
-            return dtCCD;
+            return GetCategorizedContextDataTable(ccd, MappingSourceData);
 
         }
 
@@ -127,11 +123,9 @@ namespace FCA.ContextClasses
         public DataTable GetCategorizedContextDataTable(CategorizedContextDefs cDefs, DataTable MappingSourceData)
         {
             if (cDefs == null) return null;
-            Context conCat = null;
-            conCat = CreateCategorizedContext(cDefs, MappingSourceData);
-            DataTable dtCCD = conCat.GetTableContext();
+            Context conCat = CreateCategorizedContext(cDefs, MappingSourceData);
 
-            return dtCCD;
+            return conCat.GetTableContext();
         }
 
 
@@ -146,11 +140,10 @@ namespace FCA.ContextClasses
         private Context CreateCategorizedContext(CategorizedContextDefs cDefs, DataTable MappingSourceData)
         {
      
-            DataTable dtOut = MappingSourceData;
             bool useShortName = cDefs.UseShortNames;
-            DataTable MappingTable = m_SourceContext.GetTableContext();
+            DataTable sourceTable = m_SourceContext.GetTableContext();
 
-            DataView dView = new DataView(MappingTable);
+            DataView dView = new DataView(sourceTable);
             string sortColumns = string.Empty;
 
             foreach (ContextAtribut atr in cDefs.AssignedAttributes)
@@ -170,7 +163,7 @@ namespace FCA.ContextClasses
             List<int> groupByCols = new List<int>();
             int indexCol = 0;
 
-            int colCounter = 0;
+            int groupCol = 0;
             Dictionary<int, string> ColumnsNames = new Dictionary<int, string>();
             Dictionary<int, string> ColumnsAttributeMap = new Dictionary<int, string>();
 
@@ -178,9 +171,9 @@ namespace FCA.ContextClasses
             {
                 // IndexOf returns -1 for a name not in the table; that index would then be used as
                 // a key and for row access below.
-                colCounter = sortedTable.Columns.IndexOf(atr.AtributeName);
-                groupByCols.Add(colCounter);
-                ColumnsAttributeMap.Add(colCounter, atr.AtributeName);
+                groupCol = sortedTable.Columns.IndexOf(atr.AtributeName);
+                groupByCols.Add(groupCol);
+                ColumnsAttributeMap.Add(groupCol, atr.AtributeName);
             }
 
             List<int> cntrIndex = new List<int>();
@@ -208,7 +201,6 @@ namespace FCA.ContextClasses
 
             foreach (int ix in groupByCols)
             {
-                colCounter = ix;
                 group.Add(ix, null);
             }
 
@@ -216,7 +208,6 @@ namespace FCA.ContextClasses
 
             foreach (int ix in groupByCols)
             {
-                colCounter = ix;
                 currentRow.Add(ix, null);
             }
 
@@ -225,14 +216,11 @@ namespace FCA.ContextClasses
             List<CategoryItem> ccDetail = new List<CategoryItem>();
             int categoryRow = -1;
 
-            string categoryName = string.Empty;
-
             foreach (DataRow row in sortedTable.Rows)
             {
                 foreach (int ix in groupByCols)
                 {
-                    colCounter = ix;
-                    currentRow[colCounter] = row[colCounter];
+                    currentRow[ix] = row[ix];
                 }
 
                 // A new category starts whenever the grouping values differ from the previous
@@ -240,7 +228,6 @@ namespace FCA.ContextClasses
                 // values all start as null.
                 if (!CompareGroupToEqual(currentRow, group) || firstRow)
                 {
-                    categoryName = string.Empty;
                     ccItem = new CategoryItem();
                     // Short names take the form "<definition name>_<n>", with n counting up from 1
                     // per category.
@@ -250,16 +237,14 @@ namespace FCA.ContextClasses
                     ccItem.Items.Clear();
                     foreach (int item in currentRow.Keys)
                     {
-                        colCounter = item;
-                        ccItem.Items.Add(colCounter, currentRow[colCounter]);
+                        ccItem.Items.Add(item, currentRow[item]);
                     }
 
                     ccItem.ColCounters.Clear();
 
                     foreach (int ix in cntrIndex)
                     {
-                        colCounter = ix;
-                        ccItem.ColCounters.Add(colCounter, 0);
+                        ccItem.ColCounters.Add(ix, 0);
                     }
 
 
@@ -270,8 +255,7 @@ namespace FCA.ContextClasses
 
                     foreach (int ix in groupByCols)
                     {
-                        colCounter = ix;
-                        group[colCounter] = row[colCounter];
+                        group[ix] = row[ix];
                     }
 
 
@@ -282,7 +266,7 @@ namespace FCA.ContextClasses
                 // Each source row is mapped to its category by adding (category index, first
                 // column value) to the caller's MappingSourceData, so that table must have two
                 // compatible leading columns.
-                dtOut.Rows.Add(new object[] { categoryRow, row[0] });
+                MappingSourceData.Rows.Add(new object[] { categoryRow, row[0] });
 
                 // Columns 0 and 1 are skipped, so they are never counted even if they have a
                 // counter.
@@ -332,8 +316,6 @@ namespace FCA.ContextClasses
             Dictionary<int, int> ColAtrConAtr = new Dictionary<int, int>();
             ContextAtribut catx = null;
 
-            indexCol = 0;
-         
 
             foreach (ContextAtribut atr in m_SourceContext.CAtributes)
             {
@@ -385,7 +367,7 @@ namespace FCA.ContextClasses
                         // Source grades are reused by position only when both lattices have the
                         // same number of values; otherwise a filled grouping value gets the
                         // maximum grade.
-                        useResultLatticeAsDefault = (m_SourceContext.TruthValuesGroup.ValuesCount == cDefs.Lattice.AssignedTruthValues.ValuesCount) ? false : true;
+                        useResultLatticeAsDefault = m_SourceContext.TruthValuesGroup.ValuesCount != cDefs.Lattice.AssignedTruthValues.ValuesCount;
                     
                         if (m_SrcContextLattice != null)
                         {
@@ -525,19 +507,19 @@ namespace FCA.ContextClasses
             int truthValueID = -1;
 
           // cent is the share of the category's rows where the column is filled, between 0 and 1.
-          double cent = ((double)columCount / (double)AllRow);
+          double cent = ((double)columCount / AllRow);
           if (cent == 0) return truthValueID;
           
           // With ValuesCount grades the steps are 1/(n-1) apart, and a share goes to the nearest
           // step. For example, with 5 values the step is 0.25, and 0.6 is below 0.625, so it gets
           // index 2. With a single value the step is infinite, and with zero values the loop never
           // runs and -1 is returned.
-          double middle = 1.0 / ((double)truthValuesGroup.ValuesCount - 1.0);
-          double middle2 =  middle / 2.0;
+          double step = 1.0 / (truthValuesGroup.ValuesCount - 1.0);
+          double halfStep =  step / 2.0;
 
           for (int i = 0; i < truthValuesGroup.ValuesCount; i++)
           {
-              if (cent < (i * middle + middle2))
+              if (cent < (i * step + halfStep))
               {
                   // Index 0 is the lowest grade and gets no relation, the same as a zero share.
                   if (i == 0) return -1;
