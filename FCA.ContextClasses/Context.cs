@@ -256,13 +256,13 @@ namespace FCA.ContextClasses
         retVal.AID = m_AtributeID;
       else
       {
-        long key = -1;
+        long maxAID = -1;
         foreach (ContextAtribut item in m_CAtributes)
         {
-          if (item.AID > key)
-            key = item.AID;
+          if (item.AID > maxAID)
+            maxAID = item.AID;
         }
-        retVal.AID = key + 1;
+        retVal.AID = maxAID + 1;
       }
       return retVal;
     }
@@ -559,7 +559,7 @@ namespace FCA.ContextClasses
         {
 
 
-            tvg = rLattice.AssignedTruthValues != null ? rLattice.AssignedTruthValues : null;
+            tvg = rLattice.AssignedTruthValues;
         }
         
 
