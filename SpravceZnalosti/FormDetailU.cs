@@ -139,14 +139,7 @@ namespace SpravceZnalosti
                 d.bindingSourceK.DataSource = d.m_NovaUdalostKSlova;
                  
 
-                DialogResult res = d.ShowDialog();
-
-                if (res == DialogResult.OK)
-                {
-                }
-
-
-                return res;
+                return d.ShowDialog();
             }
         }
 
