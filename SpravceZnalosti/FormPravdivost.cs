@@ -10,7 +10,6 @@ namespace SpravceZnalosti
 {
     public partial class FormPravdivost : Form
     {
-        List<double> lst = null;
 
         public FormPravdivost()
         {
