@@ -112,7 +112,6 @@ namespace SpravceZnalosti
       btnNovy.Enabled = true;
       btnUlozit.Enabled = false;
       btnOdstranit.Enabled = btnEdit.Enabled = (bindingSource.Count > 0);
-      btnEdit.Enabled = bindingSource.Count>0; 
       SetControlsRO(true);
     }
 
