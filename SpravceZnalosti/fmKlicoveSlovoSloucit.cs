@@ -98,13 +98,13 @@ namespace SpravceZnalosti
                 // when the text changes.
                 if (chckZacina.Checked)//hleda se od zacatku
                 {
-                    var cond = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Where(k => k.Nazev.StartsWith(txtFiltr.Text, true, Thread.CurrentThread.CurrentCulture));
-                    FillKS(cond.ToList());
+                    var nalezena = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Where(k => k.Nazev.StartsWith(txtFiltr.Text, true, Thread.CurrentThread.CurrentCulture));
+                    FillKS(nalezena.ToList());
                 }
                 else
                 {
-                    var cond = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Where(k => (k.Nazev.ToUpper().Contains(txtFiltr.Text.ToUpper())));
-                    FillKS(cond.ToList());
+                    var nalezena = SpravceAplikace.SprKlicovychSlov.SeznamKlicovychSlov.Where(k => (k.Nazev.ToUpper().Contains(txtFiltr.Text.ToUpper())));
+                    FillKS(nalezena.ToList());
                 }
             }
             bindingSourceKS.ResetBindings(true);
@@ -176,15 +176,15 @@ namespace SpravceZnalosti
 
         private void SlouceniKS()
         {
-            List<KlicoveSlovo> klic = new List<KlicoveSlovo>();
+            List<KlicoveSlovo> klicSlova = new List<KlicoveSlovo>();
             foreach(DataGridViewRow row in grKS.SelectedRows)
             {
-                klic.Add(row.DataBoundItem as KlicoveSlovo);
+                klicSlova.Add(row.DataBoundItem as KlicoveSlovo);
             }
-            if (klic.Count > 0)
+            if (klicSlova.Count > 0)
             {
                 // The target is bindingSourceKSDst.Current, which follows the combo selection.
-                SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(klic, bindingSourceKSDst.Current as KlicoveSlovo);
+                SpravceAplikace.SprUdalosti.ReplaceUdalostiWithKS(klicSlova, bindingSourceKSDst.Current as KlicoveSlovo);
             }
         }
 
