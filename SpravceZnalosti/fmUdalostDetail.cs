@@ -252,7 +252,7 @@ namespace SpravceZnalosti
 
         private void btnUlozit_Click(object sender, EventArgs e)
         {
-            bool showCtrls = false;
+            bool error = false;
             try
             {
                 Udalost ud = null;
@@ -269,7 +269,7 @@ namespace SpravceZnalosti
                 }
                 else if (m_Stav == StavFromulareEnum.New)
                 {
-                    ud = SpravceAplikace.SprUdalosti.PridatUdalost(dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text, txtReseni.Text, (UdalostStav) cmbStav.SelectedValue, m_NovaUdalostKSlova, m_NovaPrilohyUdalosti);
+                    SpravceAplikace.SprUdalosti.PridatUdalost(dtDatum.Value, SpravceAplikace.AktualniUzivatel, txtKomentar.Text, txtPopis.Text, txtZkracenyNazev.Text, txtReseni.Text, (UdalostStav) cmbStav.SelectedValue, m_NovaUdalostKSlova, m_NovaPrilohyUdalosti);
                 }
                 
 
@@ -278,7 +278,7 @@ namespace SpravceZnalosti
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                showCtrls = true;
+                error = true;
             }
             finally
             {
@@ -286,7 +286,7 @@ namespace SpravceZnalosti
                 // Rebinding and cleanup run only when no exception was caught. After a failed save
                 // the form stays in Edit or New with its bindings cleared, so the user can correct
                 // the input and press save again.
-                if (!showCtrls)
+                if (!error)
                 {
                     try
                     {
