@@ -1228,12 +1228,9 @@ namespace SpravceZnalosti
             zalohaDatToolStripMenuItem.Enabled = SpravceAplikace.AktualniUzivatel.Spravce;
             obnovaDatToolStripMenuItem.Enabled = SpravceAplikace.AktualniUzivatel.Spravce;
 
-            string sFile = string.Empty;
             // The help file path is built from the startup folder; a missing file only shows up
             // when help is opened.
-            sFile = Application.StartupPath + "/Help/SpravceZnalosti.chm"; 
-
-            helpProvider.HelpNamespace = sFile;
+            helpProvider.HelpNamespace = Application.StartupPath + "/Help/SpravceZnalosti.chm";
 
         }
 
@@ -1534,7 +1531,6 @@ namespace SpravceZnalosti
             // A direct cast: if the current item is not an Udalost this throws before the null
             // checks below run; with no current item u is simply null and nothing is printed.
             Udalost u = (Udalost)bindingSourceMain.Current;
-            char[] param = { '\n' };
             StringBuilder sb = new StringBuilder();
             
             // Both branches build identical text, so the chosen print range has no effect on the
@@ -1585,10 +1581,10 @@ namespace SpravceZnalosti
                     }
                 }
             }
-            // Splitting on '\n' alone leaves the '\r' from AppendLine at the end of each line;
-            // DrawString renders it without visible effect, and the final element is an empty
-            // string after the last newline.
-            lines = sb.ToString().Split(param);
+            // Where AppendLine ends a line with "\r\n" (Windows), splitting on '\n' alone leaves
+            // the '\r' at the end of each line; DrawString renders it without visible effect, and
+            // the final element is an empty string after the last newline.
+            lines = sb.ToString().Split('\n');
             linesPrinted = 0;
         }
 
