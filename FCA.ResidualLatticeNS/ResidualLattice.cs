@@ -461,8 +461,8 @@ namespace FCA.ResidualLatticeNS
             }
             else
             {
-              string stv = item.Which == StresserTypeEnum.Stresser_G ? "G" : "I";
-              xmlBuild.WriteAttributeString("which", stv);
+              string whichCode = item.Which == StresserTypeEnum.Stresser_G ? "G" : "I";
+              xmlBuild.WriteAttributeString("which", whichCode);
             }
             xmlBuild.WriteEndElement();
           }
@@ -505,7 +505,7 @@ namespace FCA.ResidualLatticeNS
     /// </summary>
     public static ResidualLattice CreateFromXML(string AXml)
     {
-      ResidualLattice foundedRL = null;
+      ResidualLattice rl = null;
 
       XmlDocument xdoc = new XmlDocument();
       // With no resolver, the document cannot pull in external entities or DTDs while it loads.
@@ -514,19 +514,19 @@ namespace FCA.ResidualLatticeNS
       XmlNode xn = xdoc.SelectSingleNode("FCA/TruthDegrees");
       if (xn == null) throw new ArgumentException("The structure of document is not recognized");
 
-      foundedRL = new ResidualLattice();
-      foundedRL.Name = xn.Attributes["name"].Value;
+      rl = new ResidualLattice();
+      rl.Name = xn.Attributes["name"].Value;
 
       string opsTyp = xn.Attributes["ops"].Value;
       if (opsTyp == "L")
-        foundedRL.OperationType = ResidualOperationTypeEnum.Łukasiewicz;
+        rl.OperationType = ResidualOperationTypeEnum.Łukasiewicz;
       else if (opsTyp == "G")
-        foundedRL.OperationType = ResidualOperationTypeEnum.Gödel;
+        rl.OperationType = ResidualOperationTypeEnum.Gödel;
       else
-        foundedRL.OperationType = ResidualOperationTypeEnum.User;
+        rl.OperationType = ResidualOperationTypeEnum.User;
 
       int cnt = int.Parse(xn.Attributes["count"].Value ?? "0");
-      foundedRL.Comment = xn.SelectSingleNode("Comment").InnerText;
+      rl.Comment = xn.SelectSingleNode("Comment").InnerText;
       TypeTruthValueEnum nwTyp = TypeTruthValueEnum.String;
       // A missing TypeValues element falls back to String. Unknown names also stay String.
       string strType = xn.SelectSingleNode("TypeValues") == null ? TypeTruthValueEnum.String.ToString() :
@@ -538,7 +538,7 @@ namespace FCA.ResidualLatticeNS
 
       TruthValuesGroup tvg = new TruthValuesGroup();
       tvg.Typ = nwTyp;
-      foundedRL.AssignedTruthValues = tvg;
+      rl.AssignedTruthValues = tvg;
       XmlNode listNode = null;
       listNode = xn.SelectSingleNode("Degrees");
       TruthValue crtTv = null;
@@ -566,7 +566,7 @@ namespace FCA.ResidualLatticeNS
           crtO = new Order();
           crtO.LessDegreeID = int.Parse(on.Attributes["lessDegreeId"].Value);
           crtO.GreaterDegreeID = int.Parse(on.Attributes["greaterDegreeId"].Value);
-          foundedRL.m_Orders.Add(crtO);
+          rl.m_Orders.Add(crtO);
         }
 
       Multipl crtM = null;
@@ -578,7 +578,7 @@ namespace FCA.ResidualLatticeNS
           crtM.FirstDegreeId = int.Parse(mn.Attributes["firstDegreeId"].Value);
           crtM.SecondDegreeId = int.Parse(mn.Attributes["secondDegreeId"].Value);
           crtM.ResultDegreeId = int.Parse(mn.Attributes["resultDegreeId"].Value);
-          foundedRL.m_Multiplications.Add(crtM);
+          rl.m_Multiplications.Add(crtM);
         }
 
       Res crtR = null;
@@ -590,9 +590,9 @@ namespace FCA.ResidualLatticeNS
           crtR.FirstDegreeId = int.Parse(rn.Attributes["firstDegreeId"].Value);
           crtR.SecondDegreeId = int.Parse(rn.Attributes["secondDegreeId"].Value);
           crtR.ResultDegreeId = int.Parse(rn.Attributes["resultDegreeId"].Value);
-          foundedRL.m_Ress.Add(crtR);
+          rl.m_Ress.Add(crtR);
         }
-      foundedRL.SortTruthValues();
+      rl.SortTruthValues();
 
       XmlNodeList sList = xn.SelectNodes("Stresser");
       Stresser crtS = null;
@@ -600,17 +600,17 @@ namespace FCA.ResidualLatticeNS
       Maping crtMap = null;
       foreach (XmlNode item in sList)
       {
-        XmlAttribute xtemp = null;
-        crtS = foundedRL.GetNewStresser();
-        xtemp = item.Attributes["name"];
-        if (xtemp != null) crtS.Name = xtemp.Value;
+        XmlAttribute attr = null;
+        crtS = rl.GetNewStresser();
+        attr = item.Attributes["name"];
+        if (attr != null) crtS.Name = attr.Value;
         else crtS.Name = string.Format("Stresser ({0})", crtS.SID);
-        xtemp = item.Attributes["which"];
-        if (xtemp != null)
+        attr = item.Attributes["which"];
+        if (attr != null)
         {
-          string srtTemp = xtemp.Value;
-          if (srtTemp == "G") crtS.Which = StresserTypeEnum.Stresser_G; else crtS.Which = StresserTypeEnum.Stresser_I;
-          tTable = foundedRL.GetDefaultStresser(srtTemp != "G");
+          string whichCode = attr.Value;
+          if (whichCode == "G") crtS.Which = StresserTypeEnum.Stresser_G; else crtS.Which = StresserTypeEnum.Stresser_I;
+          tTable = rl.GetDefaultStresser(whichCode != "G");
           foreach (DataRow itemR in tTable.Rows)
           {
             crtMap = new Maping();
@@ -633,9 +633,9 @@ namespace FCA.ResidualLatticeNS
             }
           }
         }
-        foundedRL.Stressers.Add(crtS);
+        rl.Stressers.Add(crtS);
       }
-      return foundedRL;
+      return rl;
     }
 
     /// <summary>
@@ -823,14 +823,14 @@ namespace FCA.ResidualLatticeNS
         else
           minId = -1;
 
-        int tempId = 0;
+        int toId = 0;
         foreach (TruthValue item in m_AssignedTruthValues.TruthValues)
         {
 
           crtRow = finalTable.NewRow();
           crtRow[0] = item.TruthValueOID;
-          if (item.TruthValueOID == maxId) tempId = maxId; else tempId = minId;
-          crtRow[1] = tempId;
+          if (item.TruthValueOID == maxId) toId = maxId; else toId = minId;
+          crtRow[1] = toId;
           finalTable.Rows.Add(crtRow);
         }
       }
@@ -920,8 +920,8 @@ namespace FCA.ResidualLatticeNS
       // Sorting puts list index equal to rank, so the index comparison below compares degrees in
       // the order.
       SortTruthValues();
-      int checkGreat = 0;
-      int checkLess = 0;
+      int toIndex = 0;
+      int fromIndex = 0;
 
       foreach (Stresser item in m_Stressers)
       {
@@ -950,11 +950,11 @@ namespace FCA.ResidualLatticeNS
             {
               TruthValue curTv = m_AssignedTruthValues.TruthValues[i];
 
-              if (map.FromDegreeId == curTv.TruthValueOID) checkLess = i;
-              if (map.ToDegreeId == curTv.TruthValueOID) checkGreat = i;
+              if (map.FromDegreeId == curTv.TruthValueOID) fromIndex = i;
+              if (map.ToDegreeId == curTv.TruthValueOID) toIndex = i;
             }
 
-            if (checkLess < checkGreat)
+            if (fromIndex < toIndex)
             {
               info.Add("Truth degrees can be only the same or smaller than source (rule a* <= a)");
               hasProblem = true;
@@ -974,16 +974,16 @@ namespace FCA.ResidualLatticeNS
     /// </summary>
     public Stresser GetNewStresser()
     {
-      Stresser foundStr = null;
+      Stresser newStresser = null;
       long maxSID = 0;
       foreach (Stresser item in Stressers)
       {
         if (maxSID <= item.SID) maxSID = item.SID;
       }
 
-      foundStr = new Stresser();
-      foundStr.SID = ++maxSID;
-      return foundStr;
+      newStresser = new Stresser();
+      newStresser.SID = ++maxSID;
+      return newStresser;
     }
 
     public bool RemoveStresser(Stresser streser)
