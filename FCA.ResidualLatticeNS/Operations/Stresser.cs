@@ -40,8 +40,8 @@ namespace FCA.ResidualLatticeNS.Operations
 
             foreach (var m in m_Mappings)
             {
-                // Only FromDegreeId and ToDegreeId are carried over, so any other state on a
-                // Maping is left at its default in the clone.
+                // A Maping holds only FromDegreeId and ToDegreeId, so copying both makes a full
+                // copy.
                 mp = new Maping();
                 mp.FromDegreeId = m.FromDegreeId;
                 mp.ToDegreeId   = m.ToDegreeId;
