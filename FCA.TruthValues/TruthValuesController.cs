@@ -139,7 +139,7 @@ namespace FCA.TruthValues {
 				// multiples. The last point is written from intervalTo directly rather than
 				// accumulated.
 				double tvDistance = Math.Round( ( domainDistance / tvCount ), valuesRound );
-				double tvTemp = Convert.ToDouble( intervalFrom );
+				double tvValue = Convert.ToDouble( intervalFrom );
 
 				TruthValue tv = null;
 				// CreateNewTruthValue picks the concrete type from the group's Typ, so typ must
@@ -151,9 +151,9 @@ namespace FCA.TruthValues {
 				tvg.TruthValues.Add( tv );
 
 				for ( int i = 1; i < tvCount; i++ ) {
-					tvTemp += tvDistance;
+					tvValue += tvDistance;
 					tv = tvg.CreateNewTruthValue();
-					tv.Value = tvTemp;
+					tv.Value = tvValue;
 					tvg.TruthValues.Add( tv );
 				}
 
@@ -173,7 +173,7 @@ namespace FCA.TruthValues {
 				// step of 3 and the values 0, 3, 6, 10, so the last gap can be wider than the
 				// others.
 				int tvDistance = domainDistance / tvCount;
-				int tvTemp = Convert.ToInt32( intervalFrom );
+				int tvValue = Convert.ToInt32( intervalFrom );
 
 				TruthValue tv = null;
 				tv = tvg.CreateNewTruthValue();
@@ -181,9 +181,9 @@ namespace FCA.TruthValues {
 				tvg.TruthValues.Add( tv );
 
 				for ( int i = 1; i < tvCount; i++ ) {
-					tvTemp += tvDistance;
+					tvValue += tvDistance;
 					tv = tvg.CreateNewTruthValue();
-					tv.Value = tvTemp;
+					tv.Value = tvValue;
 					tvg.TruthValues.Add( tv );
 				}
 
@@ -210,11 +210,11 @@ namespace FCA.TruthValues {
 			// example, 4 points give 0, 0.3333, 0.6666, 1.
 			tvCount--;
 	
-			// IDs here run 1..tvCount in list order, independent of GetNextID.
+			// IDs here run from 1 to the requested count in list order, independent of GetNextID.
 			int tvID = 1;
 			double domainMax = 1.0;
 			double tvDistance = Math.Round( ( domainMax / tvCount ), 4 );
-			double tvTemp = 0.0;
+			double tvValue = 0.0;
 
 			TruthValue tv = null;
 			tv = new TruthValueConcrete<double>();
@@ -223,9 +223,9 @@ namespace FCA.TruthValues {
 			tvList.Add( tv );
 
 			for ( int i = 1; i < tvCount; i++ ) {
-				tvTemp += tvDistance;
+				tvValue += tvDistance;
 				tv = new TruthValueConcrete<double>();
-				tv.Value = tvTemp;
+				tv.Value = tvValue;
 				tv.TruthValueOID = tvID++;
 				tvList.Add( tv );
 			}
@@ -508,7 +508,7 @@ namespace FCA.TruthValues {
 		}
 
 		/// <summary>
-		/// Get XML presentation encoded in UTF8.
+		/// Get XML presentation; its header declares utf-16, the encoding of the StringBuilder.
 		/// </summary>
 		public StringBuilder GetXmlPresentation() {
 
@@ -518,8 +518,8 @@ namespace FCA.TruthValues {
 			writerSettings.Indent = true;
 			writerSettings.Encoding = Encoding.UTF8;
 
-			// Writing into a StringBuilder produces UTF-16 text. The Encoding setting affects only
-			// the declared encoding in the header.
+			// Writing into a StringBuilder produces UTF-16 text. The writer ignores the Encoding
+			// setting for it, so the header declares utf-16 too.
 			using ( XmlWriter writer = XmlWriter.Create( sb, writerSettings ) ) {
 
 				writer.WriteStartDocument();
@@ -549,18 +549,18 @@ namespace FCA.TruthValues {
 				// The order chain follows the current list order, so call SortMinMax first if
 				// ascending order is wanted. Each entry links to its neighbours' IDs, and -1 marks
 				// the lowest and highest ends.
-				TruthValue[] tvSorted = this.m_TruthValues.ToArray();
-				for ( int x = 0; x < tvSorted.Length; x++ ) {
+				TruthValue[] tvArray = this.m_TruthValues.ToArray();
+				for ( int x = 0; x < tvArray.Length; x++ ) {
 
 					writer.WriteStartElement( "Order" );
 
 					if ( x == 0 )
 						writer.WriteAttributeString( "lessDegreeId", XmlConvert.ToString( -1 ) );
 					else
-						writer.WriteAttributeString( "lessDegreeId", XmlConvert.ToString( tvSorted[x - 1].TruthValueOID ) );
+						writer.WriteAttributeString( "lessDegreeId", XmlConvert.ToString( tvArray[x - 1].TruthValueOID ) );
 
-					if ( x < (tvSorted.Length - 1) )
-						writer.WriteAttributeString( "greaterDegreeId", XmlConvert.ToString( tvSorted[x + 1].TruthValueOID ) );
+					if ( x < (tvArray.Length - 1) )
+						writer.WriteAttributeString( "greaterDegreeId", XmlConvert.ToString( tvArray[x + 1].TruthValueOID ) );
 					else
 						writer.WriteAttributeString( "greaterDegreeId", XmlConvert.ToString( -1 ) );
 
@@ -601,7 +601,8 @@ namespace FCA.TruthValues {
 				else if ( tvx is TruthValueConcrete<double> )
 					tv = new TruthValueConcrete<double>();
 
-				// Items of any other concrete type are skipped.
+				// tv is not reset per item: an item of any other concrete type is skipped only
+				// before the first copy is made; after that the last copy is set again and added.
 				if ( tv != null ) {
 					tv.Value = tvx.Value;
 					tv.TruthValueOID = tvx.TruthValueOID;
