@@ -466,7 +466,7 @@ namespace DenikUdalosti
 
         private void OdstranitKlicoveSlovo()
         {
-            if (!(DialogResult.Yes == MessageBox.Show("Chcete odstranit Klíčové slovo ?", "Seznam klíčových slov", MessageBoxButtons.YesNo, MessageBoxIcon.Question)))
+            if (DialogResult.Yes != MessageBox.Show("Chcete odstranit Klíčové slovo ?", "Seznam klíčových slov", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 return;
 
             m_Stav = StavFromulareEnum.Delete;
@@ -486,7 +486,7 @@ namespace DenikUdalosti
         /// </summary>
         private void UlozitKlicoveSlovo()
         {
-            bool OmezSpusteni = false;
+            bool lChyba = false;
             try {
                     if(m_Stav == StavFromulareEnum.Edit)
                     {
@@ -501,11 +501,11 @@ namespace DenikUdalosti
                 
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message);
-                OmezSpusteni = true;
+                lChyba = true;
             } finally {
                 // If the save threw, the message is shown and the bindings are not restored. The
                 // state stays Edit or New, so the user can correct the text and save again.
-                if(!OmezSpusteni)
+                if(!lChyba)
                 try {
                     txtNazev.DataBindings.Add(new Binding("Text", bindingSource, "Nazev"));
                     txtPopis.DataBindings.Add(new Binding("Text", bindingSource, "Popis"));

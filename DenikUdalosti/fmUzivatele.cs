@@ -180,7 +180,7 @@ namespace DenikUdalosti
             Uzivatel u = bindingSource.Current as Uzivatel;
             // Administrators may change any password. Other users may change only a record whose
             // login name, first name and surname all match the logged-in user.
-            Boolean lAktualniUzivatel =
+            Boolean lSmiZmenitHeslo =
                 lSpravce
                 || ((u != null)
                     && (u.PrihlJmeno == SpravceAplikace.AktualniUzivatel.PrihlJmeno
@@ -194,7 +194,7 @@ namespace DenikUdalosti
                 return;
             }
 
-            if (!lAktualniUzivatel)
+            if (!lSmiZmenitHeslo)
             {
                 MessageBox.Show(this, "Nemáte oprávnění pro změnu hesla.\n Heslo lze změnit pouze přihlášenému uživateli nebo\nv případě, že jste administrátor libovolnému uživateli",
                     "Změna hesla",
@@ -202,7 +202,7 @@ namespace DenikUdalosti
                 return;
             }
 
-            if (lAktualniUzivatel)
+            if (lSmiZmenitHeslo)
             {
                 string heslo;
                 // The new password is stored only when the dialog returns OK.
