@@ -14,7 +14,8 @@ namespace SpravceZnalosti
 
         /// <summary>
         /// Shows the login dialog and sets AktualniUzivatel only when OK is pressed and
-        /// TestPristupu accepts the name and password. Cancel or a rejected password returns false.
+        /// TestPristupu accepts the name and password. Cancel returns false; a rejected password
+        /// makes TestPristupu throw UzivatelException, which reaches the caller.
         /// </summary>
         public static Boolean TryToLogin()
         {
