@@ -53,8 +53,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
                     Stav = (UdalostStav)Enum.ToObject(typeof(UdalostStav), item.Stav ?? 0)
                 };
 
-                // Only Stav 2 loads the resolving user. For any other state KdoResil stays unset
-                // even if the row has a resolver.
+                // Only the resolved state (Vyřešeno) loads the resolving user. For any other state
+                // KdoResil stays unset even if the row has a resolver.
                 if (item.Stav == (int)UdalostStav.Vyřešeno)
                     udalost.KdoResil = SpravceAplikace.SprUzivatelu.SeznamUzivatelu.Find(u => u.ID == item.Uzivatele1.OID);
 
@@ -439,7 +439,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             if (current == null) return;
             // An empty selection returns without doing anything. A null list throws here, because
             // only current is checked for null.
-            if (!(vybrane.Count > 0)) return;
+            if (vybrane.Count == 0) return;
             List<Udalost> seznam = new List<Udalost>();
             foreach (Udalost u in SeznamUdalosti)
             {

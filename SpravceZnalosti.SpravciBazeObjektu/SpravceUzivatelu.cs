@@ -54,8 +54,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
       {
         string hashOvaneHeslo = SpravceUzivatelu.ComputeHash(heslo, prihlJm);
         usr = new Uzivatel() { Jmeno = jmeno, HashPasswd = hashOvaneHeslo, PrihlJmeno = prihlJm, Prijmeni = prijmeni, Spravce = spravce, Titul = titul, ID = -1 };
-        int novyUzivID = AddUzivatel(usr);
-        usr.ID = novyUzivID;
+        usr.ID = AddUzivatel(usr);
         SeznamUzivatelu.Add(usr);
       }
       else throw new UzivatelException("Uživatel již existuje"); 
@@ -117,12 +116,12 @@ namespace SpravceZnalosti.SpravciBazeObjektu
     public void ZmenitHeslo(Uzivatel original, string noveHeslo)
     {
       if (original == null) throw new UzivatelException("Uživatel pro změnu hesla neexistuje"); ;
-      string hashSla = SpravceUzivatelu.ComputeHash(noveHeslo, original.PrihlJmeno);
-      original.HashPasswd = hashSla;
+      string hashHesla = SpravceUzivatelu.ComputeHash(noveHeslo, original.PrihlJmeno);
+      original.HashPasswd = hashHesla;
       if (original.ID >= 0){
         Uzivatele uz = SpravceUloziste.Instance.UlozisteDAO.Uzivatele.Where(u=>u.OID==original.ID).FirstOrDefault();
         if(uz!=null){
-          uz.Hash = hashSla;
+          uz.Hash = hashHesla;
           SpravceUloziste.Instance.UlozisteDAO.SaveChanges();
         }
       }
@@ -131,8 +130,7 @@ namespace SpravceZnalosti.SpravciBazeObjektu
     public Uzivatel VyhledatUzivatele(string prihlJmeno)
     {
       if (prihlJmeno.Length == 0) throw new UzivatelException("Není zadáno jméno, k nalezení uživatele");
-      Uzivatel usr = SeznamUzivatelu.Find(ur => ur.PrihlJmeno == prihlJmeno);
-      return usr;
+      return SeznamUzivatelu.Find(ur => ur.PrihlJmeno == prihlJmeno);
     }
 
     public bool TestPristupu(string jmeno, string heslo, out Uzivatel usr)
