@@ -134,7 +134,7 @@ namespace DenikUdalosti.SpravciBazeObjektu
             string cesta = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), STR_SubDirVymena);
             if (!Directory.Exists(cesta))
             {
-                DirectoryInfo di = Directory.CreateDirectory(cesta);
+                Directory.CreateDirectory(cesta);
             }
             m_CestaEx = cesta;
 

@@ -96,16 +96,14 @@ namespace DenikUdalosti.SpravciBazeObjektu
     {
       if (original == null)
         throw new UzivatelException("Uživatel pro změnu hesla neexistuje");
-      string cHash = ComputeHash(noveHeslo, original.PrihlJmeno);
-      original.HashPasswd = cHash;      
+      original.HashPasswd = ComputeHash(noveHeslo, original.PrihlJmeno);
     }
 
     public Uzivatel VyhledatUzivatele(string prihlJmeno)
     {
       if (prihlJmeno.Length == 0)
         throw new UzivatelException("Není zadáno jméno, k nalezení uživatele");
-      Uzivatel fUsr = SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJmeno));
-      return fUsr;
+      return SeznamUzivatelu.Find(ur => (ur.PrihlJmeno == prihlJmeno));
     }
 
     public bool TestPristupu(string jmeno, string heslo, out Uzivatel usr)
