@@ -440,19 +440,8 @@ namespace SpravceZnalosti.SpravciBazeObjektu
             // An empty selection returns without doing anything. A null list throws here, because
             // only current is checked for null.
             if (vybrane.Count == 0) return;
-            List<Udalost> seznam = new List<Udalost>();
-            foreach (Udalost u in SeznamUdalosti)
-            {
-                foreach (KlicoveSlovo ks in vybrane)
-                {
-                    // The Contains check keeps an event from being added once per matching
-                    // keyword, so each event is rewritten and saved exactly once.
-                    if (u.KlicoveSlova.Exists(x => x.KSlovo.ID == ks.ID) && !seznam.Contains(u))
-                    {
-                        seznam.Add(u);
-                    }
-                }
-            }
+            // Each event is listed once, so it is rewritten and saved exactly once.
+            List<Udalost> seznam = GetUdalostiWithKS(vybrane);
             List<KlicoveSlovoUdalosti> odstranit = new List<KlicoveSlovoUdalosti>();
             KlicoveSlovoUdalosti ksu = new KlicoveSlovoUdalosti();
             ksu.KSlovo = current;
