@@ -1515,7 +1515,6 @@ namespace SpravceZnalosti
 
         private void TiskZnalosti()
         {
-            linesPrinted = 0;
             if (printPreviewDialog.ShowDialog(this) == DialogResult.OK)
             {
             }
